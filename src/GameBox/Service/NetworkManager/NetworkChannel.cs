@@ -1,0 +1,30 @@
+using GameBox.Framework;
+using GameBox.Debug;
+using GameBox.Service.ByteStorage;
+using GameBox.Service.NetworkManager;
+
+namespace GameBox.Service.NetworkManager {
+    internal abstract class NetworkChannel : C0, INetworkChannel {
+        private Dispatcher dispatcher;
+
+        public NetworkChannel() {
+           dispatcher = new Dispatcher(this);
+        }
+
+        public override void Dispose() {
+            _Dispatcher.Notify(Message.Destroy, true);
+            dispatcher = null;
+            base.Dispose();
+        }
+
+        public virtual float DrawGraph(float yOffset) {
+            return yOffset;
+        }
+
+        internal Dispatcher _Dispatcher {
+            get {
+                return dispatcher;
+            }
+        }
+    } // end class NetworkChannel
+} // end namespace GameBox.Service.NetworkManager

@@ -1,0 +1,17 @@
+using UnityEngine;
+using Games.LogicObj;
+using Thread;
+using Games.GlobeDefine;
+
+namespace SDK.Lib
+{
+    public class FirstCameraController : CameraController
+    {
+        /// <summary>
+        /// All behaviour comes from CameraController; this type adds nothing of its own.
+        /// </summary>
+        public FirstCameraController(CamEntity camera, ICamTargetEntiry targetEntity) : base(camera, targetEntity)
+        {
+        }
+    }
+}

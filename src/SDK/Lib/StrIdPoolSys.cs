@@ -1,0 +1,12 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// Pool keyed by text ids instead of numbers.
+    /// </summary>
+    public class StrIdPoolSys : IdPoolSys<string>
+    {
+        public StrIdPoolSys()
+        {
+        }
+    }
+}
