@@ -2,7 +2,6 @@ using System;
 
 using ProtoBuf;
 
-using Debugger;
 
 using SDK.Lib;
 

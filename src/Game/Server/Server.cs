@@ -53,11 +53,12 @@ namespace Game.Server
         {
         }
 
-        public void dispose()
+        public override void dispose()
         {
             preDispose();
             execDispose();
             postDispose();
+            base.dispose();
         }
 
         protected void addEventHandle()

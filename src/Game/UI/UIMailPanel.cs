@@ -3,9 +3,7 @@ namespace Game.UI
     using UnityEngine;
     using System.Linq;
     using UnityEngine.UI;
-    using SDK.Common;
     using SDK.Lib;
-    using SDK.Lib.Err;
 
 
     // 邮件界面

@@ -1,8 +1,6 @@
 using System;
 using Game.UI;
-using Game.Comm;
 using Game.Server;
-using Game.BaseTypes;
 using SDK.Lib;
 using rpc;
 

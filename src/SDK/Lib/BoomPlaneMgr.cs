@@ -1,4 +1,3 @@
-using SDK.Common;
 using SDK.Lib;
 namespace SDK.Lib
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using SDK.Lib;
-using ECS;
 
 namespace SDK.Lib
 {

@@ -2,7 +2,6 @@ using System;
 using System.Timers;
 
 using UnityEngine;
-using protocol.message;
 using Giant;
 using Game.Game;
 

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Games.LogicObj;
-using Thread;
-using Games.GlobeDefine;
 
 namespace SDK.Lib
 {

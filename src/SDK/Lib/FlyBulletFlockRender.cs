@@ -1,7 +1,4 @@
 using UnityEngine;
-using ASpeedGame.Data.GamePublicConfig;
-using ASpeedGame.Data.SkillConfig;
-using ASpeedGame.Data.UnitAppearanceConfig;
 
 namespace SDK.Lib
 {

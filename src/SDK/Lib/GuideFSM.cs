@@ -1,6 +1,4 @@
 using System;
-using SDK.Common;
-using Game.Comm;
 
 namespace SDK.Lib
 {

@@ -1,6 +1,3 @@
-using SDK.Common;
-using Game.Comm;
-using Game.BaseTypes;
 
 namespace SDK.Lib
 {

@@ -1,5 +1,3 @@
-using SDK.Common;
-using Game.Comm;
 
 namespace SDK.Lib
 {

@@ -1,9 +1,6 @@
 using System;
-using SDK.Common;
 using Game.UI;
-using Game.Comm;
 using Game.Server;
-using Game.BaseTypes;
 
 namespace SDK.Lib
 {

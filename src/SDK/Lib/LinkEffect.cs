@@ -1,4 +1,3 @@
-using SDK.Common;
 using UnityEngine;
 
 namespace SDK.Lib

@@ -1,9 +1,4 @@
 using UnityEngine;
-using Games.GlobeDefine;
-using ASpeedGame.Data.GameMobileSkillRoot;
-using Games.Events;
-using Games.LogicObj;
-using GameFramework;
 
 namespace SDK.Lib
 {

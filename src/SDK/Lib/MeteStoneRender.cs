@@ -1,8 +1,4 @@
 using UnityEngine;
-using Vectrosity;
-using ASpeedGame.Data.GamePublicConfig;
-using ASpeedGame.Data.SkillConfig;
-using ASpeedGame.Data.UnitAppearanceConfig;
 namespace SDK.Lib
 {
     public class MeteStoneRender : BeingEntityRender

@@ -1,10 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using proto.common;
 using rpc;
 using Game.Game;
-using XClient.Client;
 
 namespace SDK.Lib
 {

@@ -37,7 +37,7 @@ namespace SDK.Lib
                     isFound = true;
                     resObj = (T)objTmp;
                     mPoolList.RemoveAt(i);
-                    resObj.putInPool();
+                    resObj.getFromPool();
                     break;
                 }
             }

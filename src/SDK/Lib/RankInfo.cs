@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using SDK.Lib;
-using SDK.Common;
 using UnityEngine.EventSystems;
 
 namespace SDK.Lib

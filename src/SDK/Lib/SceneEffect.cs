@@ -1,4 +1,3 @@
-using SDK.Common;
 
 namespace SDK.Lib
 {

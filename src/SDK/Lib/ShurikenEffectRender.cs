@@ -1,5 +1,3 @@
-using GamePool;
-using SDK.Common;
 using UnityEngine;
 
 namespace SDK.Lib

@@ -7,6 +7,7 @@ namespace SDK.Lib
 		/// </summary>
 		eTM_Update,
 		eTM_FixedUpdate,
-		eTM_LateUpdate
+		eTM_LateUpdate,
+		eTM_UnScale,    // Update 中不受 Time.timeScale 影响的时间
 	}
 }

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using ASpeedGame.Data.GameMobileSkillRoot;
-using Games.Events;
 
 namespace SDK.Lib
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using Games.LogicObj;
-using GameFramework;
 
 namespace SDK.Lib
 {

@@ -1,8 +1,5 @@
 using System;
-using GameFramework;
 using UnityEngine;
-using Games.LogicObj;
-using Games.GlobeDefine;
 
 namespace SDK.Lib
 {

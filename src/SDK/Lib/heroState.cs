@@ -1,6 +1,5 @@
 using UnityEngine;
 using SDK.Lib;
-using SDK.Common;
 using rpc;
 
 namespace SDK.Lib

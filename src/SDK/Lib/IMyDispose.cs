@@ -1,0 +1,7 @@
+namespace SDK.Lib
+{
+    public interface IMyDispose
+    {
+        void dispose();
+    }
+}

@@ -1,0 +1,9 @@
+namespace UnitTest
+{
+    public class TestBase
+    {
+        public virtual void run()
+        {
+        }
+    }
+}
