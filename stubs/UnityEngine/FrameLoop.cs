@@ -135,7 +135,6 @@ namespace UnityEngine.Internal
             sCoroutines.Clear();
             sPendingDestroy.Clear();
             exceptions.Clear();
-            onFrameStart = null;
             sFixedTimeLeft = 0f;
             Time.reset();
         }

@@ -243,9 +243,12 @@ namespace UnityEngine
 
         public static string rootPath
         {
-            get { return sRootPath ??= findRoot(Directory.GetCurrentDirectory()) ?? findRoot(AppContext.BaseDirectory); }
+            get { return sRootPath ??= findRoot(Directory.GetCurrentDirectory()) ?? findRoot(AppContext.BaseDirectory) ?? findRoot(sourceFolder()); }
             set { sRootPath = value; }
         }
+
+        // The repo this stand-in was built from, for runs whose output lies outside it (--artifacts-path).
+        private static string sourceFolder([System.Runtime.CompilerServices.CallerFilePath] string file = "") { return Path.GetDirectoryName(file); }
 
         private static string findRoot(string dir)
         {
