@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.Json;
@@ -105,7 +106,7 @@ namespace UnityEngine
         }
     }
 
-    // Kept in the file PlayerPrefs.filePath names (set by the Player or a test); Save writes it.
+    // Kept in the file PlayerPrefs.filePath names (set by the Player or a test), as key: "i:"/"f:"/"s:" + value; Save writes it.
     public static partial class PlayerPrefs
     {
         private static Dictionary<string, object> sValues = new Dictionary<string, object>();
@@ -119,11 +120,11 @@ namespace UnityEngine
                 sFilePath = value;
                 sValues = new Dictionary<string, object>();
                 if (value == null || !File.Exists(value)) return;
-                foreach (KeyValuePair<string, JsonElement> pair in JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(value)))
+                foreach (KeyValuePair<string, string> pair in JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(value)))
                 {
-                    JsonElement e = pair.Value;
-                    sValues[pair.Key] = e.ValueKind == JsonValueKind.String ? e.GetString() :
-                        (e.TryGetInt32(out int i) && !e.GetRawText().Contains(".") ? (object)i : e.GetSingle());
+                    string text = pair.Value.Substring(2);
+                    sValues[pair.Key] = pair.Value[0] == 'i' ? int.Parse(text, CultureInfo.InvariantCulture) :
+                        (pair.Value[0] == 'f' ? (object)float.Parse(text, CultureInfo.InvariantCulture) : text);
                 }
             }
         }
@@ -146,7 +147,12 @@ namespace UnityEngine
             if (sFilePath == null) return;
             string dir = Path.GetDirectoryName(Path.GetFullPath(sFilePath));
             Directory.CreateDirectory(dir);
-            File.WriteAllText(sFilePath, JsonSerializer.Serialize(sValues));
+            Dictionary<string, string> file = new Dictionary<string, string>();
+            foreach (KeyValuePair<string, object> pair in sValues)
+            {
+                file[pair.Key] = (pair.Value is int ? "i:" : (pair.Value is float ? "f:" : "s:")) + Convert.ToString(pair.Value, CultureInfo.InvariantCulture);
+            }
+            File.WriteAllText(sFilePath, JsonSerializer.Serialize(file));
         }
     }
 
