@@ -239,13 +239,28 @@ namespace UnityEngine
         public Material material { get; set; }
     }
 
-    // Reads Assets/Resources under rootPath. A reader for a file extension builds the asset; others add readers (views, art).
+    // Reads Assets/Resources under rootPath: Load(path) asks each reader for <rootPath>/<path><extension>; text files give TextAssets.
+    // Other stand-ins add readers (addReader(".prefab", ...)); what a reader builds is an asset: its GameObjects stay out of the scene until Instantiate.
     public static partial class Resources
     {
         public delegate Object Reader(string file, Type type);
 
         private static string sRootPath;
-        private static readonly List<KeyValuePair<string, Reader>> sReaders = new List<KeyValuePair<string, Reader>>();
+        private static List<KeyValuePair<string, Reader>> sReaders;
+
+        // Made on first use, so readers added from static initializers of other parts of this class find it.
+        private static List<KeyValuePair<string, Reader>> readers
+        {
+            get
+            {
+                if (sReaders == null)
+                {
+                    sReaders = new List<KeyValuePair<string, Reader>>();
+                    foreach (string ext in new string[] { ".bytes", ".txt", ".json", ".xml", ".csv", ".lua" }) sReaders.Add(new KeyValuePair<string, Reader>(ext, readText));
+                }
+                return sReaders;
+            }
+        }
 
         public static string rootPath
         {
@@ -269,7 +284,7 @@ namespace UnityEngine
         // Adds a reader of <path><extension> files; readers added later are asked first.
         public static void addReader(string extension, Reader reader)
         {
-            sReaders.Insert(0, new KeyValuePair<string, Reader>(extension, reader));
+            readers.Insert(0, new KeyValuePair<string, Reader>(extension, reader));
         }
 
         private static Object readText(string file, Type type)
@@ -282,13 +297,9 @@ namespace UnityEngine
 
         public static Object Load(string path, Type systemTypeInstance)
         {
-            if (sReaders.Count == 0)
-            {
-                foreach (string ext in new string[] { ".bytes", ".txt", ".json", ".xml", ".csv", ".lua" }) sReaders.Add(new KeyValuePair<string, Reader>(ext, readText));
-            }
             if (rootPath == null || path == null) return null;
             string basePath = Path.Combine(rootPath, path.Replace('\\', '/'));
-            foreach (KeyValuePair<string, Reader> pair in sReaders.ToArray())
+            foreach (KeyValuePair<string, Reader> pair in readers.ToArray())
             {
                 string file = basePath + pair.Key;
                 if (!File.Exists(file)) continue;
