@@ -12,7 +12,7 @@ namespace UnityEngine
         private static int sNextId;
         // While above 0, GameObjects built are assets (Resources, Instantiate in progress): no frame loop, not in the scene.
         internal static int sBuildingAsset;
-        private readonly int mInstanceId = ++sNextId;
+        private int mInstanceId = ++sNextId;
         private string mName = "";
         internal bool mDestroyed;
 
@@ -51,7 +51,9 @@ namespace UnityEngine
             if (source == null)
             {
                 Object copy = (Object)original.MemberwiseClone();
+                copy.mInstanceId = ++sNextId;
                 copy.mName = original.name + "(Clone)";
+                copyFields(original, copy, new Dictionary<object, object>(ReferenceEqualityComparer.Instance));
                 return copy;
             }
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
@@ -112,8 +114,9 @@ namespace UnityEngine
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.DeclaringType == typeof(Component) || f.DeclaringType == typeof(MonoBehaviour) || f.IsDefined(typeof(NonSerializedAttribute), false) || f.Name == "mParent" ||
-                        (!engine && !f.IsPublic && !f.IsDefined(typeof(SerializeField), true)))
+                    if (f.DeclaringType == typeof(Component) || f.DeclaringType == typeof(MonoBehaviour) ||
+                        (f.DeclaringType == typeof(Transform) && (f.Name == "mParent" || f.Name == "mChildren")) || f.IsDefined(typeof(NonSerializedAttribute), false) ||
+                        (!engine && (f.IsInitOnly || (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)))))
                     {
                         continue;
                     }
