@@ -21,10 +21,9 @@ namespace GameBox.Service.GiantLightServer {
                 server._CryptToken = rpcFirstMsg.token;
 
                 reader.Seek((int)size, SeekOrigin.Current);
+                server._SwitchHandler(Framework.Singleton.GetInstance<MessagesHandler>());
                 break;
             }
-
-            server._SwitchHandler(Framework.Singleton.GetInstance<MessagesHandler>());
         }
     }
 } // end namespace GameBox.Service.GiantLightServer

@@ -1,5 +1,4 @@
 using GameBox.Framework;
-using GameBox.Debug;
 using GameBox.Service.ByteStorage;
 using GameBox.Service.NetworkManager;
 
