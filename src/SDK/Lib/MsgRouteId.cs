@@ -1,0 +1,8 @@
+namespace SDK.Lib
+{
+    public enum MsgRouteId
+    {
+        eMRID_SocketOpened,
+        eMRID_ThreadLog,
+    }
+}
