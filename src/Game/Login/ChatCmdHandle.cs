@@ -4,7 +4,6 @@ using SDK.Lib;
 using plane;
 using ProtoBuf;
 using rpc;
-using rpc_common;
 
 namespace Game.Login
 {

@@ -1,11 +1,6 @@
 using UnityEngine;
-using engine;
-using engine.helper;
-using engine.network;
 using rpc;
 using SDK.Lib;
-using SDK.Intf;
-using SDK.Event;
 
 // 登陆系统响应路由消息
 

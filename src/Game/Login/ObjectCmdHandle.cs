@@ -2,7 +2,6 @@ using System;
 
 using ProtoBuf;
 
-using Debugger;
 
 using SDK.Lib;
 
@@ -223,15 +222,15 @@ namespace Game.Login
 			{
 				// Money is compared with a NetMsgType value while the other two use CMoneyType, so
 				// the values of both enums must stay in step with the server's type codes.
-				if ((uint)NetMsgType.NMT_Money == _mMsg.type)
+				if ((uint)NetMsgType.NMT_Money == (uint)_mMsg.type)
 				{
 					Ctx.mInstance.mPlayerData.mHeroData.mMoney = _mMsg.newnum;
 				}
-				else if ((uint)CMoneyType.CMT_Ticket == _mMsg.type)
+				else if ((uint)CMoneyType.CMT_Ticket == (uint)_mMsg.type)
 				{
 					Ctx.mInstance.mPlayerData.mHeroData.mTicket = _mMsg.newnum;
 				}
-                else if ((uint)CMoneyType.CMT_Plastic == _mMsg.type)
+                else if ((uint)CMoneyType.CMT_Plastic == (uint)_mMsg.type)
                 {
                     Ctx.mInstance.mPlayerData.mHeroData.mPlastic = _mMsg.newnum;
                 }

@@ -1,6 +1,5 @@
 using ProtoBuf;
 
-using Debugger;
 
 using SDK.Lib;
 

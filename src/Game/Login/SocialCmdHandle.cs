@@ -1,10 +1,7 @@
 using System;
 using SDK.Lib;
-using SDK.Common;
 using UnityEngine;
-using funcs;
 using ProtoBuf;
-using exter;
 using GameBox.Service;
 using plane;
 

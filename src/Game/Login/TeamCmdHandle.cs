@@ -1,6 +1,5 @@
 using System;
 using SDK.Lib;
-using engine;
 using UnityEngine;
 using ProtoBuf;
 using GameBox.Service.GiantLightServer;

@@ -1,5 +1,3 @@
-using GEN_NETAPI;
-using KBEngine;
 using UnityEngine;
 
 namespace SDK.Lib

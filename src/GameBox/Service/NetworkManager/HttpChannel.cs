@@ -23,7 +23,7 @@ namespace GameBox.Service.NetworkManager {
 						urlBuilder.Append(data[key].ToString());
 						urlBuilder.Append("&");
 					}
-					urlBuilder.Append(new DateTime().Millisecond);
+					urlBuilder.Append(DateTime.Now.Millisecond);
 					url = urlBuilder.ToString();
 				}
 
