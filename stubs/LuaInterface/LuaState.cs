@@ -20,6 +20,7 @@ local function chk(a, ...) if rawequal(a, ERR) then error((...), 2) end return a
 local function wrap(cf) return function(...) return chk(cf(...)) end end
 local function index(o, k)
   local mt = getmetatable(o)
+  local geti = rawget(mt, '.geti') if geti and type(k) == 'number' then return geti(o, k) end
   while mt do
     local v = rawget(mt, k) if v ~= nil then return v end
     v = rawget(mt, '.get')[k] if v then return v(o) end
@@ -29,6 +30,7 @@ local function index(o, k)
 end
 local function newindex(o, k, v)
   local mt = getmetatable(o)
+  local seti = rawget(mt, '.seti') if seti and type(k) == 'number' then return seti(o, k, v) end
   while mt do
     local s = rawget(mt, '.set')[k] if s then return s(o, v) end
     if rawget(mt, '.get')[k] then error('property ' .. tostring(k) .. ' is read-only', 2) end
@@ -56,8 +58,11 @@ return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
             }
             mLua.PushCFunction(sGc);
             mLua.SetField(Registry, "tolua.__gc");
-            PushCSFunction(ToLua.op_ToString);
-            mLua.SetField(Registry, "tolua.__tostring");
+            foreach ((string name, LuaCSFunction f) in new (string, LuaCSFunction)[] { ("__tostring", ToLua.op_ToString), ("geti", ToLua.ListGet), ("seti", ToLua.ListSet), ("count", ToLua.ListCount) })
+            {
+                PushCSFunction(f);
+                mLua.SetField(Registry, "tolua." + name);
+            }
             lock (sStates) sStates[mLua.Handle] = this;
         }
 
@@ -175,6 +180,19 @@ return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
             {
                 l.GetField(Registry, "tolua." + n);
                 l.SetField(-2, n);
+            }
+            if (typeof(System.Collections.IList).IsAssignableFrom(t))
+            {
+                // C# lists and arrays: list.Count, #list, list[i] from 0, as in ToLua.
+                foreach ((string field, string name) in new[] { (".geti", "geti"), (".seti", "seti"), ("__len", "count") })
+                {
+                    l.GetField(Registry, "tolua." + name);
+                    l.SetField(-2, field);
+                }
+                l.GetField(-1, ".get");
+                l.GetField(Registry, "tolua.count");
+                l.SetField(-2, "Count");
+                l.Pop(1);
             }
             if (t.BaseType != null)
             {

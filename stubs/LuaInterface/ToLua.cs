@@ -119,7 +119,7 @@ namespace LuaInterface
             l.Remove(-2);
         }
 
-        // Numbers, strings, bools, enums (as integers), Lua references, lists (as Lua tables), else PushObject.
+        // Numbers, strings, bools, enums (as integers), Lua references, else PushObject.
         public static void Push(IntPtr L, object o)
         {
             Lua l = Lua.FromIntPtr(L);
@@ -133,16 +133,30 @@ namespace LuaInterface
                 case ulong u: l.PushInteger((long)u); break;
                 case IConvertible when o.GetType().IsPrimitive: l.PushInteger(Convert.ToInt64(o)); break;
                 case LuaBaseRef r: r.Push(l); break;
-                case IList list:
-                    l.CreateTable(list.Count, 0);
-                    for (int i = 0; i < list.Count; i++)
-                    {
-                        Push(L, list[i]);
-                        l.RawSetInteger(-2, i + 1);
-                    }
-                    break;
                 default: PushObject(L, o); break;
             }
+        }
+
+        internal static int ListGet(IntPtr L)
+        {
+            Push(L, ((IList)ToObject(L, 1))[(int)LuaDLL.luaL_checknumber(L, 2)]);
+            return 1;
+        }
+
+        internal static int ListSet(IntPtr L)
+        {
+            IList list = (IList)ToObject(L, 1);
+            Type t = list.GetType();
+            t = t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0];
+            object v = ToVarObject(L, 3);
+            list[(int)LuaDLL.luaL_checknumber(L, 2)] = v is IConvertible && t.IsPrimitive ? Convert.ChangeType(v, t) : v;
+            return 0;
+        }
+
+        internal static int ListCount(IntPtr L)
+        {
+            Lua.FromIntPtr(L).PushInteger(((IList)ToObject(L, 1)).Count);
+            return 1;
         }
 
         public static int op_ToString(IntPtr L)

@@ -17,6 +17,8 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        public TableSys mTableSys;
+        public LuaSystem mLuaSystem;
 
         public Ctx()
         {
@@ -34,6 +36,8 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            mTableSys = new TableSys();
+            mLuaSystem = new LuaSystem();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -43,6 +47,8 @@ namespace SDK.Lib
             mObjectNumIdPoolSys.init();
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
+            ExcelManager.LoadAll();
+            mLuaSystem.init();
         }
     }
 }
