@@ -1,5 +1,4 @@
 using UnityEngine;
-using AK.Wwise;
 
 namespace AudioStudio
 {

@@ -11,6 +11,7 @@ namespace SDK.Lib
         {
             Ctx.mInstance = new Ctx();
             Ctx.mInstance.init();
+            gameObject.AddComponent<AudioInit>();
         }
 
         void Update()

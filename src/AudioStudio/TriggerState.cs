@@ -1,0 +1,8 @@
+namespace AudioStudio
+{
+    public enum TriggerState
+    {
+        Enable,
+        Disable,
+    }
+}
