@@ -17,6 +17,7 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        public SoundMgr mSoundMgr;
 
         public Ctx()
         {
@@ -34,6 +35,7 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            mSoundMgr = new SoundMgr();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
