@@ -10,9 +10,9 @@ namespace SDK.Lib
             mBundleResItem = null;
         }
 
-        public void dipose() {
-            mBundleResItem = null;
+        public override void dispose() {
             base.dispose();
+            mBundleResItem = null;
         }
 
         #region
@@ -85,9 +85,9 @@ namespace SDK.Lib
         #region 
         public void onAssetBundleLoaded(IDispatchObject dispObj, uint uniqueId)
         {
-            mBundleResItem = dispObj as BundleResItem;
             if(null != dispObj)
             {
+                mBundleResItem = dispObj as BundleResItem;
                 if(mBundleResItem.hasSuccessLoaded())
                 {
                     onLoaded();

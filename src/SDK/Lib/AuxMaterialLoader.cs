@@ -150,6 +150,7 @@ namespace SDK.Lib
                     // On failure the manager reference is released at once, so a later unload does
                     // not release it a second time.
                     Ctx.mInstance.mMatMgr.unload(mMatRes.getResUniqueId(), onMatLoaded);
+                    mMatRes = null;
                     mMaterial = null;
                 }
             }

@@ -139,6 +139,7 @@ namespace SDK.Lib
                     this.onFailed();
                     // need to unload this shader from mShaderMgr to clear "reference count"
                     Ctx.mInstance.mShaderMgr.unload(mShaderRes.getResUniqueId(), onShaderLoaded);
+                    mShaderRes = null;
                 }
             }
             // The completion handler is dispatched on every path that reaches here: success,

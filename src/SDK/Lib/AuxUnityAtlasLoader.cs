@@ -86,6 +86,7 @@ namespace SDK.Lib
 				if(mAtlasScriptRes.isHasRefImageItem() != true)
 				{
 					Ctx.mInstance.mAtlasMgr.unload(mAtlasScriptRes.getResUniqueId(), new MEventDispatchAction<IDispatchObject>(onAtlasScriptLoaded));
+					mAtlasScriptRes = null;
 				}
 			}
 			else

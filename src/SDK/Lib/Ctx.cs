@@ -17,6 +17,11 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        public ResLoadMgr mResLoadMgr;
+        public ResRedirect mResRedirect;
+        public VersionSys mVersionSys;
+        public AutoUpdateSys mAutoUpdateSys;
+        public AutoClearSys mAutoClearSys;
 
         public Ctx()
         {
@@ -34,6 +39,11 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            mResLoadMgr = new ResLoadMgr();
+            mResRedirect = new ResRedirect();
+            mVersionSys = new VersionSys();
+            mAutoUpdateSys = new AutoUpdateSys();
+            mAutoClearSys = new AutoClearSys();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -43,6 +53,9 @@ namespace SDK.Lib
             mObjectNumIdPoolSys.init();
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }

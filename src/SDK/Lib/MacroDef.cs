@@ -7,6 +7,7 @@ namespace SDK.Lib
     {
         public static bool MOBILE_PLATFORM = false;
         public static bool ENABLE_LOG = true;
+        public static bool ENABLE_ERROR = true;
         public static bool DEBUG_NOTNET = false;
         public static int BIN_APP_TYPE = 0;
     }

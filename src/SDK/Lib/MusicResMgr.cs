@@ -35,7 +35,7 @@ namespace SDK.Lib
         /// Asynchronous load; the returned object may not be loaded yet, so use the handle to know
         /// when it is.
         /// </summary>
-        public MusicRes getAndAsyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle)
+        public MusicRes getAndAsyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle = null)
         {
             return (MusicRes)getAndAsyncLoad<MusicRes>(path, InsResType.eMusicRes, handle, progressHandle);
         }

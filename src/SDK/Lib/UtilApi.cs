@@ -9,5 +9,10 @@ namespace SDK.Lib
         {
             return (DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds;
         }
+
+        public static bool isUnityWebRequestLoadedSuccess(UnityEngine.Networking.UnityWebRequest request)
+        {
+            return request.isDone && !request.isNetworkError && !request.isHttpError;
+        }
     }
 }

@@ -45,7 +45,7 @@ namespace SDK.Lib
         /// </summary>
         public override UnityWebRequest getUnityWebRequestFile()
         {
-            return null;
+            return mUnityWebRequestFile;
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace SDK.Lib
                     if (mUnityWebRequestFile.downloadHandler.isDone)
                     {
                         // Bytes take priority: mText is set only when data is null.
-                        if (mUnityWebRequestFile.downloadHandler.data.Length > 0 || mUnityWebRequestFile.downloadHandler.text.Length > 0)
+                        if ((null != mUnityWebRequestFile.downloadHandler.data && mUnityWebRequestFile.downloadHandler.data.Length > 0) || (null != mUnityWebRequestFile.downloadHandler.text && mUnityWebRequestFile.downloadHandler.text.Length > 0))
                         {
                             if (null != mUnityWebRequestFile.downloadHandler.data)
                             {
@@ -157,7 +157,7 @@ namespace SDK.Lib
                 {
                     if (mUnityWebRequestFile.downloadHandler.isDone)
                     {
-                        if (mUnityWebRequestFile.downloadHandler.data.Length > 0 || mUnityWebRequestFile.downloadHandler.text.Length > 0)
+                        if ((null != mUnityWebRequestFile.downloadHandler.data && mUnityWebRequestFile.downloadHandler.data.Length > 0) || (null != mUnityWebRequestFile.downloadHandler.text && mUnityWebRequestFile.downloadHandler.text.Length > 0))
                         {
                             if (null != mUnityWebRequestFile.downloadHandler.data)
                             {
@@ -184,7 +184,7 @@ namespace SDK.Lib
             {
                 // The response body, when present, becomes the error text; otherwise mErrorStr
                 // keeps whatever it held before, since reset does not clear it.
-                if (null != mUnityWebRequestFile.downloadHandler && !String.IsNullOrEmpty(mUnityWebRequestFile.downloadHandler.text))
+                if (null != mUnityWebRequestFile && null != mUnityWebRequestFile.downloadHandler && !String.IsNullOrEmpty(mUnityWebRequestFile.downloadHandler.text))
                 {
                     mErrorStr = mUnityWebRequestFile.downloadHandler.text;
                 }

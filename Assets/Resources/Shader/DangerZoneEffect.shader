@@ -1,0 +1,3 @@
+Shader "My/Sprites/DangerZoneEffect"
+{
+}

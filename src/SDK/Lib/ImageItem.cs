@@ -1,0 +1,36 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 图集里的一张图片，按引用计数共享
+    /// </summary>
+    public class ImageItem
+    {
+        protected AtlasScriptRes mAtlasScriptRes;
+        protected string mSpriteName;
+        protected UnityEngine.Sprite mSprite;
+        public int mRefNum;
+
+        public ImageItem(AtlasScriptRes atlasScriptRes, string spriteName, UnityEngine.Sprite sprite)
+        {
+            mAtlasScriptRes = atlasScriptRes;
+            mSpriteName = spriteName;
+            mSprite = sprite;
+            mRefNum = 0;
+        }
+
+        public AtlasScriptRes getAtlasScriptRes()
+        {
+            return mAtlasScriptRes;
+        }
+
+        public string getSpriteName()
+        {
+            return mSpriteName;
+        }
+
+        public UnityEngine.Sprite getSprite()
+        {
+            return mSprite;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 预制资源基类
+    /// </summary>
+    public class PrefabResBase : InsResBase
+    {
+        public PrefabResBase()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 精灵图集资源
+    /// </summary>
+    public class SpriteAtlasRes : InsResBase
+    {
+        public SpriteAtlasRes()
+        {
+            mInsResType = InsResType.eSpriteAtlasRes;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.IO;
+
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 路径与文件
+    /// </summary>
+    public class UtilPath
+    {
+        public static bool existFile(string path)
+        {
+            return File.Exists(path);
+        }
+
+        public static void deleteFile(string path)
+        {
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
+        }
+
+        // 删除目录里的所有文件和子目录，目录本身留下
+        public static void clearDirectory(string path)
+        {
+            if (Directory.Exists(path))
+            {
+                foreach (string file in Directory.GetFiles(path))
+                {
+                    File.Delete(file);
+                }
+                foreach (string dir in Directory.GetDirectories(path))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
+        }
+    }
+}
