@@ -47,6 +47,28 @@ namespace Program.Tests
             Ctx.mInstance.init();
         }
 
+        // Ctx 用仓库的 Assets/Resources 启动后，资源改从测试目录读
+        void startWithTestAssets()
+        {
+            start();
+            Resources.rootPath = Path.Combine(mDir, "Assets", "Resources");
+            write("UI/Test/Panel.prefab", "# test view\n. : RectTransform\nBG/Ok: RectTransform\n!Tips\n");
+            write("Mat/Plane.mat", "");
+            write("Shader/StartShaderCollect.shadervariants", "My/Sprites/DangerZoneEffect\n");
+            write("Shader/Zone.shader", "Shader \"My/Sprites/DangerZoneEffect\" { }\n");
+            write("Atlas/Common.asset", "man\nwoman\n");
+            write("Sound/Click.ogg", "");
+            write("Bundle/Texts/a.txt", "hello");
+            write("Bundle/Texts/b.bytes", "\u0001\u0002");
+        }
+
+        void write(string path, string text)
+        {
+            string file = Path.Combine(Resources.rootPath, path);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, text);
+        }
+
         static bool runFramesUntil(Func<bool> done)
         {
             for (int i = 0; i < 1000 && !done(); ++i)
@@ -55,6 +77,119 @@ namespace Program.Tests
                 Thread.Sleep(2);
             }
             return done();
+        }
+
+        [Fact]
+        public void SyncLoads_GiveEachKindOfAsset_AndUnloadReleasesIt()
+        {
+            startWithTestAssets();
+            int calls = 0;
+            AuxPrefabLoader prefab = new AuxPrefabLoader();
+            prefab.syncLoad("UI/Test/Panel.prefab", (d, id) => calls++);
+            GameObject go = prefab.getGameObject();
+            Assert.True(prefab.hasSuccessIns());
+            Assert.Equal(1, calls);
+            Assert.Equal("Panel(Clone)", go.name);
+            Assert.IsType<RectTransform>(go.transform.Find("BG/Ok"));
+            Assert.False(go.transform.Find("Tips").gameObject.activeSelf);
+            Assert.Equal(1, Ctx.mInstance.mResLoadMgr.getResource("UI/Test/Panel.prefab").getRefCountResLoadResultNotify().getRefNum());
+            prefab.unload();
+            Assert.True(go == null);
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("UI/Test/Panel.prefab"));
+
+            AuxMaterialLoader mat = new AuxMaterialLoader();
+            mat.syncLoad("Mat/Plane.mat");
+            Assert.Equal("Plane", mat.getMaterial().name);
+            mat.unload();
+            Assert.Null(Ctx.mInstance.mMatMgr.getRes("Mat/Plane.mat"));
+
+            Ctx.mInstance.mShaderCollectSys.loadStartShaders();
+            Assert.Equal("My/Sprites/DangerZoneEffect", Ctx.mInstance.mShaderCollectSys.getDangerZoneEffectShader().name);
+            Assert.True(((ShaderVariantCollection)Ctx.mInstance.mResLoadMgr.getResource(ShaderCollectPath.StartShaderCollect).getObject("")).isWarmedUp);
+
+            AuxUnityAtlasLoader atlas = new AuxUnityAtlasLoader();
+            atlas.syncLoad("Atlas/Common.asset");
+            Assert.Equal("man", atlas.getSprite("man").name);
+            Assert.Null(atlas.getSprite("child"));
+            ImageItem image = atlas.getImage("woman");
+            atlas.unloadImage(image, null);
+            Assert.Null(Ctx.mInstance.mAtlasMgr.getRes("Atlas/Common.asset"));
+            atlas.unload();
+
+            AuxAssetBundleLoader bundle = new AuxAssetBundleLoader();
+            bundle.syncLoad("Bundle/Texts", null);
+            Assert.Equal(2, bundle.getAssetBundlesItemCount());
+            Assert.Equal("hello", bundle.getText("a.txt"));
+            Assert.Equal(new byte[] { 1, 2 }, bundle.getBytes("b"));
+            bundle.dispose();
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Bundle/Texts"));
+
+            AuxMusicLoader music = new AuxMusicLoader();
+            music.syncLoad("Sound/Click.ogg");
+            Assert.Equal("Click", music.getAudioClip().name);
+            Assert.NotSame(music.getAudioClip(), music.getInsAudioClip());
+            music.unload();
+            Assert.Null(Ctx.mInstance.mMusicResMgr.getRes("Sound/Click.ogg"));
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Sound/Click.ogg"));
+        }
+
+        [Fact]
+        public void AsyncLoads_CompleteThroughTheFrameLoop_AndShareOneResource()
+        {
+            startWithTestAssets();
+            AuxPrefabLoader prefab = new AuxPrefabLoader();
+            AuxMaterialLoader mat = new AuxMaterialLoader();
+            AuxMaterialLoader mat2 = new AuxMaterialLoader();
+            int calls = 0;
+            prefab.asyncLoad("UI/Test/Panel.prefab", (d, id) => calls++);
+            mat.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
+            mat2.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
+            Assert.False(prefab.hasLoadEnd() || mat.hasLoadEnd());
+            Assert.True(runFramesUntil(() => calls == 3));
+            Assert.True(prefab.hasSuccessIns() && prefab.getGameObject().activeInHierarchy);
+            Assert.Same(mat.getMaterial(), mat2.getMaterial());
+            Assert.Equal(2, Ctx.mInstance.mMatMgr.getRes("Mat/Plane.mat").getRefCountResLoadResultNotify().getRefNum());
+            mat.unload();
+            mat2.unload();
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Mat/Plane.mat"));
+        }
+
+        [Fact]
+        public void LuaLoads_CallTheLuaFunctionWithItsTable()
+        {
+            startWithTestAssets();
+            using (LuaInterface.LuaState lua = new LuaInterface.LuaState())
+            {
+                LuaInterface.LuaTable t = (LuaInterface.LuaTable)lua.DoString("local t = { n = 0 } function t.onLoaded(self, loader) self.n = self.n + 1 self.loader = loader end return t")[0];
+                LuaInterface.LuaFunction f = (LuaInterface.LuaFunction)t["onLoaded"];
+                AuxPrefabLoader prefab = new AuxPrefabLoader();
+                prefab.syncLoad("UI/Test/Panel.prefab", t, f);
+                Assert.Same(prefab, t["loader"]);
+                AuxMusicLoader music = new AuxMusicLoader();
+                music.asyncLoad("Sound/Click.ogg", t, f);
+                Assert.True(runFramesUntil(() => Convert.ToInt32(t["n"]) == 2));
+                Assert.Same(music, t["loader"]);
+                Assert.True(music.hasSuccessLoaded());
+            }
+        }
+
+        [Fact]
+        public void MissingPath_EndsFailed_WithItsEvent()
+        {
+            startWithTestAssets();
+            List<AuxLoaderBase> ended = new List<AuxLoaderBase>();
+            AuxMaterialLoader mat = new AuxMaterialLoader();
+            mat.syncLoad("Mat/None.mat", (d, id) => ended.Add((AuxLoaderBase)d));
+            AuxPrefabLoader prefab = new AuxPrefabLoader();
+            prefab.asyncLoad("UI/None.prefab", (d, id) => ended.Add((AuxLoaderBase)d));
+            Assert.True(runFramesUntil(() => ended.Count == 2));
+            Assert.True(mat.hasFailed() && prefab.hasFailed());
+            Assert.Null(prefab.getGameObject());
+            mat.unload();
+            prefab.unload();
+            Assert.Null(Ctx.mInstance.mMatMgr.getRes("Mat/None.mat"));
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Mat/None.mat"));
+            Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("UI/None.prefab"));
         }
 
         [Fact]

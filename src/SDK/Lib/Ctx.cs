@@ -18,10 +18,15 @@ namespace SDK.Lib
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
         public ResLoadMgr mResLoadMgr;
+        public MatMgr mMatMgr;
+        public ShaderMgr mShaderMgr;
+        public AtlasMgr mAtlasMgr;
+        public MusicResMgr mMusicResMgr;
         public ResRedirect mResRedirect;
         public VersionSys mVersionSys;
         public AutoUpdateSys mAutoUpdateSys;
         public AutoClearSys mAutoClearSys;
+        public ShaderCollectSys mShaderCollectSys;
 
         public Ctx()
         {
@@ -40,10 +45,15 @@ namespace SDK.Lib
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
             mResLoadMgr = new ResLoadMgr();
+            mMatMgr = new MatMgr();
+            mShaderMgr = new ShaderMgr();
+            mAtlasMgr = new AtlasMgr();
+            mMusicResMgr = new MusicResMgr();
             mResRedirect = new ResRedirect();
             mVersionSys = new VersionSys();
             mAutoUpdateSys = new AutoUpdateSys();
             mAutoClearSys = new AutoClearSys();
+            mShaderCollectSys = new ShaderCollectSys();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -55,6 +65,7 @@ namespace SDK.Lib
             // ---- 初始化：其它部分加在这里 ----
             mAutoClearSys.checkAutoClear();
             mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
             mAutoUpdateSys.startAutoUpdate();
         }
     }
