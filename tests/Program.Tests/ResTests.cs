@@ -118,6 +118,8 @@ namespace Program.Tests
 
             AuxAssetBundleLoader bundle = new AuxAssetBundleLoader();
             bundle.syncLoad("Bundle/Texts", null);
+            bundle.syncLoad("Bundle/Texts", (d, id) => calls++);     // 已加载的再次通知，包还在
+            Assert.Equal(2, calls);
             Assert.Equal(2, bundle.getAssetBundlesItemCount());
             Assert.Equal("hello", bundle.getText("a.txt"));
             Assert.Equal(new byte[] { 1, 2 }, bundle.getBytes("b"));
@@ -171,6 +173,20 @@ namespace Program.Tests
                 Assert.Same(music, t["loader"]);
                 Assert.True(music.hasSuccessLoaded());
             }
+        }
+
+        [Fact]
+        public void AtlasLoader_UnloadAfterUnloadImage_KeepsTheOtherLoadersAtlas()
+        {
+            startWithTestAssets();
+            AuxUnityAtlasLoader first = new AuxUnityAtlasLoader();
+            AuxUnityAtlasLoader second = new AuxUnityAtlasLoader();
+            first.syncLoad("Atlas/Common.asset");
+            second.syncLoad("Atlas/Common.asset");
+            first.unloadImage(first.getImage("man"), null);
+            first.unload();
+            Assert.Equal(1, Ctx.mInstance.mAtlasMgr.getRes("Atlas/Common.asset").getRefCountResLoadResultNotify().getRefNum());
+            Assert.Equal("woman", second.getSprite("woman").name);
         }
 
         [Fact]
