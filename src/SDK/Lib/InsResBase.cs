@@ -8,7 +8,6 @@ namespace SDK.Lib
         public InsResType mInsResType;
         protected string mPath;
         protected string mPrefabName;
-        protected ResItem mResItem;
         protected RefCountResLoadResultNotify mRefCountResLoadResultNotify;
         protected ResEventDispatch mProgressEventDispatch;
 
@@ -49,17 +48,16 @@ namespace SDK.Lib
 
         public void onLoadEventHandle(IDispatchObject dispObj, uint uniqueId)
         {
-            mResItem = dispObj as ResItem;
-            if (mResItem.hasSuccessLoaded())
+            ResItem resItem = dispObj as ResItem;
+            if (resItem.hasSuccessLoaded())
             {
-                mPrefabName = mResItem.getPrefabName();
-                initImpl(mResItem);
+                mPrefabName = resItem.getPrefabName();
+                initImpl(resItem);
             }
             else
             {
                 mRefCountResLoadResultNotify.getResLoadState().setFailed();
                 Ctx.mInstance.mResLoadMgr.unload(mPath, onLoadEventHandle);
-                mResItem = null;
             }
 
             mProgressEventDispatch.dispatchEvent(this);
@@ -73,11 +71,10 @@ namespace SDK.Lib
 
         public virtual void unload()
         {
-            // 加载中的也要还回引用
-            if (null != mResItem || !hasLoadEnd())
+            // 加载中的也要还回引用，失败的已经还过了
+            if (hasSuccessLoaded() || ResLoadStateCV.eLoading == mRefCountResLoadResultNotify.getResLoadState().getResLoadState())
             {
                 Ctx.mInstance.mResLoadMgr.unload(mPath, onLoadEventHandle);
-                mResItem = null;
             }
             mRefCountResLoadResultNotify.getResLoadState().reset();
         }
