@@ -65,10 +65,6 @@ namespace Game.UI
 
             BG = UtilApi.TransFindChildByPObjAndPath(mGuiWin.mUiRoot, "Bg");
 
-            // update runs before the chat objects are looked up, so anything it reaches must rely
-            // only on BG and the list objects found in on_scrollview_loaded.
-            update();
-
             Message_Panel = UtilApi.TransFindChildByPObjAndPath(BG, "Message_Panel");
             ChatScrollRect = UtilApi.TransFindChildByPObjAndPath(Message_Panel, "ScrollRect");
             var ChatScrollRect_Viewport = UtilApi.TransFindChildByPObjAndPath(ChatScrollRect, "Viewport");
@@ -78,6 +74,10 @@ namespace Game.UI
             Chat_Panel = UtilApi.TransFindChildByPObjAndPath(BG, "Chat_Panel");
             var ChatInput_bg = UtilApi.TransFindChildByPObjAndPath(Chat_Panel, "ChatBG");
             ChatInput = UtilApi.getComByP<InputField>(ChatInput_bg, "Chat");
+
+            // update runs after the chat objects are looked up, so history bubbles it adds find
+            // their parents.
+            update();
 
             // Handlers are attached last, after Mail_Panel has been found through update, since
             // addEventHandle reads Mail_Panel.

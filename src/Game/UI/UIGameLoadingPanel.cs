@@ -665,6 +665,8 @@ namespace Game.UI
             timer.stopTimer();            
             process_test_timer.stopTimer();
             Ctx.mInstance.mGlobalDelegate.mGameBoxLoadedDispatch.removeEventHandle(null, this.onGameBoxLoaded, 0, null, null, 0);
+            Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().removeEventHandle(null, onAutoUpdateEnd, 0, null, null, 0);
+            Ctx.mInstance.mAutoUpdateSys.getFileGroup().removeProgressHandle(null, this.onProgressHandle);
             // Login starts only if the login module and its notify object exist; otherwise it just
             // logs.
             if (null != Ctx.mInstance.mLoginModule &&

@@ -59,7 +59,7 @@ namespace Game.UI
         public override void onExit()
         {
             if (Ctx.mInstance.mTickMgr != null)
-                Ctx.mInstance.mTickMgr.addTick(this, 0.0f);
+                Ctx.mInstance.mTickMgr.removeTick(this);
 
             // Null checks let exit run when labels were never attached; clearing the fields stops
             // a second dispose.

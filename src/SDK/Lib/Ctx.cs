@@ -17,6 +17,11 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        // ---- 界面 ----
+        public NumNodeAnimSys mNumNodeAnimSys;
+        public WordFilterManager mWordFilterManager;
+        public SystemFrameData mSystemFrameData;
+        public InputMgr mInputMgr;
 
         public Ctx()
         {
@@ -34,6 +39,11 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            // 界面
+            mNumNodeAnimSys = new NumNodeAnimSys();
+            mWordFilterManager = new WordFilterManager();
+            mSystemFrameData = new SystemFrameData();
+            mInputMgr = new InputMgr();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -43,6 +53,11 @@ namespace SDK.Lib
             mObjectNumIdPoolSys.init();
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
+            // 界面
+            mNumNodeAnimSys.init();
+            mWordFilterManager.init();
+            mTickMgr.addTick(mSystemFrameData);
+            mTickMgr.addTick(mInputMgr);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace SDK.Lib
 		{
             if (Ctx.mInstance.mTickMgr != null)
             {
-                Ctx.mInstance.mTickMgr.addTick(this, TickPriority.eTPSNodeNumAnimSys);
+                Ctx.mInstance.mTickMgr.removeTick(this);
             }
             base.dispose();
 		}
@@ -49,7 +49,11 @@ namespace SDK.Lib
 		//对某些对NumNodeAni节点的更新处理
 		protected override void onExecAdvance(float delta, TickMode tickMode)
 		{
-			base.onExecAdvance(delta, tickMode);
+			// 每帧只在 Update 里推进一次
+			if (tickMode == TickMode.eTM_Update)
+			{
+				base.onExecAdvance(delta, tickMode);
+			}
 
 		}
 

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace SDK.Lib
 {
     /// <summary>
-    /// Only gunType builds the panel array; for any other type mPanelArray stays null and addItem
+    /// Only ePiFu builds the panel array; for any other type mPanelArray stays null and addItem
     /// or getShopPanelByIndex will throw.
     /// </summary>
     public class ShopTopPanel
@@ -19,7 +19,7 @@ namespace SDK.Lib
         public void setShopTopType(ShopTopType value)
         {
             mShopTopType = value;
-            if (ShopTopType.gunType == mShopTopType)
+            if (ShopTopType.ePiFu == mShopTopType)
             {
                 mPanelArray = new ShopPanel[8];
                 for (int i = 0; i < 8; i++)

@@ -1,4 +1,7 @@
 using System;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
 
 namespace SDK.Lib
 {
@@ -8,6 +11,154 @@ namespace SDK.Lib
         public static double getFloatUTCMilliseconds()
         {
             return (DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds;
+        }
+
+        // ---- 界面 ----
+        // 按路径找子对象，找不到返回 null
+        public static GameObject TransFindChildByPObjAndPath(GameObject pObject, string path)
+        {
+            Transform trans = null != pObject ? pObject.transform.Find(path) : null;
+            return null != trans ? trans.gameObject : null;
+        }
+
+        public static T getComByP<T>(GameObject pObject, string path)
+        {
+            return getComByP<T>(TransFindChildByPObjAndPath(pObject, path));
+        }
+
+        public static T getComByP<T>(GameObject go)
+        {
+            return null != go ? go.GetComponent<T>() : default(T);
+        }
+
+        public static T GetComponent<T>(GameObject go)
+        {
+            return go.GetComponent<T>();
+        }
+
+        // 按钮点击
+        public static void addEventHandle(GameObject go, UnityAction handle)
+        {
+            go.GetComponent<Button>().onClick.AddListener(handle);
+        }
+
+        public static void addEventHandle(GameObject go, string path, UnityAction handle)
+        {
+            addEventHandle(TransFindChildByPObjAndPath(go, path), handle);
+        }
+
+        public static void SetActive(GameObject go, bool value)
+        {
+            if (null != go)
+            {
+                go.SetActive(value);
+            }
+        }
+
+        // 父对象为 null 时放到根上
+        public static void SetParent(GameObject child, GameObject parent, bool worldPositionStays)
+        {
+            if (null != child)
+            {
+                child.transform.SetParent(null != parent ? parent.transform : null, worldPositionStays);
+            }
+        }
+
+        public static void SetParent(Transform child, Transform parent, bool worldPositionStays)
+        {
+            child.SetParent(parent, worldPositionStays);
+        }
+
+        public static UnityEngine.Object Instantiate(UnityEngine.Object original)
+        {
+            return UnityEngine.Object.Instantiate(original);
+        }
+
+        public static void Destroy(UnityEngine.Object obj)
+        {
+            if (null != obj)
+            {
+                UnityEngine.Object.Destroy(obj);
+            }
+        }
+
+        public static void setLayer(GameObject go, string layerName, bool isRecursive)
+        {
+            go.layer = LayerMask.NameToLayer(layerName);
+            if (isRecursive)
+            {
+                foreach (Transform child in go.transform)
+                {
+                    setLayer(child.gameObject, layerName, true);
+                }
+            }
+        }
+
+        public static void setRenderSortingLayerByActor(GameObject go, int order, bool isRecursive)
+        {
+            Renderer[] renderers = isRecursive ? go.GetComponentsInChildren<Renderer>(true) : go.GetComponents<Renderer>();
+            foreach (Renderer renderer in renderers)
+            {
+                renderer.sortingOrder = order;
+            }
+        }
+
+        // from 的位置在 to 的本地坐标
+        public static Vector2 convUIPosFromOneToOtherLocal(RectTransform from, RectTransform to, Camera camera)
+        {
+            return to.InverseTransformPoint(from.position);
+        }
+
+        public static float getGoRectScaleX(GameObject go)
+        {
+            return go.transform.localScale.x;
+        }
+
+        public static void setGoRectScale(GameObject go, Vector3 scale)
+        {
+            go.transform.localScale = scale;
+        }
+
+        public static bool isAndroidPlatform()
+        {
+            return Application.platform == RuntimePlatform.Android;
+        }
+
+        public static bool isIOSPlatform()
+        {
+            return Application.platform == RuntimePlatform.IPhonePlayer;
+        }
+
+        public static void openURL(string url)
+        {
+            Application.OpenURL(url);
+        }
+
+        public static void setCanvasGroupAlpha(CanvasGroup canvasGroup, float alpha)
+        {
+            if (null != canvasGroup)
+            {
+                canvasGroup.alpha = alpha;
+            }
+        }
+
+        public static void setImageColor(GameObject go, float r, float g, float b, float a)
+        {
+            Image image = go.GetComponent<Image>();
+            if (null != image)
+            {
+                image.color = new Color(r, g, b, a);
+            }
+        }
+
+        public static void setImageSpriteBySprite(Image image, Sprite sprite)
+        {
+            image.sprite = sprite;
+        }
+
+        public static void printTimeInfoLog(string message)
+        {
+            Ctx.mInstance.mLogSys.log(string.Format("{0} {1}", System.DateTime.Now.ToString("HH:mm:ss.fff"), message));
         }
     }
 }

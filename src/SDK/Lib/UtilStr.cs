@@ -14,5 +14,10 @@ namespace SDK.Lib
             }
             return builder.ToString();
         }
+
+        public static bool IsNullOrEmpty(string str)
+        {
+            return string.IsNullOrEmpty(str);
+        }
     }
 }
