@@ -18,6 +18,7 @@ namespace SDK.Lib
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
         // ---- 界面 ----
+        public ScriptDynLoad mScriptDynLoad;
         public NumNodeAnimSys mNumNodeAnimSys;
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
@@ -40,6 +41,7 @@ namespace SDK.Lib
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
             // 界面
+            mScriptDynLoad = new ScriptDynLoad();
             mNumNodeAnimSys = new NumNodeAnimSys();
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
