@@ -28,6 +28,12 @@ namespace SDK.Lib
         public AutoUpdateSys mAutoUpdateSys;
         public AutoClearSys mAutoClearSys;
         public ShaderCollectSys mShaderCollectSys;
+        // ---- 界面 ----
+        public ScriptDynLoad mScriptDynLoad;
+        public NumNodeAnimSys mNumNodeAnimSys;
+        public WordFilterManager mWordFilterManager;
+        public SystemFrameData mSystemFrameData;
+        public InputMgr mInputMgr;
 
         public Ctx()
         {
@@ -56,6 +62,12 @@ namespace SDK.Lib
             mAutoUpdateSys = new AutoUpdateSys();
             mAutoClearSys = new AutoClearSys();
             mShaderCollectSys = new ShaderCollectSys();
+            // 界面
+            mScriptDynLoad = new ScriptDynLoad();
+            mNumNodeAnimSys = new NumNodeAnimSys();
+            mWordFilterManager = new WordFilterManager();
+            mSystemFrameData = new SystemFrameData();
+            mInputMgr = new InputMgr();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -69,6 +81,11 @@ namespace SDK.Lib
             mVersionSys.loadAllLocalVer();
             mShaderCollectSys.loadStartShaders();
             mAutoUpdateSys.startAutoUpdate();
+            // 界面
+            mNumNodeAnimSys.init();
+            mWordFilterManager.init();
+            mTickMgr.addTick(mSystemFrameData);
+            mTickMgr.addTick(mInputMgr);
         }
     }
 }
