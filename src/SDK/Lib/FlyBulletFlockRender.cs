@@ -49,7 +49,7 @@ namespace SDK.Lib
             // Both game objects must exist, otherwise the attach is skipped without error.
             if (isSelfValid() && render.isSelfValid())
             {
-                UtilApi.SetParent(render.selfGo, selfGo, false);
+                UtilApi.SetParent(selfGo, render.selfGo, false);
             }
         }
 

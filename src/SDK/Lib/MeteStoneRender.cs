@@ -33,7 +33,7 @@ namespace SDK.Lib
             // kind derives them.
             if (Ctx.mInstance.mPlayerData.mAssertPathData.meteAssetMap.ContainsKey(index))
             {
-                UtilLogic.PathInfo pathInfo = Ctx.mInstance.mPlayerData.mAssertPathData.meteAssetMap.value(index);
+                PathInfo pathInfo = Ctx.mInstance.mPlayerData.mAssertPathData.meteAssetMap.value(index);
                 string path = getStonePath(index);
                 string filepre = UtilPath.getFilePathNoName(path);
                 string atlaspath = string.Format("Atlas/{0}.asset", filepre);
@@ -54,7 +54,7 @@ namespace SDK.Lib
                 string atlaspath = string.Format("Atlas/{0}.asset", filepre);
                 string spriteName = UtilPath.getFileNameNoExt(path);
 
-                UtilLogic.PathInfo pathInfo = new UtilLogic.PathInfo(atlaspath, spriteName, string.Empty);
+                PathInfo pathInfo = new PathInfo(atlaspath, spriteName, string.Empty);
                 Ctx.mInstance.mPlayerData.mAssertPathData.meteAssetMap.add(index, pathInfo);
                 mPlaneSpritePath = atlaspath;
                 mPlaneSpriteName = spriteName;

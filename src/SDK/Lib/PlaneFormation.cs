@@ -208,12 +208,11 @@ namespace SDK.Lib
         /// <summary>
         /// Links a point to its nearest point on the next ring inward. With 6 then 12 per ring,
         /// point 3 of ring 2 sits in slot 10, so the scan starts at 10-3-6 = 1 and covers slots
-        /// 1..6. For ring 1, getCurNum(0) equals CircleNum_B; at 0 the scan is empty and preIndex
-        /// stays 0, the centre.
+        /// 1..6. For ring 1 the previous ring is the one centre slot 0.
         /// </summary>
         public void setCurPreIndex(ref FormationDataStruct curPos, FormationDataStruct[] pos, int circlenum, int curindex, int posindex)
         {
-            int preCircleNum = getCurNum(circlenum - 1);
+            int preCircleNum = circlenum > 1 ? getCurNum(circlenum - 1) : 1;
             int preStartIndex = posindex - curindex - preCircleNum;
             float mindis = System.Single.MaxValue;
             int minindexin = 0;

@@ -13,7 +13,7 @@ namespace SDK.Lib
 		float mCurSize;
 		bool mIsHigher = true;
 
-		private bool isUseCameraFollow = false;
+		private bool isUseCameraFollow = true;
 		bool isCameraReachedDestPos = true;
 		Vector3 mDestPos = Vector3.zero;
 		Vector3 mCurMoveTeam = Vector3.zero;

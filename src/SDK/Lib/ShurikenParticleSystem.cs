@@ -1,0 +1,9 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// Shuriken 粒子系统
+    /// </summary>
+    public class ShurikenParticleSystem
+    {
+    }
+}

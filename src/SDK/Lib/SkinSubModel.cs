@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 蒙皮子模型，绑定到骨骼根对象
+    /// </summary>
+    public class SkinSubModel
+    {
+        protected GameObject mSkelRootGo;
+
+        public void setSkelRootGo(GameObject value)
+        {
+            mSkelRootGo = value;
+        }
+    }
+}
