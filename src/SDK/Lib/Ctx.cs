@@ -17,6 +17,9 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        // ---- 玩家数据 ----
+        public GlobalDelegate mGlobalDelegate;
+        public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
 
         public Ctx()
         {
@@ -34,6 +37,9 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            // ---- 创建：玩家数据 ----
+            mGlobalDelegate = new GlobalDelegate();
+            mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
