@@ -7,13 +7,6 @@ using Game.Game;
 
 namespace SDK.Lib
 {
-    public enum heroState
-    {
-        OnAir,
-        OnBox1,
-        OnMove
-    };
-
     //佣兵主数据
     //与玩家等级、花费的钱、解锁方式等有关的都不算是佣兵数据
     public class HeroData
@@ -63,7 +56,7 @@ namespace SDK.Lib
 
         public void init()
         {
-           
+            getPlaneFormationPos();
         }
 
         public void dispose()

@@ -58,8 +58,7 @@ namespace SDK.Lib
         {
             UidMsg msg = new UidMsg();
             msg.uid = uid;
-            // Chat calls go through mProxyPull_GB[3]; MailData.SendCode sends the same SendChat
-            // message through index 7.
+            // Chat calls go through mProxyPull_GB[3], as does MailData.SendCode.
             Ctx.mInstance.mProxyPull_GB[3].Call("ReqChat", msg);
         }
         //向一个用户发送私聊信息

@@ -219,11 +219,11 @@ namespace SDK.Lib
         //向一个用户发送放假礼物短信
         public void SendCode(uint uid, string text)
         {
-            // Reuses SendChatMsg and the SendChat method name, but on the mail proxy slot.
+            // Reuses SendChatMsg and SendChat, which is on the social and chat proxy slot.
             SendChatMsg msg = new SendChatMsg();
             msg.uid = uid;
             msg.msg = text;
-            Ctx.mInstance.mProxyPull_GB[7].Call("SendChat", msg);
+            Ctx.mInstance.mProxyPull_GB[3].Call("SendChat", msg);
         }
 
     }

@@ -527,7 +527,7 @@ namespace SDK.Lib
         public void openAskUrl()
         {
             // Sends EnterRoom with a fixed nickname and mode 0, only after a successful login.
-            if (Ctx.mInstance.mCommonData.getLoginResult() == LoginResult.LoginSuccess)
+            if (Ctx.mInstance.mCommonData.getLoginResult() == LoginResponse.LoginResult.NONE)
             {
                 plane.EnterRoomMsg msg = new plane.EnterRoomMsg();
                 msg.nickname = "123456";

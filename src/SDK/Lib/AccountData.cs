@@ -1,0 +1,9 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 帐号数据
+    /// </summary>
+    public class AccountData
+    {
+    }
+}

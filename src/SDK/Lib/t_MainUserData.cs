@@ -1,0 +1,9 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 主角主数据
+    /// </summary>
+    public class t_MainUserData
+    {
+    }
+}
