@@ -9,5 +9,11 @@ namespace SDK.Lib
         {
             return (DateTime.UtcNow - DateTime.UnixEpoch).TotalMilliseconds;
         }
+
+        // 当前 UTC 时间，秒
+        public static double getFloatUTCSec()
+        {
+            return (DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds;
+        }
     }
 }

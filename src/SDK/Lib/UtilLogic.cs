@@ -1,0 +1,32 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 逻辑相关的转换
+    /// </summary>
+    public class UtilLogic
+    {
+        public const int ShopSubPageNum = 8;    // 每个商店顶层页的子页数，同 ShopTopPanel 的面板数
+
+        // 物品类型转换成背包面板类型（从 1 开始），没有面板的类型返回 0
+        public static uint convObjectType2PanelType(uint objectType)
+        {
+            if (objectType >= (uint)ObjectType.eModel && objectType <= (uint)ObjectType.eDazzleLight)
+            {
+                return objectType;
+            }
+            return 0;
+        }
+
+        // 商店总编号（从 1 开始）转换成顶层页（ShopTopType，从 0 开始）
+        public static int convTotal2ShopTopPageIndex(uint shopId)
+        {
+            return (int)((shopId - 1) / ShopSubPageNum);
+        }
+
+        // 商店总编号转换成子页（从 1 开始）
+        public static int convTotal2ShopSubPageIndex(uint shopId)
+        {
+            return (int)((shopId - 1) % ShopSubPageNum) + 1;
+        }
+    }
+}
