@@ -34,6 +34,9 @@ namespace SDK.Lib
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
         public InputMgr mInputMgr;
+        // ---- 玩家数据 ----
+        public GlobalDelegate mGlobalDelegate;
+        public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
 
         public Ctx()
         {
@@ -68,6 +71,9 @@ namespace SDK.Lib
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
             mInputMgr = new InputMgr();
+            // ---- 创建：玩家数据 ----
+            mGlobalDelegate = new GlobalDelegate();
+            mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();

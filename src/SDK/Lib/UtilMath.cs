@@ -19,6 +19,8 @@ namespace SDK.Lib
     {
         public static Vector2 ZeroVec2 = Vector2.zero;
         public static Vector3 ZeroVec3 = Vector3.zero;
+        public static Quaternion UnitQuat = Quaternion.identity;
+        public const int MaxNum = -1;       // 转换成 uint 是最大的无符号数，表示无效的索引
 
         public static float Sqrt(float value)
         {
@@ -50,6 +52,26 @@ namespace SDK.Lib
         public static bool isEqualFloat(float a, float b)
         {
             return Mathf.Abs(a - b) < 0.0001f;
+        }
+
+        public static long max(long a, long b)
+        {
+            return a > b ? a : b;
+        }
+
+        // 把本地 y 轴转到 orient 方向的绕 z 轴旋转，零向量不旋转
+        public static Quaternion getRotateByOrient(Vector3 orient)
+        {
+            if (orient.x == 0 && orient.y == 0)
+            {
+                return UnitQuat;
+            }
+            return Quaternion.Euler(0, 0, Mathf.Atan2(orient.y, orient.x) * Mathf.Rad2Deg - 90);
+        }
+
+        public static bool isEqualQuat(Quaternion a, Quaternion b)
+        {
+            return a == b;
         }
     }
 }

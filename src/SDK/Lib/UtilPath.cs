@@ -35,5 +35,18 @@ namespace SDK.Lib
                 }
             }
         }
+
+        // "a/b/c.png" 得到 "a/b"
+        public static string getFilePathNoName(string path)
+        {
+            int index = path.LastIndexOf('/');
+            return index < 0 ? string.Empty : path.Substring(0, index);
+        }
+
+        // "a/b/c.png" 得到 "c"
+        public static string getFileNameNoExt(string path)
+        {
+            return Path.GetFileNameWithoutExtension(path);
+        }
     }
 }
