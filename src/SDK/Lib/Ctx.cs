@@ -17,6 +17,8 @@ namespace SDK.Lib
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
         // ---- 其它部分的字段加在这里 ----
+        public ModuleSys mModuleSys;
+        public SceneSys mSceneSys;
 
         public Ctx()
         {
@@ -34,6 +36,8 @@ namespace SDK.Lib
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
             // ---- 创建：其它部分加在这里 ----
+            mModuleSys = new ModuleSys();
+            mSceneSys = new SceneSys();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();

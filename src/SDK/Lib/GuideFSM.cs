@@ -29,12 +29,13 @@ namespace SDK.Lib
         }
 
         /// <summary>
-        /// Entering the current stage again does nothing. Otherwise the old state is disposed
-        /// before the new one is built.
+        /// Entering the current stage again, or an id with no state, does nothing. Otherwise the
+        /// old state is disposed before the new one is built.
         /// </summary>
         public void enterState(Int32 guideStateId, Boolean isNotifyLua = true)
         {
-            if (mCurGuideStateId != (GuideStateId)guideStateId)
+            GuideStateBase newGuideState = createState((GuideStateId)guideStateId);
+            if (mCurGuideStateId != (GuideStateId)guideStateId && null != newGuideState)
             {
                 if (MacroDef.ENABLE_LOG)
                 {
@@ -50,7 +51,7 @@ namespace SDK.Lib
                     mCurGuideState = null;
                 }
 
-                mCurGuideState = createState(mCurGuideStateId);
+                mCurGuideState = newGuideState;
                 // The previous id must be set before init, because the interval stage works out
                 // its next target from it.
                 mCurGuideState.setPreStateId(mPreGuideStateId);
@@ -64,8 +65,7 @@ namespace SDK.Lib
         }
 
         /// <summary>
-        /// Returns null for an id with no case here, such as none; enterState would then throw on
-        /// that null.
+        /// Returns null for an id with no case here, such as none; enterState then refuses it.
         /// </summary>
         protected GuideStateBase createState(GuideStateId guideStateId)
         {

@@ -162,7 +162,7 @@ namespace SDK.Lib
         {
             if (MacroDef.ENABLE_LOG)
             {
-                Ctx.mInstance.mLogSys.log(string.Format("GuideStateOne::startOpTimer"), LogTypeId.eLogBeginnerGuide);
+                Ctx.mInstance.mLogSys.log(string.Format("GuideStateFive::startOpTimer"), LogTypeId.eLogBeginnerGuide);
             }
 
             // Reuses one timer, so a death during the countdown restarts the 2 second wait instead
@@ -244,6 +244,7 @@ namespace SDK.Lib
             // Calls the hero with no null check, so a hero must already exist when this stage
             // starts.
             Ctx.mInstance.mPlayerMgr.getHero().deleteObject();
+            Ctx.mInstance.mPlayerMgr.removeHero();
 
             Singleton<Server>.getSingleton().mServerWorld.addMainPlayer(40);
             Singleton<Server>.getSingleton().mServerWorld.addHalfEnemy();
@@ -290,6 +291,8 @@ namespace SDK.Lib
             {
                 Ctx.mInstance.mLogSys.log(string.Format("GuideStateInterval::init"), LogTypeId.eLogBeginnerGuide);
             }
+
+            startOpTimer();
         }
 
         public override void dispose()
@@ -307,7 +310,7 @@ namespace SDK.Lib
         }
 
         /// <summary>
-        /// Nothing in this class starts this timer; init and setPreStateId leave it idle.
+        /// Started by init; setPreStateId has already set the target by then.
         /// </summary>
         protected void startOpTimer()
         {

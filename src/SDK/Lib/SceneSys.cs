@@ -1,0 +1,66 @@
+namespace SDK.Lib
+{
+    /// <summary>
+    /// 战斗场景：加载在下一帧完成，完成时通知关卡加载完成
+    /// </summary>
+    public class SceneSys : ITickedObject
+    {
+        protected SceneLoadState mSceneLoadState;
+        protected uint mSceneId;
+        protected bool mIsClientDispose;
+
+        public SceneSys()
+        {
+            mSceneLoadState = SceneLoadState.eNoLoad;
+        }
+
+        public bool isSceneNoLoad()
+        {
+            return SceneLoadState.eNoLoad == mSceneLoadState;
+        }
+
+        public bool isSceneLoaded()
+        {
+            return SceneLoadState.eLoaded == mSceneLoadState;
+        }
+
+        // 换场景配置（1001 单人，1002 其它模式），场景本身不重新加载
+        public void reloadSceneConfig(uint sceneId)
+        {
+            mSceneId = sceneId;
+        }
+
+        public void loadScene()
+        {
+            if (isSceneNoLoad())
+            {
+                mSceneLoadState = SceneLoadState.eLoading;
+                Ctx.mInstance.mTickMgr.addTick(this);
+            }
+        }
+
+        public void setClientDispose(bool isDispose)
+        {
+            mIsClientDispose = isDispose;
+        }
+
+        public bool isClientDispose()
+        {
+            return mIsClientDispose;
+        }
+
+        public void onTick(float delta, TickMode tickMode)
+        {
+            if (TickMode.eTM_Update == tickMode && SceneLoadState.eLoading == mSceneLoadState)
+            {
+                Ctx.mInstance.mTickMgr.removeTick(this);
+                mSceneLoadState = SceneLoadState.eLoaded;
+                onLevelLoaded();
+            }
+        }
+
+        protected void onLevelLoaded()
+        {
+        }
+    }
+}
