@@ -37,6 +37,8 @@ namespace SDK.Lib
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
+        public ModuleSys mModuleSys;
+        public SceneSys mSceneSys;
 
         public Ctx()
         {
@@ -74,6 +76,8 @@ namespace SDK.Lib
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
+            mModuleSys = new ModuleSys();
+            mSceneSys = new SceneSys();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
