@@ -3,7 +3,6 @@ namespace UnityEngine
 {
     public sealed partial class Camera : Behaviour
     {
-        public float orthographicSize { get; set; } = 5f;
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
     }
 

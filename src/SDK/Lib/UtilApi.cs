@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using System.IO;
-using UnityEngine;
 
 namespace SDK.Lib
 {
@@ -18,6 +17,8 @@ namespace SDK.Lib
         public static bool isUnityWebRequestLoadedSuccess(UnityEngine.Networking.UnityWebRequest request)
         {
             return request.isDone && !request.isNetworkError && !request.isHttpError;
+        }
+
         // ---- 界面 ----
         // 按路径找子对象，找不到返回 null
         public static GameObject TransFindChildByPObjAndPath(GameObject pObject, string path)
@@ -67,36 +68,6 @@ namespace SDK.Lib
             {
                 child.transform.SetParent(null != parent ? parent.transform : null, worldPositionStays);
             }
-        // 当前 UTC 时间，秒
-        public static double getFloatUTCSec()
-        {
-            return (DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds;
-        }
-
-        public static string genGuid()
-        {
-            return Guid.NewGuid().ToString();
-        }
-
-        public static void printTimeInfoLog(string info)
-        {
-            Debug.Log(string.Format("{0:HH:mm:ss.fff} {1}", DateTime.Now, info));
-        }
-
-        // 追加到可写目录里的 TimeInfoLog.txt
-        public static void printTimeInfoLogInFile(string info)
-        {
-            File.AppendAllText(Path.Combine(Application.persistentDataPath, "TimeInfoLog.txt"), string.Format("{0:HH:mm:ss.fff} {1}\n", DateTime.Now, info));
-        }
-
-        public static UnityEngine.Object Instantiate(GameObject original)
-        {
-            return UnityEngine.Object.Instantiate(original);
-        }
-
-        public static void Destroy(GameObject go)
-        {
-            UnityEngine.Object.Destroy(go);
         }
 
         public static void SetParent(Transform child, Transform parent, bool worldPositionStays)
@@ -195,15 +166,32 @@ namespace SDK.Lib
         {
             Ctx.mInstance.mLogSys.log(string.Format("{0} {1}", System.DateTime.Now.ToString("HH:mm:ss.fff"), message));
         }
-        public static GameObject TransFindChildByPObjAndPath(GameObject pObj, string path)
+
+        // 当前 UTC 时间，秒
+        public static double getFloatUTCSec()
         {
-            Transform trans = pObj.transform.Find(path);
-            return trans != null ? trans.gameObject : null;
+            return (DateTime.UtcNow - DateTime.UnixEpoch).TotalSeconds;
         }
 
-        public static T GetComponent<T>(GameObject go)
+        public static string genGuid()
         {
-            return go.GetComponent<T>();
+            return Guid.NewGuid().ToString();
+        }
+
+        // 追加到可写目录里的 TimeInfoLog.txt
+        public static void printTimeInfoLogInFile(string info)
+        {
+            File.AppendAllText(Path.Combine(Application.persistentDataPath, "TimeInfoLog.txt"), string.Format("{0:HH:mm:ss.fff} {1}\n", DateTime.Now, info));
+        }
+
+        public static UnityEngine.Object Instantiate(GameObject original)
+        {
+            return UnityEngine.Object.Instantiate(original);
+        }
+
+        public static void Destroy(GameObject go)
+        {
+            UnityEngine.Object.Destroy(go);
         }
 
         public static void setRectRotate(RectTransform rectTrans, Vector3 rotate)

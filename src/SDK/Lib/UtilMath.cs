@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace SDK.Lib
 {
     /// <summary>
@@ -11,16 +13,10 @@ namespace SDK.Lib
         public static string integerWithFract(float value, int fractNum)
         {
             return value.ToString("F" + fractNum, System.Globalization.CultureInfo.InvariantCulture);
-using UnityEngine;
+        }
 
-namespace SDK.Lib
-{
-    public class UtilMath
-    {
         public static Vector2 ZeroVec2 = Vector2.zero;
         public static Vector3 ZeroVec3 = Vector3.zero;
-        public static Quaternion UnitQuat = Quaternion.identity;
-        public const int MaxNum = -1;       // 转换成 uint 是最大的无符号数，表示无效的索引
 
         public static float Sqrt(float value)
         {
@@ -53,6 +49,9 @@ namespace SDK.Lib
         {
             return Mathf.Abs(a - b) < 0.0001f;
         }
+
+        public static Quaternion UnitQuat = Quaternion.identity;
+        public const int MaxNum = -1;       // 转换成 uint 是最大的无符号数，表示无效的索引
 
         public static long max(long a, long b)
         {
