@@ -19,6 +19,28 @@ namespace SDK.Lib
         // ---- 其它部分的字段加在这里 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
+        public SoundMgr mSoundMgr;
+        public ResLoadMgr mResLoadMgr;
+        public MatMgr mMatMgr;
+        public ShaderMgr mShaderMgr;
+        public AtlasMgr mAtlasMgr;
+        public MusicResMgr mMusicResMgr;
+        public ResRedirect mResRedirect;
+        public VersionSys mVersionSys;
+        public AutoUpdateSys mAutoUpdateSys;
+        public AutoClearSys mAutoClearSys;
+        public ShaderCollectSys mShaderCollectSys;
+        // ---- 界面 ----
+        public ScriptDynLoad mScriptDynLoad;
+        public NumNodeAnimSys mNumNodeAnimSys;
+        public WordFilterManager mWordFilterManager;
+        public SystemFrameData mSystemFrameData;
+        public InputMgr mInputMgr;
+        // ---- 玩家数据 ----
+        public GlobalDelegate mGlobalDelegate;
+        public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
+        public ModuleSys mModuleSys;
+        public SceneSys mSceneSys;
 
         public Ctx()
         {
@@ -38,6 +60,28 @@ namespace SDK.Lib
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
+            mSoundMgr = new SoundMgr();
+            mResLoadMgr = new ResLoadMgr();
+            mMatMgr = new MatMgr();
+            mShaderMgr = new ShaderMgr();
+            mAtlasMgr = new AtlasMgr();
+            mMusicResMgr = new MusicResMgr();
+            mResRedirect = new ResRedirect();
+            mVersionSys = new VersionSys();
+            mAutoUpdateSys = new AutoUpdateSys();
+            mAutoClearSys = new AutoClearSys();
+            mShaderCollectSys = new ShaderCollectSys();
+            // 界面
+            mScriptDynLoad = new ScriptDynLoad();
+            mNumNodeAnimSys = new NumNodeAnimSys();
+            mWordFilterManager = new WordFilterManager();
+            mSystemFrameData = new SystemFrameData();
+            mInputMgr = new InputMgr();
+            // ---- 创建：玩家数据 ----
+            mGlobalDelegate = new GlobalDelegate();
+            mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
+            mModuleSys = new ModuleSys();
+            mSceneSys = new SceneSys();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -49,6 +93,15 @@ namespace SDK.Lib
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
             mLuaSystem.init();
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mAutoUpdateSys.startAutoUpdate();
+            // 界面
+            mNumNodeAnimSys.init();
+            mWordFilterManager.init();
+            mTickMgr.addTick(mSystemFrameData);
+            mTickMgr.addTick(mInputMgr);
         }
     }
 }
