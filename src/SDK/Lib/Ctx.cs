@@ -92,7 +92,6 @@ namespace SDK.Lib
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
-            mLuaSystem.init();
             mAutoClearSys.checkAutoClear();
             mVersionSys.loadAllLocalVer();
             mShaderCollectSys.loadStartShaders();
@@ -102,6 +101,8 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            // Lua 最后初始化：入口脚本可以用到上面所有的子系统
+            mLuaSystem.init();
         }
     }
 }
