@@ -24,11 +24,6 @@ namespace SDK.Lib
             }
         }
 
-        public void dispose()
-        {
-            mLuaState.Dispose();
-        }
-
         // 调用 Lua 全局函数 funcName；没有这个函数时不调用，Lua 出错时记错误日志
         public void receiveToLua_KBE(string funcName, params object[] args)
         {
