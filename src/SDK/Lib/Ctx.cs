@@ -16,6 +16,12 @@ namespace SDK.Lib
         public PoolSys mPoolSys;
         public NumIdPoolSys mObjectNumIdPoolSys;
         public StrIdPoolSys mObjectStrIdPoolSys;
+        // ---- 网络 ----
+        public GameBox.Service.GiantLightServer.IGiantLightServer mLightServer_GB;
+        public GameBox.Service.GiantLightServer.IGiantLightProxy[] mProxyPull_GB;     // 0 rpc.Login, 1 plane.Plane, 2 Object, 3 Social/Chat, 4 Team, 5 Sign-in, 6 Task, 7 Mail, 8 Activity
+        public GameBox.Service.GiantLightServer.IGiantLightProxy[] mProxyPush_GB;
+        public Giant.GiantLightServerHandler mServerHandler_GB;
+        public NetCmdNotify mNetCmdNotify;
         // ---- 其它部分的字段加在这里 ----
 
         public Ctx()
@@ -33,6 +39,11 @@ namespace SDK.Lib
             mPoolSys = new PoolSys();
             mObjectNumIdPoolSys = new NumIdPoolSys();
             mObjectStrIdPoolSys = new StrIdPoolSys();
+            // ---- 创建：网络 ----
+            new UnityEngine.GameObject("GameBox").AddComponent<GameBox.Service.GiantLightServer.GiantLightServerInstaller>();
+            mProxyPull_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
+            mProxyPush_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
+            mNetCmdNotify = new NetCmdNotify();
             // ---- 创建：其它部分加在这里 ----
 
             // ---- 初始化：核心 ----

@@ -16,6 +16,9 @@ namespace GameBox.Service.NetworkManager {
             base.Dispose();
         }
 
+        public virtual void Update() {
+        }
+
         public virtual float DrawGraph(float yOffset) {
             return yOffset;
         }

@@ -39,7 +39,7 @@ namespace GameBox.Service.NetworkManager {
             }
         }
 
-        public void Update() {
+        public override void Update() {
             if(state == ChannelState.CONNECTING && connecting.IsCompleted) {
                 if(connecting.IsFaulted || connecting.IsCanceled) {
                     Close(true);
