@@ -278,7 +278,8 @@ namespace Game.Login
          */
         void getHttpGetHistorySort()
         {
-            Ctx.mInstance.mCoroutineMgr.StartCoroutine(GET("http://192.168.93.187/index.php"));
+            // The rank URL comes from the "rankUrl" setting when a run sets one.
+            Ctx.mInstance.mCoroutineMgr.StartCoroutine(GET(Ctx.mInstance.mSystemSetting.hasKey("rankUrl") ? Ctx.mInstance.mSystemSetting.getString("rankUrl") : "http://192.168.93.187/index.php"));
         }
 
         IEnumerator GET(string url)
@@ -358,6 +359,10 @@ namespace Game.Login
                 if (MacroDef.ENABLE_LOG) Ctx.mInstance.mLogSys.log("LoginNetNotify::loginGiant, start", LogTypeId.eLogReconnection);
 
                 Ctx.mInstance.mShareData.GAMobileService.Login("1", "1");
+            }
+            else
+            {
+                Ctx.mInstance.mShareData.login();
             }
         }
 
