@@ -22,6 +22,7 @@ namespace SDK.Lib
         public GameBox.Service.GiantLightServer.IGiantLightProxy[] mProxyPush_GB;
         public Giant.GiantLightServerHandler mServerHandler_GB;
         public NetCmdNotify mNetCmdNotify;
+        public ILoginModule mLoginModule;
         // ---- 其它部分的字段加在这里 ----
 
         public Ctx()
