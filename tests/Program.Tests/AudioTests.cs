@@ -130,6 +130,26 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SoundMgr_MusicReplacesMusicAndStopsByPath()
+        {
+            startProgram();
+            SoundMgr sound = Ctx.mInstance.mSoundMgr;
+            sound.play(0, "Sound/Music/Battle.mp3", 1.0f, 1, true, true);
+            sound.play(0, "Sound/Music/Login.mp3", 1.0f, 1, true, true);
+            SoundParam music = Assert.Single(sound.mPlayingDic.Keys);
+            Assert.Equal("Sound/Music/Login.mp3", music.mPath);
+            AudioSource source = music.mTrans.GetComponent<AudioSource>();
+            Assert.True(source.isPlaying && source.loop);
+            Assert.NotNull(source.clip);
+            sound.stop((uint)ESoundType.SoundBackGround, "Sound/Music/Login.mp3");
+            Assert.False(source.isPlaying);
+            Assert.Empty(sound.mPlayingDic);
+            sound.play(0, "Sound/Music/missing.mp3");
+            Assert.Empty(sound.mPlayingDic);
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
         public void UnresolvedEvent_PostsNothing()
         {
             startProgram();

@@ -4,16 +4,16 @@ using UnityEngine;
 namespace SDK.Lib
 {
     /// <summary>
-    /// Plays music and sound clips, each on its own GameObject with an AudioSource, described by a
-    /// pooled SoundParam. Sounds are found again by path.
+    /// Plays music and sound clips loaded through MusicResMgr, each on its own GameObject with an
+    /// AudioSource, described by a pooled SoundParam. Sounds are found again by path.
     /// </summary>
     public class SoundMgr
     {
-        public List<SoundParam> mPlayingList;
+        public Dictionary<SoundParam, AuxMusicLoader> mPlayingDic;
 
         public SoundMgr()
         {
-            mPlayingList = new List<SoundParam>();
+            mPlayingDic = new Dictionary<SoundParam, AuxMusicLoader>();
         }
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace SDK.Lib
         /// </summary>
         public void play(uint uniqueId, string path, float volume = 1.0f, uint soundtype = (uint)ESoundType.SoundEffect, bool isLoop = false, bool isStopSameType = false)
         {
-            foreach (SoundParam item in mPlayingList.ToArray())
+            foreach (SoundParam item in new List<SoundParam>(mPlayingDic.Keys))
             {
                 if ((isStopSameType && item.soundtype == soundtype) || !item.mTrans.GetComponent<AudioSource>().isPlaying)
                 {
@@ -30,10 +30,11 @@ namespace SDK.Lib
                 }
             }
 
-            // MusicResMgr is not in the build yet: the clip is read straight from Resources.
-            AudioClip clip = Resources.Load<AudioClip>(path.Substring(0, path.LastIndexOf('.')));
-            if (clip == null)
+            AuxMusicLoader loader = new AuxMusicLoader();
+            loader.syncLoad(path);
+            if (!loader.hasSuccessLoaded())
             {
+                loader.dispose();
                 if (MacroDef.ENABLE_LOG)
                 {
                     Ctx.mInstance.mLogSys.log("SoundMgr::play, load failed " + path, LogTypeId.eLogResLoader);
@@ -50,12 +51,12 @@ namespace SDK.Lib
             param.mTrans = new GameObject(path).transform;
 
             AudioSource source = param.mTrans.gameObject.AddComponent<AudioSource>();
-            source.clip = clip;
+            source.clip = loader.getAudioClip();
             source.volume = volume;
             source.loop = isLoop;
             source.Play();
 
-            mPlayingList.Add(param);
+            mPlayingDic[param] = loader;
         }
 
         /// <summary>
@@ -63,7 +64,7 @@ namespace SDK.Lib
         /// </summary>
         public void stop(uint uniqueId, string path)
         {
-            foreach (SoundParam item in mPlayingList.ToArray())
+            foreach (SoundParam item in new List<SoundParam>(mPlayingDic.Keys))
             {
                 if (item.mPath == path)
                 {
@@ -76,7 +77,8 @@ namespace SDK.Lib
         {
             param.mTrans.GetComponent<AudioSource>().Stop();
             UnityEngine.Object.Destroy(param.mTrans.gameObject);
-            mPlayingList.Remove(param);
+            mPlayingDic[param].dispose();
+            mPlayingDic.Remove(param);
             NumIdBufferObjectFactory.deleteObject(param);
         }
     }
