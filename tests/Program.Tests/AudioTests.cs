@@ -6,6 +6,7 @@ using AudioStudio;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Program.Tests
@@ -116,6 +117,27 @@ namespace Program.Tests
             Assert.Equal(21u, AkSoundEngine.States[22]);
             Assert.False(AkBankManager.LoadedBanks.ContainsKey("Battle"));
             Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
+        public void UiSounds_PostOnClickAndToggleOff()
+        {
+            startProgram();
+            GameObject go = new GameObject("ui");
+            Button button = go.AddComponent<Button>();
+            go.AddComponent<ButtonSound>().audioEvent = new AudioEvent { ID = 31 };
+            Toggle toggle = go.AddComponent<Toggle>();
+            toggle.isOn = true;
+            go.AddComponent<ToggleSound>().audioEvent = new AudioEvent { ID = 32 };
+            FrameLoop.runFrame(0.02f);
+            button.onClick.Invoke();
+            Assert.Equal(31u, last().eventId);
+            Assert.Same(AudioManager.Instance.GlobalSoundObject, last().gameObject);
+            toggle.isOn = false;
+            Assert.Equal(32u, last().eventId);
+            int count = AkSoundEngine.Posted.Count;
+            toggle.isOn = true;
+            Assert.Equal(count, AkSoundEngine.Posted.Count);
         }
 
         [Fact]
