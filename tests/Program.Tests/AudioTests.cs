@@ -6,6 +6,7 @@ using AudioStudio;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Program.Tests
@@ -119,6 +120,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void UiSounds_PostOnClickAndToggleOff()
+        {
+            startProgram();
+            GameObject go = new GameObject("ui");
+            Button button = go.AddComponent<Button>();
+            go.AddComponent<ButtonSound>().audioEvent = new AudioEvent { ID = 31 };
+            Toggle toggle = go.AddComponent<Toggle>();
+            toggle.isOn = true;
+            go.AddComponent<ToggleSound>().audioEvent = new AudioEvent { ID = 32 };
+            FrameLoop.runFrame(0.02f);
+            button.onClick.Invoke();
+            Assert.Equal(31u, last().eventId);
+            Assert.Same(AudioManager.Instance.GlobalSoundObject, last().gameObject);
+            toggle.isOn = false;
+            Assert.Equal(32u, last().eventId);
+            int count = AkSoundEngine.Posted.Count;
+            toggle.isOn = true;
+            Assert.Equal(count, AkSoundEngine.Posted.Count);
+        }
+
+        [Fact]
         public void DefaultListener_ReachesEngineNextFrame()
         {
             startProgram();
@@ -127,6 +149,26 @@ namespace Program.Tests
             Assert.Empty(AkSoundEngine.DefaultListeners);
             FrameLoop.runFrame(0.02f);
             Assert.Equal(new[] { AkSoundEngine.GetAkGameObjectID(go) }, AkSoundEngine.DefaultListeners);
+        }
+
+        [Fact]
+        public void SoundMgr_MusicReplacesMusicAndStopsByPath()
+        {
+            startProgram();
+            SoundMgr sound = Ctx.mInstance.mSoundMgr;
+            sound.play(0, "Sound/Music/Battle.mp3", 1.0f, 1, true, true);
+            sound.play(0, "Sound/Music/Login.mp3", 1.0f, 1, true, true);
+            SoundParam music = Assert.Single(sound.mPlayingDic.Keys);
+            Assert.Equal("Sound/Music/Login.mp3", music.mPath);
+            AudioSource source = music.mTrans.GetComponent<AudioSource>();
+            Assert.True(source.isPlaying && source.loop);
+            Assert.NotNull(source.clip);
+            sound.stop((uint)ESoundType.SoundBackGround, "Sound/Music/Login.mp3");
+            Assert.False(source.isPlaying);
+            Assert.Empty(sound.mPlayingDic);
+            sound.play(0, "Sound/Music/missing.mp3");
+            Assert.Empty(sound.mPlayingDic);
+            Assert.Empty(FrameLoop.exceptions);
         }
 
         [Fact]
