@@ -1,5 +1,4 @@
 using System.IO;
-using System.Runtime.CompilerServices;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -15,7 +14,6 @@ namespace Program.Tests
         public UiTests()
         {
             FrameLoop.reset();
-            Resources.rootPath = Path.Combine(repoRoot(), "Assets", "Resources");
             Application.dataFolder = Path.Combine(Path.GetTempPath(), "ui-tests");
             PlayerPrefs.filePath = Path.Combine(Application.dataFolder, "prefs.json");
             Application.quitRequested = false;
@@ -23,9 +21,80 @@ namespace Program.Tests
             FrameLoop.runFrame(0.1f);
         }
 
-        static string repoRoot([CallerFilePath] string path = "")
+        static GameObject find(Form form, string path)
         {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
+            return form.mGuiWin.mUiRoot.transform.Find(path).gameObject;
+        }
+
+        static void click(Form form, string path)
+        {
+            find(form, path).GetComponent<Button>().onClick.Invoke();
+        }
+
+        static Form open(UIFormId formId)
+        {
+            Ctx.mInstance.mUiMgr.loadAndShow(formId, true);
+            return Ctx.mInstance.mUiMgr.getForm(formId);
+        }
+
+        [Fact]
+        public void ProfilerOverlay_ShowsFpsAndVersionUntilExit()
+        {
+            Form form = open(UIFormId.eUIProfilerInfo);
+            Text fpsText = find(form, "BG/FpsText").GetComponent<Text>();
+            Assert.Equal(Ctx.mInstance.mVersionSys.getDetailVersionString(), find(form, "BG/VersionText").GetComponent<Text>().text);
+            FrameLoop.runFrames(45, 0.05f);
+            Assert.Equal("FPS: 20.0", fpsText.text);
+
+            form.exit();
+            FrameLoop.runFrames(25, 0.1f);
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIProfilerInfo));
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
+        public void GuideMask_CoversScreenButTheJoystickHole()
+        {
+            Game.UI.UIJoyStick joyStick = (Game.UI.UIJoyStick)open(UIFormId.eUIJoyStick);
+            joyStick.setEnable(true);
+            RectTransform stick = find(joyStick, "JoyStick").GetComponent<RectTransform>();
+            stick.anchoredPosition = new Vector2(-400, -200);     // 屏幕 (240, 160)，100 x 100
+            joyStick.addGuideMask();
+
+            Game.UI.UIGuideHighlightMask mask = (Game.UI.UIGuideHighlightMask)Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask);
+            Assert.True(mask.IsVisible());
+            Assert.False(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(280, 200), null));
+            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(640, 360), null));
+            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(300, 160), null));
+        }
+
+        [Fact]
+        public void AppDownload_ConfirmOpensDownloadUrlThenCloses()
+        {
+            Ctx.mInstance.mConfig.mDownloadCommonURL = "http://127.0.0.1/download";
+            RuntimePlatform platform = Application.platform;
+            Application.platform = RuntimePlatform.Android;
+            Application.openedURLs.Clear();
+            try
+            {
+                Form form = open(UIFormId.eUIAppDownload);
+                click(form, "BG/Confirm_Btn");
+                Assert.Equal(new[] { "http://127.0.0.1/download" }, Application.openedURLs);
+                Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload));
+            }
+            finally
+            {
+                Application.platform = platform;
+            }
+        }
+
+        [Fact]
+        public void UiMgr_FormWithoutScriptOrViewIsNotOpened()
+        {
+            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIChatPanel, true);      // 没有登记脚本
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel));
+            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUITest, true);           // 没有视图
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUITest));
         }
 
         [Fact]

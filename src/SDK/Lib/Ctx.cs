@@ -30,6 +30,9 @@ namespace SDK.Lib
         public ShaderCollectSys mShaderCollectSys;
         // ---- 界面 ----
         public ScriptDynLoad mScriptDynLoad;
+        public UiMgr mUiMgr;
+        public CamSys mCamSys;
+        public Config mConfig;
         public NumNodeAnimSys mNumNodeAnimSys;
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
@@ -69,6 +72,9 @@ namespace SDK.Lib
             mShaderCollectSys = new ShaderCollectSys();
             // 界面
             mScriptDynLoad = new ScriptDynLoad();
+            mUiMgr = new UiMgr();
+            mCamSys = new CamSys();
+            mConfig = new Config();
             mNumNodeAnimSys = new NumNodeAnimSys();
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
@@ -87,15 +93,17 @@ namespace SDK.Lib
             mObjectNumIdPoolSys.init();
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
             // 界面
+            mConfig.init();
+            mUiMgr.init();
             mNumNodeAnimSys.init();
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }

@@ -1,0 +1,8 @@
+namespace SDK.Lib
+{
+    public interface IUIEventNotify
+    {
+        void onCodeFormLoaded(Form form);
+        void onWidgetLoaded(Form form);
+    }
+}
