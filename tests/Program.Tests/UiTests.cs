@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -8,17 +14,77 @@ using Xunit;
 namespace Program.Tests
 {
     [Collection("Ctx")]
-    public class UiTests
+    public class UiTests : IDisposable
     {
-        // 像 Player 一样启动：AppRoot 创建 Ctx，跑一帧
+        string mDir;
+        HttpListener mHttp;
+        Dictionary<string, string> mWebFiles = new Dictionary<string, string>();
+
         public UiTests()
         {
             FrameLoop.reset();
-            Application.dataFolder = Path.Combine(Path.GetTempPath(), "ui-tests");
-            PlayerPrefs.filePath = Path.Combine(Application.dataFolder, "prefs.json");
+            mDir = Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid().ToString("N"));
+            Application.dataFolder = mDir;
+            PlayerPrefs.DeleteAll();
             Application.quitRequested = false;
+        }
+
+        public void Dispose()
+        {
+            if (mHttp != null) mHttp.Close();
+            PlayerPrefs.DeleteAll();
+            FrameLoop.reset();
+            Directory.Delete(mDir, true);
+        }
+
+        // 像 Player 一样启动：AppRoot 创建 Ctx，跑一帧
+        static void start()
+        {
             new GameObject("AppRoot").AddComponent<AppRoot>();
             FrameLoop.runFrame(0.1f);
+        }
+
+        static bool runFramesUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); ++i)
+            {
+                FrameLoop.runFrame(0.02f);
+                Thread.Sleep(2);
+            }
+            return done();
+        }
+
+        // 本地版本 1.0.0.100，网上的文件由 127.0.0.1 上的 HTTP 给出
+        void serve()
+        {
+            File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "Version_Mini.txt"), "1.0.0.100");
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            mHttp = new HttpListener();
+            mHttp.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
+            mHttp.Start();
+            PlayerPrefs.SetString(VersionSys.WebResUrlKey, string.Format("http://127.0.0.1:{0}/", port));
+            HttpListener http = mHttp;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext c = http.GetContext();
+                        string text;
+                        c.Response.StatusCode = mWebFiles.TryGetValue(c.Request.Url.AbsolutePath.TrimStart('/'), out text) ? 200 : 404;
+                        byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
+                        c.Response.OutputStream.Write(body, 0, body.Length);
+                        c.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
         }
 
         static GameObject find(Form form, string path)
@@ -40,7 +106,9 @@ namespace Program.Tests
         [Fact]
         public void ProfilerOverlay_ShowsFpsAndVersionUntilExit()
         {
-            Form form = open(UIFormId.eUIProfilerInfo);
+            PlayerPrefs.SetInt("ProfilerInfo", 1);
+            start();
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIProfilerInfo);
             Text fpsText = find(form, "BG/FpsText").GetComponent<Text>();
             Assert.Equal(Ctx.mInstance.mVersionSys.getDetailVersionString(), find(form, "BG/VersionText").GetComponent<Text>().text);
             FrameLoop.runFrames(45, 0.05f);
@@ -55,6 +123,7 @@ namespace Program.Tests
         [Fact]
         public void GuideMask_CoversScreenButTheJoystickHole()
         {
+            start();
             Game.UI.UIJoyStick joyStick = (Game.UI.UIJoyStick)open(UIFormId.eUIJoyStick);
             joyStick.setEnable(true);
             RectTransform stick = find(joyStick, "JoyStick").GetComponent<RectTransform>();
@@ -69,16 +138,19 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void AppDownload_ConfirmOpensDownloadUrlThenCloses()
+        public void AppDownload_NewAppOnTheWeb_ConfirmOpensDownloadUrlThenCloses()
         {
-            Ctx.mInstance.mConfig.mDownloadCommonURL = "http://127.0.0.1/download";
+            mWebFiles["Version_Mini.txt"] = "2.0.0.1";
+            serve();
+            PlayerPrefs.SetString("DownloadCommonURL", "http://127.0.0.1/download");
             RuntimePlatform platform = Application.platform;
             Application.platform = RuntimePlatform.Android;
             Application.openedURLs.Clear();
             try
             {
-                Form form = open(UIFormId.eUIAppDownload);
-                click(form, "BG/Confirm_Btn");
+                start();
+                Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
+                click(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload), "BG/Confirm_Btn");
                 Assert.Equal(new[] { "http://127.0.0.1/download" }, Application.openedURLs);
                 Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload));
             }
@@ -89,8 +161,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void AppDownload_CancelEndsTheUpdate()
+        {
+            mWebFiles["Version_Mini.txt"] = "1.1.0.1";
+            serve();
+            start();
+            bool ended = false;
+            Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().addEventHandle(null, (d, id) => ended = true, 0, null, null, 0);
+            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
+            Assert.False(ended);
+            click(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload), "BG/Cancel_Btn");
+            Assert.True(ended);
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload));
+        }
+
+        [Fact]
         public void UiMgr_FormWithoutScriptOrViewIsNotOpened()
         {
+            start();
             Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIChatPanel, true);      // 没有登记脚本
             Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel));
             Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUITest, true);           // 没有视图
@@ -100,6 +188,7 @@ namespace Program.Tests
         [Fact]
         public void NumberAnimation_CountsToTargetAtItsSpeedThenStops()
         {
+            start();
             NumIncOrDecAnim anim = new NumIncOrDecAnim();
             anim.setMinValue(0);
             anim.setMaxValue(10);
@@ -122,6 +211,7 @@ namespace Program.Tests
         [Fact]
         public void AlphaAnimation_FadesCanvasGroup()
         {
+            start();
             GameObject go = new GameObject("Fade");
             CanvasGroup canvasGroup = go.AddComponent<CanvasGroup>();
             CanvasGroupAlphaAnim anim = new CanvasGroupAlphaAnim();

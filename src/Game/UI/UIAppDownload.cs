@@ -43,6 +43,7 @@ namespace Game.UI
 		protected void addEventHandle()
 		{
 			UtilApi.addEventHandle(BG,"Confirm_Btn",new UnityEngine.Events.UnityAction(this.onOKBtnClk));
+			UtilApi.addEventHandle(BG,"Cancel_Btn",new UnityEngine.Events.UnityAction(this.onCancelBtnClk));
 		}
 
 		/// <summary>

@@ -51,6 +51,11 @@ namespace SDK.Lib
                 mAutoUpdateErrorInfo.setErrorCode(AutoUpdateErrorCode.eErrorDownloadWebVersionMiniFailed);
                 onUpdateEnd();
             }
+            else if (versionSys.mIsNeedUpdateApp)
+            {
+                // 要装新的应用：提示去下载，取消时结束更新
+                Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIAppDownload, true);
+            }
             else if (versionSys.mIsNeedUpdateVerFile)
             {
                 versionSys.mLoadResultDispatch.addEventHandle(null, onWebVerLoaded);

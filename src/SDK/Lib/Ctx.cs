@@ -100,6 +100,10 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            if (1 == mSystemSetting.getInt("ProfilerInfo"))
+            {
+                mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
+            }
             mAutoClearSys.checkAutoClear();
             mVersionSys.loadAllLocalVer();
             mShaderCollectSys.loadStartShaders();
