@@ -39,6 +39,9 @@ namespace SDK.Lib
         public ShaderCollectSys mShaderCollectSys;
         // ---- 界面 ----
         public ScriptDynLoad mScriptDynLoad;
+        public UiMgr mUiMgr;
+        public CamSys mCamSys;
+        public Config mConfig;
         public NumNodeAnimSys mNumNodeAnimSys;
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
@@ -85,6 +88,9 @@ namespace SDK.Lib
             mShaderCollectSys = new ShaderCollectSys();
             // 界面
             mScriptDynLoad = new ScriptDynLoad();
+            mUiMgr = new UiMgr();
+            mCamSys = new CamSys();
+            mConfig = new Config();
             mNumNodeAnimSys = new NumNodeAnimSys();
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
@@ -109,12 +115,22 @@ namespace SDK.Lib
             mShaderCollectSys.loadStartShaders();
             mAutoUpdateSys.startAutoUpdate();
             // 界面
+            mConfig.init();
+            mUiMgr.init();
             mNumNodeAnimSys.init();
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
+            if (1 == mSystemSetting.getInt("ProfilerInfo"))
+            {
+                mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
+            }
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }
