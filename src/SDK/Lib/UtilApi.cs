@@ -213,5 +213,42 @@ namespace SDK.Lib
                 GC.Collect();
             }
         }
+
+        public static void setPos(Transform tran, Vector3 pos)
+        {
+            tran.localPosition = pos;
+        }
+
+        public static void setRot(Transform tran, Quaternion rot)
+        {
+            tran.localRotation = rot;
+        }
+
+        public static void setScale(Transform tran, Vector3 scale)
+        {
+            tran.localScale = scale;
+        }
+
+        public static T AddComponent<T>(GameObject go) where T : Component
+        {
+            return go.AddComponent<T>();
+        }
+
+        // 预制里没有这个组件时什么也不做
+        public static void enableSpriteRenderComponentBySpriteRender(SpriteRenderer spriteRender, bool bEnable)
+        {
+            if (null != spriteRender)
+            {
+                spriteRender.enabled = bEnable;
+            }
+        }
+
+        public static void enableAnimatorComponentByAnimator(Animator animator, bool bEnable)
+        {
+            if (null != animator)
+            {
+                animator.enabled = bEnable;
+            }
+        }
     }
 }
