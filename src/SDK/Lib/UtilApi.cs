@@ -229,6 +229,11 @@ namespace SDK.Lib
             tran.localScale = scale;
         }
 
+        public static void setScaleByActor(GameObject go, float scale)
+        {
+            go.transform.localScale = new Vector3(scale, scale, scale);
+        }
+
         public static T AddComponent<T>(GameObject go) where T : Component
         {
             return go.AddComponent<T>();
