@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using rpc;
-using Game.Game;
 
 namespace SDK.Lib
 {
