@@ -23,6 +23,7 @@ namespace SDK.Lib
         public Giant.GiantLightServerHandler mServerHandler_GB;
         public NetCmdNotify mNetCmdNotify;
         public ILoginModule mLoginModule;
+        public TimerMsgHandle mTimerMsgHandle;
         // ---- 其它部分的字段加在这里 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
@@ -72,6 +73,7 @@ namespace SDK.Lib
             mProxyPull_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mProxyPush_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mNetCmdNotify = new NetCmdNotify();
+            mTimerMsgHandle = new TimerMsgHandle();
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();

@@ -28,5 +28,12 @@ namespace SDK.Lib
         {
             return (int)((shopId - 1) % ShopSubPageNum) + 1;
         }
+
+        // 历史排行榜：PHP 返回的 JSON 数组（每项是 RankInfo 的字段，数字可以是字符串）交给 Lua
+        public static void parseJsonRank(string text)
+        {
+            RankInfo[] rank_list = System.Text.Json.JsonSerializer.Deserialize<RankInfo[]>(text, new System.Text.Json.JsonSerializerOptions { IncludeFields = true, NumberHandling = System.Text.Json.Serialization.JsonNumberHandling.AllowReadingFromString });
+            Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifyHistoryRankInfoList", rank_list, rank_list.Length);
+        }
     }
 }
