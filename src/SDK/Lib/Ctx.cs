@@ -110,10 +110,6 @@ namespace SDK.Lib
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
             // 界面
             mConfig.init();
             mUiMgr.init();
@@ -121,16 +117,16 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mAutoUpdateSys.startAutoUpdate();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
             {
                 mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
             }
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }
