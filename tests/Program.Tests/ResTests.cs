@@ -209,6 +209,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void PreLoad_InstancesComeBackFromThePool()
+        {
+            start();
+            List<GameObject> instances = new List<GameObject>();
+            for (int i = 0; i < 30; ++i)
+            {
+                AuxScenePrefabLoader loader = AuxLoaderBase.newObject<AuxScenePrefabLoader>("World/Model/MeteStone.prefab");
+                Assert.True(loader.hasSuccessIns());
+                Assert.True(loader.getGameObject().activeSelf);
+                Assert.Same(loader.getGameObject().GetComponent<CircleCollider2D>(), loader.getEntityRenderCom().m2DCircleCollider);
+                instances.Add(loader.getGameObject());
+            }
+            Assert.Equal(30, new HashSet<GameObject>(instances).Count);
+            Assert.True(AuxLoaderBase.newObject<AuxScenePrefabLoader>("World/Model/MeteStone.prefab").isInvalid());
+        }
+
+        [Fact]
         public void AutoClear_EmptiesPersistentFolderOnFirstStartOnly()
         {
             string junk = Path.Combine(Application.persistentDataPath, "old", "cache.bytes");

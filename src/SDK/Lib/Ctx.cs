@@ -37,6 +37,7 @@ namespace SDK.Lib
         public AutoUpdateSys mAutoUpdateSys;
         public AutoClearSys mAutoClearSys;
         public ShaderCollectSys mShaderCollectSys;
+        public PreLoadSys mPreLoadSys;
         // ---- 界面 ----
         public ScriptDynLoad mScriptDynLoad;
         public UiMgr mUiMgr;
@@ -86,6 +87,7 @@ namespace SDK.Lib
             mAutoUpdateSys = new AutoUpdateSys();
             mAutoClearSys = new AutoClearSys();
             mShaderCollectSys = new ShaderCollectSys();
+            mPreLoadSys = new PreLoadSys();
             // 界面
             mScriptDynLoad = new ScriptDynLoad();
             mUiMgr = new UiMgr();
@@ -120,6 +122,7 @@ namespace SDK.Lib
             mAutoClearSys.checkAutoClear();
             mVersionSys.loadAllLocalVer();
             mShaderCollectSys.loadStartShaders();
+            mPreLoadSys.loadNeed();
             mAutoUpdateSys.startAutoUpdate();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
