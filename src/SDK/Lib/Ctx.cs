@@ -38,6 +38,7 @@ namespace SDK.Lib
         public AutoUpdateSys mAutoUpdateSys;
         public AutoClearSys mAutoClearSys;
         public ShaderCollectSys mShaderCollectSys;
+        public PreLoadSys mPreLoadSys;
         // ---- 界面 ----
         public ScriptDynLoad mScriptDynLoad;
         public UiMgr mUiMgr;
@@ -88,6 +89,7 @@ namespace SDK.Lib
             mAutoUpdateSys = new AutoUpdateSys();
             mAutoClearSys = new AutoClearSys();
             mShaderCollectSys = new ShaderCollectSys();
+            mPreLoadSys = new PreLoadSys();
             // 界面
             mScriptDynLoad = new ScriptDynLoad();
             mUiMgr = new UiMgr();
@@ -112,10 +114,6 @@ namespace SDK.Lib
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
             // 界面
             mConfig.init();
             mUiMgr.init();
@@ -123,16 +121,17 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mPreLoadSys.loadNeed();
+            mAutoUpdateSys.startAutoUpdate();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
             {
                 mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
             }
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }
