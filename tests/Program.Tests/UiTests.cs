@@ -186,6 +186,29 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void BackKey_SecondPressWithinOneSecondQuits_HomeSendsVoiceToBackground()
+        {
+            start();
+            Ctx.mInstance.mLuaSystem.mLuaState.DoString("msgs = {} function notifySomeMessage(m) msgs[#msgs + 1] = m end");
+            Input.pressKey(KeyCode.Escape);
+            FrameLoop.runFrame(0.1f);
+            Assert.Equal("再次点击返回键退出", Ctx.mInstance.mLuaSystem.mLuaState.DoString("return msgs[1]")[0]);
+            FrameLoop.runFrames(15, 0.1f);
+            Input.pressKey(KeyCode.Escape);
+            FrameLoop.runFrame(0.1f);
+            Assert.False(Application.quitRequested);        // 两次相隔超过 1 秒
+            Input.pressKey(KeyCode.Escape);
+            FrameLoop.runFrame(0.1f);
+            Input.pressKey(KeyCode.Escape);
+            FrameLoop.runFrame(0.1f);
+            Assert.True(Application.quitRequested);
+
+            Input.pressKey(KeyCode.Home);
+            FrameLoop.runFrame(0.1f);
+            Assert.True(Ctx.mInstance.mGaintVoiceMgr.mIsBackGround);
+        }
+
+        [Fact]
         public void NumberAnimation_CountsToTargetAtItsSpeedThenStops()
         {
             start();

@@ -46,6 +46,7 @@ namespace SDK.Lib
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
         public InputMgr mInputMgr;
+        public DeviceOptionListenSys mDeviceOptionListenSys;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
@@ -95,6 +96,7 @@ namespace SDK.Lib
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
             mInputMgr = new InputMgr();
+            mDeviceOptionListenSys = new DeviceOptionListenSys();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
@@ -121,6 +123,7 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            mDeviceOptionListenSys.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
