@@ -48,6 +48,7 @@ namespace SDK.Lib
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
         public InputMgr mInputMgr;
+        public DeviceOptionListenSys mDeviceOptionListenSys;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
@@ -99,6 +100,7 @@ namespace SDK.Lib
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
             mInputMgr = new InputMgr();
+            mDeviceOptionListenSys = new DeviceOptionListenSys();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
@@ -126,6 +128,7 @@ namespace SDK.Lib
             mShaderCollectSys.loadStartShaders();
             mPreLoadSys.loadNeed();
             mAutoUpdateSys.startAutoUpdate();
+            mDeviceOptionListenSys.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
