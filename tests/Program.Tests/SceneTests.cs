@@ -41,5 +41,31 @@ namespace Program.Tests
             Assert.Equal(Vector2.zero, steer.CalculateNeighborContribution(new Vehicle2D { Position = new Vector2(0.5f, 0), Radius = 0.5f }));
             Assert.Equal(0f, steer.Weight);
         }
+
+        [Fact]
+        public void PlaneFormation_GivesRingsAndEffectScales()
+        {
+            FormationDataStruct[] pos = new FormationDataStruct[13];
+            float effectScale = 1, arrowScale = 1;
+            new PlaneFormation().initPos(ref pos, ref effectScale, ref arrowScale, 0, 0, 13);
+            Assert.Equal(new Vector2(0.5f, 0), pos[1].position);
+            Assert.Equal(new Vector2(0.31f, 0.39f), pos[2].position);
+            Assert.Equal(0, pos[7].preIndex);
+            Assert.Equal(new Vector2(1f, 0), pos[8].position);
+            Assert.Equal(1, pos[8].preIndex);
+            Assert.Equal(1.5f, effectScale);
+            Assert.Equal(1.2f, arrowScale);
+        }
+
+        [Fact]
+        public void PlaneFormation_RingOneLinksToCentreWhateverTheBaseCount()
+        {
+            ExcelManager.param_SnowBallBasic.CircleNum_B = 3;
+            FormationDataStruct[] pos = new FormationDataStruct[5];
+            float effectScale = 1, arrowScale = 1;
+            new PlaneFormation().initPos(ref pos, ref effectScale, ref arrowScale, 2, 2, 5);
+            Assert.Equal(0, pos[4].preIndex);
+            Assert.Equal(new Vector2(2.5f, 2), pos[1].position);
+        }
     }
 }
