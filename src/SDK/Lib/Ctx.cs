@@ -48,6 +48,7 @@ namespace SDK.Lib
         public InputMgr mInputMgr;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
+        public CommonData mCommonData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
@@ -97,6 +98,8 @@ namespace SDK.Lib
             mInputMgr = new InputMgr();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
+            new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
+            mCommonData = new CommonData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();

@@ -80,6 +80,7 @@ namespace SDK.Lib
 
         public void init()
         {
+            GaMobileInit();
         }
         public void dispose()
         {

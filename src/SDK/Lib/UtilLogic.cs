@@ -28,5 +28,16 @@ namespace SDK.Lib
         {
             return (int)((shopId - 1) % ShopSubPageNum) + 1;
         }
+
+        // 物品图标的图集和图片名：图片 "a/b/c.png" 得到 "Atlas/a/b.asset" 和 "c"，表里没有的物品不改
+        public static void getAtlasAndImageByObjid(uint objid, ref string atlasPath, ref string imageName)
+        {
+            _object_client_._object_ item = Ctx.mInstance.mTableSys.getItem(TableId.eTABLE_OBJECT, objid) as _object_client_._object_;
+            if (item != null)
+            {
+                atlasPath = string.Format("Atlas/{0}.asset", UtilPath.getFilePathNoName(item.image));
+                imageName = UtilPath.getFileNameNoExt(item.image);
+            }
+        }
     }
 }
