@@ -51,6 +51,7 @@ namespace SDK.Lib
         public DeviceOptionListenSys mDeviceOptionListenSys;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
+        public CommonData mCommonData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
@@ -103,6 +104,8 @@ namespace SDK.Lib
             mDeviceOptionListenSys = new DeviceOptionListenSys();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
+            new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
+            mCommonData = new CommonData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
