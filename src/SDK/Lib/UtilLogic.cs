@@ -34,6 +34,8 @@ namespace SDK.Lib
         {
             RankInfo[] rank_list = System.Text.Json.JsonSerializer.Deserialize<RankInfo[]>(text, new System.Text.Json.JsonSerializerOptions { IncludeFields = true, NumberHandling = System.Text.Json.Serialization.JsonNumberHandling.AllowReadingFromString });
             Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifyHistoryRankInfoList", rank_list, rank_list.Length);
+        }
+
         // 物品图标的图集和图片名：图片 "a/b/c.png" 得到 "Atlas/a/b.asset" 和 "c"，表里没有的物品不改
         public static void getAtlasAndImageByObjid(uint objid, ref string atlasPath, ref string imageName)
         {
