@@ -29,8 +29,12 @@ namespace Program.Tests
                 local o = plane.OneRewardObjInfo.New()
                 o.num = 3
                 local m = SDK.Lib.DelayPriorityHandleMgrBase.New()
-                return s.ID, s.Name, tostring(s), o.num + 1, m:getDebugUniqueId() == m:getDebugUniqueId(), s.Hot");
-            Assert.Equal(new object[] { 7.0, "机翼", "_shop_client_._skinchild_", 4.0, true, "" }, r);
+                local p = SDK.Lib.PackData.New()
+                local item = p:addObjectById(1002, 77)
+                local t = SDK.Lib.TeamData.New()
+                return s.ID, s.Name, tostring(s), o.num + 1, m:getDebugUniqueId() == m:getDebugUniqueId(), s.Hot,
+                    p:getObjectNameByBaseId(1002), item:getName(), item:getBaseId(), rawequal(p:getObjectByThisId(77), item), tostring(t)");
+            Assert.Equal(new object[] { 7.0, "机翼", "_shop_client_._skinchild_", 4.0, true, "", "红色飞机", "红色飞机", 1002.0, true, "SDK.Lib.TeamData" }, r);
         }
 
         [Fact]
