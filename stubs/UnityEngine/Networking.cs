@@ -70,7 +70,7 @@ namespace UnityEngine.Networking
         public void Dispose() { }
     }
 
-    public partial class DownloadHandler : IDisposable
+    public partial class DownloadHandler
     {
         private byte[] mData;
 
@@ -79,7 +79,6 @@ namespace UnityEngine.Networking
         public bool isDone { get { return mData != null; } }
         public byte[] data { get { return mData; } }
         public string text { get { return mData == null ? null : Encoding.UTF8.GetString(mData); } }
-        public void Dispose() { }
     }
 
     public sealed partial class DownloadHandlerBuffer : DownloadHandler { }

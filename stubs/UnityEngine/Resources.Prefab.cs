@@ -143,10 +143,8 @@ namespace UnityEngine
     {
         private readonly string[] mShaderNames;
 
-        public ShaderVariantCollection() : this(new string[0]) { }
         internal ShaderVariantCollection(string[] shaderNames) { mShaderNames = shaderNames; }
 
-        public int shaderCount { get { return mShaderNames.Length; } }
         public bool isWarmedUp { get; private set; }
 
         // 找出所列的每个 Shader，找不到的报错
@@ -173,7 +171,6 @@ namespace UnityEngine
 
         // 帧循环里至少过一帧才完成
         public virtual bool isDone { get { return Time.frameCount > mStartFrame; } }
-        public float progress { get { return isDone ? 1f : 0f; } }
         public override bool keepWaiting { get { return !isDone; } }
     }
 
@@ -189,7 +186,6 @@ namespace UnityEngine
     public static partial class Resources
     {
         public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
         public static ResourceRequest LoadAsync(string path, Type type) { return new ResourceRequest { mPath = path, mType = type }; }
     }
 
@@ -255,10 +251,7 @@ namespace UnityEngine.U2D
     {
         private readonly string[] mSpriteNames;
 
-        public SpriteAtlas() : this(new string[0]) { }
         internal SpriteAtlas(string[] spriteNames) { mSpriteNames = spriteNames; }
-
-        public int spriteCount { get { return mSpriteNames.Length; } }
 
         public Sprite GetSprite(string name)
         {

@@ -30,12 +30,11 @@ namespace SDK.Lib
             ImageItem item = mName2ImageItemDic[spriteName];
             if (null == item)
             {
-                UnityEngine.Sprite sprite = getSprite(spriteName);
-                if (null == sprite)
+                if (null == getSprite(spriteName))
                 {
                     return null;
                 }
-                item = new ImageItem(this, spriteName, sprite);
+                item = new ImageItem(this, spriteName);
                 mName2ImageItemDic.add(spriteName, item);
             }
             ++item.mRefNum;

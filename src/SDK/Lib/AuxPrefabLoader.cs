@@ -48,11 +48,6 @@ namespace SDK.Lib
             return mPrefabTmpl;
         }
 
-        public override string getOrigPath()
-        {
-            return null != mResItem ? mResItem.getResUniqueId() : mPath;
-        }
-
         public override void syncLoad(string path, MEventDispatchAction<IDispatchObject> evtHandle = null, MEventDispatchAction<IDispatchObject> progressHandle = null)
         {
             base.syncLoad(path, evtHandle, progressHandle);

@@ -62,14 +62,10 @@ namespace SDK.Lib
             return null != mText ? mText : (null != mBytes ? Encoding.UTF8.GetString(mBytes) : null);
         }
 
-        public string getLocalPath()
-        {
-            return string.Format("{0}/{1}", MFileSys.msDataStreamPersistentDataPath, mLoadPath);
-        }
-
+        // 写进可写目录的 mLoadPath
         public void writeFile()
         {
-            string path = getLocalPath();
+            string path = string.Format("{0}/{1}", MFileSys.msDataStreamPersistentDataPath, mLoadPath);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, null != mBytes ? mBytes : Encoding.UTF8.GetBytes(null != mText ? mText : string.Empty));
         }

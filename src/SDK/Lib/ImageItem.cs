@@ -7,14 +7,12 @@ namespace SDK.Lib
     {
         protected AtlasScriptRes mAtlasScriptRes;
         protected string mSpriteName;
-        protected UnityEngine.Sprite mSprite;
         public int mRefNum;
 
-        public ImageItem(AtlasScriptRes atlasScriptRes, string spriteName, UnityEngine.Sprite sprite)
+        public ImageItem(AtlasScriptRes atlasScriptRes, string spriteName)
         {
             mAtlasScriptRes = atlasScriptRes;
             mSpriteName = spriteName;
-            mSprite = sprite;
             mRefNum = 0;
         }
 
@@ -26,11 +24,6 @@ namespace SDK.Lib
         public string getSpriteName()
         {
             return mSpriteName;
-        }
-
-        public UnityEngine.Sprite getSprite()
-        {
-            return mSprite;
         }
     }
 }

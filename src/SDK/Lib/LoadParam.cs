@@ -5,10 +5,8 @@ namespace SDK.Lib
     /// </summary>
     public class LoadParam : IRecycle
     {
-        public string mOrigPath;        // 原始路径，带扩展名
         public string mLoadPath;        // 加载路径，也是资源的唯一 Id
         public string mPathNoExt;       // Resources.Load 用的路径，不带扩展名
-        public string mExtName;         // 扩展名，不带点
         public ResPackType mResPackType;
         public bool mLoadNeedCoroutine; // 是否异步加载
         public bool mResNeedCoroutine;
@@ -23,29 +21,24 @@ namespace SDK.Lib
         // 没有扩展名的路径是 AssetBundle（Assets/Resources 下的文件夹）
         public void setPath(string path)
         {
-            mOrigPath = path;
             mLoadPath = path;
             int dot = path.LastIndexOf('.');
             if (dot > path.LastIndexOf('/'))
             {
                 mPathNoExt = path.Substring(0, dot);
-                mExtName = path.Substring(dot + 1);
                 mResPackType = ResPackType.eResourcesType;
             }
             else
             {
                 mPathNoExt = path;
-                mExtName = string.Empty;
                 mResPackType = ResPackType.eBundleType;
             }
         }
 
         public void reset()
         {
-            mOrigPath = string.Empty;
             mLoadPath = string.Empty;
             mPathNoExt = string.Empty;
-            mExtName = string.Empty;
             mResPackType = ResPackType.eResourcesType;
             mLoadNeedCoroutine = false;
             mResNeedCoroutine = false;
