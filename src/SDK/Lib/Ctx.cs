@@ -23,6 +23,7 @@ namespace SDK.Lib
         public Giant.GiantLightServerHandler mServerHandler_GB;
         public NetCmdNotify mNetCmdNotify;
         public ILoginModule mLoginModule;
+        public TimerMsgHandle mTimerMsgHandle;
         // ---- 其它部分的字段加在这里 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
@@ -47,8 +48,10 @@ namespace SDK.Lib
         public WordFilterManager mWordFilterManager;
         public SystemFrameData mSystemFrameData;
         public InputMgr mInputMgr;
+        public DeviceOptionListenSys mDeviceOptionListenSys;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
+        public CommonData mCommonData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
@@ -73,6 +76,7 @@ namespace SDK.Lib
             mProxyPull_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mProxyPush_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mNetCmdNotify = new NetCmdNotify();
+            mTimerMsgHandle = new TimerMsgHandle();
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
@@ -97,8 +101,11 @@ namespace SDK.Lib
             mWordFilterManager = new WordFilterManager();
             mSystemFrameData = new SystemFrameData();
             mInputMgr = new InputMgr();
+            mDeviceOptionListenSys = new DeviceOptionListenSys();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
+            new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
+            mCommonData = new CommonData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
@@ -124,6 +131,7 @@ namespace SDK.Lib
             mShaderCollectSys.loadStartShaders();
             mPreLoadSys.loadNeed();
             mAutoUpdateSys.startAutoUpdate();
+            mDeviceOptionListenSys.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
