@@ -112,10 +112,6 @@ namespace SDK.Lib
             mObjectStrIdPoolSys.init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
             // 界面
             mConfig.init();
             mUiMgr.init();
