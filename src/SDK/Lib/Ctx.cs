@@ -23,6 +23,7 @@ namespace SDK.Lib
         public Giant.GiantLightServerHandler mServerHandler_GB;
         public NetCmdNotify mNetCmdNotify;
         public ILoginModule mLoginModule;
+        public TimerMsgHandle mTimerMsgHandle;
         // ---- 其它部分的字段加在这里 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
@@ -37,6 +38,7 @@ namespace SDK.Lib
         public AutoUpdateSys mAutoUpdateSys;
         public AutoClearSys mAutoClearSys;
         public ShaderCollectSys mShaderCollectSys;
+        public PreLoadSys mPreLoadSys;
         // ---- 界面 ----
         public ScriptDynLoad mScriptDynLoad;
         public UiMgr mUiMgr;
@@ -49,6 +51,7 @@ namespace SDK.Lib
         public DeviceOptionListenSys mDeviceOptionListenSys;
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
+        public CommonData mCommonData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
@@ -73,6 +76,7 @@ namespace SDK.Lib
             mProxyPull_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mProxyPush_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mNetCmdNotify = new NetCmdNotify();
+            mTimerMsgHandle = new TimerMsgHandle();
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
@@ -87,6 +91,7 @@ namespace SDK.Lib
             mAutoUpdateSys = new AutoUpdateSys();
             mAutoClearSys = new AutoClearSys();
             mShaderCollectSys = new ShaderCollectSys();
+            mPreLoadSys = new PreLoadSys();
             // 界面
             mScriptDynLoad = new ScriptDynLoad();
             mUiMgr = new UiMgr();
@@ -99,6 +104,8 @@ namespace SDK.Lib
             mDeviceOptionListenSys = new DeviceOptionListenSys();
             // ---- 创建：玩家数据 ----
             mGlobalDelegate = new GlobalDelegate();
+            new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
+            mCommonData = new CommonData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
@@ -119,6 +126,11 @@ namespace SDK.Lib
             mWordFilterManager.init();
             mTickMgr.addTick(mSystemFrameData);
             mTickMgr.addTick(mInputMgr);
+            mAutoClearSys.checkAutoClear();
+            mVersionSys.loadAllLocalVer();
+            mShaderCollectSys.loadStartShaders();
+            mPreLoadSys.loadNeed();
+            mAutoUpdateSys.startAutoUpdate();
             mDeviceOptionListenSys.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
@@ -126,10 +138,6 @@ namespace SDK.Lib
             {
                 mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
             }
-            mAutoClearSys.checkAutoClear();
-            mVersionSys.loadAllLocalVer();
-            mShaderCollectSys.loadStartShaders();
-            mAutoUpdateSys.startAutoUpdate();
         }
     }
 }
