@@ -67,5 +67,101 @@ namespace Program.Tests
             Assert.Equal(0, pos[4].preIndex);
             Assert.Equal(new Vector2(2.5f, 2), pos[1].position);
         }
+
+        [Fact]
+        public void Entities_RegisterLoadViewFollowAndPool()
+        {
+            BoomPlaneMgr mgr = Ctx.mInstance.mBoomPlaneMgr;
+            BoomPlane plane = new BoomPlane();
+            plane.setThisId(7);
+            plane.init();
+            Assert.True(mgr.isExistNumId(1));
+            Assert.Same(plane, mgr.getEntityByThisId(7));
+            Assert.Equal(1, mgr.getEntityCount());
+            GameObject go = GameObject.Find("BoomPlane(Clone)");
+            plane.setPos(new Vector3(1, 2, 0));
+            plane.setRotate(Quaternion.Euler(0, 0, 90));
+            plane.setScale(new Vector3(2, 2, 2));
+            Assert.Equal(new Vector3(1, 2, 0), go.transform.localPosition);
+            Assert.Equal(90f, go.transform.localEulerAngles.z, 3);
+            Assert.Equal(new Vector3(2, 2, 2), go.transform.localScale);
+
+            plane.deleteObject();
+            Assert.Equal(0, mgr.getEntityCount());
+            Assert.Null(mgr.getEntityByThisId(7));
+            Assert.False(go.activeSelf);
+            mgr.removeBoomPlane(plane);
+
+            BoomPlane second = new BoomPlane();
+            second.init();
+            Assert.False(mgr.isExistNumId(1));
+            Assert.True(mgr.isExistNumId(2));
+            Assert.Equal(Vector3.zero, GameObject.Find("BoomPlane(Clone)").transform.localPosition);
+            second.dispose();
+
+            PlayerOtherChild child = new PlayerOtherChild();
+            child.setThisId(1001);
+            child.init();
+            Assert.Same(child, Ctx.mInstance.mPlayerMgr.getEntityByThisId(1001));
+            Assert.NotNull(GameObject.Find("PlayerOther(Clone)"));
+            child.deleteObject();
+            Assert.Equal(0, Ctx.mInstance.mPlayerMgr.getEntityCount());
+        }
+
+        [Fact]
+        public void ScorePopup_GrowsRisesAndDeletesItsEntityOnTenthTick()
+        {
+            BoomPlane plane = new BoomPlane();
+            plane.setThisId(5);
+            plane.setPrefabPath("World/Model/ScoreEffect.prefab");
+            plane.init();
+            ScoreEffectRender render = new ScoreEffectRender(plane);
+            render.init();
+            Transform score = GameObject.Find("ScoreEffect 5").transform.Find("Score");
+            for (int i = 0; i < 9; ++i)
+            {
+                render.onTick(0.1f, TickMode.eTM_Update);
+            }
+            Assert.Equal(4.9f, score.localScale.x, 4);
+            Assert.Equal(3.7f, score.localPosition.y, 4);
+            Assert.Same(plane, Ctx.mInstance.mBoomPlaneMgr.getEntityByThisId(5));
+            render.onTick(0.1f, TickMode.eTM_Update);
+            Assert.Null(Ctx.mInstance.mBoomPlaneMgr.getEntityByThisId(5));
+            Assert.Equal(0.4f, score.localScale.x, 4);
+        }
+
+        [Fact]
+        public void BattleCamera_FollowsHeroWaypointsShakesAndResets()
+        {
+            RoateCameraController controller = Ctx.mInstance.mCamSys.getCameraController();
+            Camera camera = controller.mCamera.GetComponent<Camera>();
+            Transform camTrans = controller.mCamera.transform;
+            Assert.Equal(14f, camera.orthographicSize);
+            Assert.Equal(new Vector3(7.5f, 14, -10), camTrans.position);
+
+            PlayerMain hero = new PlayerMain();
+            hero.init();
+            hero.mMovement.moves.Enqueue(new MoveCacheItem { teamPos = new Vector3(8.5f, 14, 0) });
+            Ctx.mInstance.mTickMgr.advance(0.5f, TickMode.eTM_Update);
+            Assert.Equal(new Vector3(8.5f, 14, 0), hero.getPos());
+            Assert.Equal(new Vector3(8f, 14, -10), camTrans.position);
+            Ctx.mInstance.mTickMgr.advance(0.6f, TickMode.eTM_Update);
+            Assert.Equal(new Vector3(8.5f, 14, -10), camTrans.position);
+
+            UnityEngine.Random.InitState(1);
+            controller.setShake();
+            Ctx.mInstance.mTickMgr.advance(0.1f, TickMode.eTM_Update);
+            Assert.NotEqual(new Rect(0, 0, 1, 1), camera.rect);
+            Assert.InRange(camera.rect.xMin, -0.005f, 0.01f);
+            Ctx.mInstance.mTickMgr.advance(0.25f, TickMode.eTM_Update);
+            Assert.Equal(0f, camera.rect.xMin);
+            Assert.Equal(0f, camera.rect.yMin);
+            Assert.Equal(1f, camera.rect.width, 4);
+            Assert.Equal(1f, camera.rect.height, 4);
+
+            camera.orthographicSize = 20;
+            controller.refsetOrthographicSize();
+            Assert.Equal(14f, camera.orthographicSize);
+        }
     }
 }

@@ -55,6 +55,15 @@ namespace SDK.Lib
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
+        // ---- 场景 ----
+        public PlayerMgr mPlayerMgr;
+        public BoomPlaneMgr mBoomPlaneMgr;
+        public MeteStoneMgr mMeteStoneMgr;
+        public AbandonPlaneMgr mAbandonPlaneMgr;
+        public PlayerTargetMgr mPlayerTargetMgr;
+        public TileEntityMgr mTileEntityMgr;
+        public ClipRect mClipRect;
+        public CameraData mCameraData;
 
         public Ctx()
         {
@@ -109,6 +118,15 @@ namespace SDK.Lib
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
+            // ---- 创建：场景 ----
+            mPlayerMgr = new PlayerMgr();
+            mBoomPlaneMgr = new BoomPlaneMgr();
+            mMeteStoneMgr = new MeteStoneMgr();
+            mAbandonPlaneMgr = new AbandonPlaneMgr();
+            mPlayerTargetMgr = new PlayerTargetMgr();
+            mTileEntityMgr = new TileEntityMgr();
+            mClipRect = new ClipRect();
+            mCameraData = new CameraData();
 
             // ---- 初始化：核心 ----
             mTickMgr.init();
@@ -131,6 +149,15 @@ namespace SDK.Lib
             mShaderCollectSys.loadStartShaders();
             mPreLoadSys.loadNeed();
             mAutoUpdateSys.startAutoUpdate();
+            // 场景
+            mPlayerMgr.init();
+            mBoomPlaneMgr.init();
+            mMeteStoneMgr.init();
+            mAbandonPlaneMgr.init();
+            mPlayerTargetMgr.init();
+            mTileEntityMgr.init();
+            mCamSys.init();
+            mCameraData.init();
             mDeviceOptionListenSys.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();

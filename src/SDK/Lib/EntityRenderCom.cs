@@ -10,6 +10,7 @@ namespace SDK.Lib
         public SpriteRenderer mSpriteRender;
         public Animator mModelAnimator;
         public CircleCollider2D m2DCircleCollider;
+        public GameObject mScoreGo;         // 分数飘字的节点 Score
 
         public EntityRenderCom()
         {
@@ -23,6 +24,7 @@ namespace SDK.Lib
                 mSpriteRender = go.GetComponentInChildren<SpriteRenderer>(true);
                 mModelAnimator = go.GetComponentInChildren<Animator>(true);
                 m2DCircleCollider = go.GetComponentInChildren<CircleCollider2D>(true);
+                mScoreGo = UtilApi.TransFindChildByPObjAndPath(go, "Score");
             }
         }
     }

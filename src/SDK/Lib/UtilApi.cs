@@ -234,6 +234,13 @@ namespace SDK.Lib
             go.transform.localScale = new Vector3(scale, scale, scale);
         }
 
+        // 正交相机看到的宽和高
+        public static Vector2 getOrthoCamSize(GameObject camGo)
+        {
+            float height = 2 * camGo.GetComponent<Camera>().orthographicSize;
+            return new Vector2(height * Screen.width / Screen.height, height);
+        }
+
         public static T AddComponent<T>(GameObject go) where T : Component
         {
             return go.AddComponent<T>();

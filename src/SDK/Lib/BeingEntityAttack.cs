@@ -1,0 +1,12 @@
+namespace SDK.Lib
+{
+    public class BeingEntityAttack
+    {
+        protected BeingEntity mEntity;
+
+        public BeingEntityAttack(BeingEntity entity)
+        {
+            mEntity = entity;
+        }
+    }
+}

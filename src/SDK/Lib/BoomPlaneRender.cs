@@ -1,0 +1,10 @@
+namespace SDK.Lib
+{
+    public class BoomPlaneRender : BeingEntityRender
+    {
+        public BoomPlaneRender(SceneEntityBase entity)
+            : base(entity)
+        {
+        }
+    }
+}

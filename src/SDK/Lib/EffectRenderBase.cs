@@ -1,0 +1,10 @@
+namespace SDK.Lib
+{
+    public class EffectRenderBase : EntityRenderBase
+    {
+        public EffectRenderBase(SceneEntityBase entity)
+            : base(entity)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SDK.Lib
+{
+    public class PlayerOtherChildAttack : BeingEntityAttack
+    {
+        public PlayerOtherChildAttack(BeingEntity entity)
+            : base(entity)
+        {
+        }
+    }
+}

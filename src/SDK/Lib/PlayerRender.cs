@@ -1,0 +1,10 @@
+namespace SDK.Lib
+{
+    public class PlayerRender : BeingEntityRender
+    {
+        public PlayerRender(SceneEntityBase entity)
+            : base(entity)
+        {
+        }
+    }
+}
