@@ -1,6 +1,7 @@
 using System;
 using SDK.Lib;
 using UnityEngine;
+using UnityEngine.Internal;
 using Xunit;
 
 namespace Program.Tests
@@ -162,6 +163,26 @@ namespace Program.Tests
             camera.orthographicSize = 20;
             controller.refsetOrthographicSize();
             Assert.Equal(14f, camera.orthographicSize);
+        }
+
+        [Fact]
+        public void Effects_LoadTheirTableViewAndFollowTheEntity()
+        {
+            LinkEffect effect = new LinkEffect();
+            effect.setLinkedEntity(new BoomPlane());
+            effect.setTableId(2);
+            effect.init();
+            FrameLoop.runFrames(2, 0.02f);
+            GameObject go = GameObject.Find("Shield(Clone)");
+            effect.setRotate(Quaternion.Euler(0, 0, 90));
+            effect.setPos(new Vector3(1, 1, 0));
+            Assert.Equal(1f, go.transform.localPosition.x, 4);
+            Assert.Equal(2.5f, go.transform.localPosition.y, 4);
+            Assert.Equal(90f, go.transform.localEulerAngles.z, 3);
+
+            effect.deleteObject();
+            Assert.Null(effect.getLinkedEntity());
+            Assert.Equal(-10000f, go.transform.position.x);
         }
     }
 }
