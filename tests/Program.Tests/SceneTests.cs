@@ -184,5 +184,27 @@ namespace Program.Tests
             Assert.Null(effect.getLinkedEntity());
             Assert.Equal(-10000f, go.transform.position.x);
         }
+
+        [Fact]
+        public void BulletFlockRender_GoesUnderTheParentRenderAndHides()
+        {
+            BoomPlane plane = new BoomPlane();
+            plane.setThisId(3);
+            plane.setPrefabPath("World/Model/BoomPlane.prefab");
+            BoomPlaneRender parent = new BoomPlaneRender(plane);
+            parent.init();
+            FlyBulletFlockRender flock = new FlyBulletFlockRender(plane);
+            flock.init();
+            GameObject flockGo = GameObject.Find("Bullet Team 3");
+            flock.attachToParentNode(parent);
+            Assert.Equal("BoomPlane(Clone)", flockGo.transform.parent.name);
+            Assert.Null(flockGo.transform.parent.parent);
+            flock.hide();
+            Assert.False(flock.IsVisible());
+            flock.show();
+            Assert.True(flockGo.activeSelf);
+            flock.onDestroy();
+            parent.onDestroy();
+        }
     }
 }
