@@ -241,6 +241,32 @@ namespace SDK.Lib
             return new Vector2(height * Screen.width / Screen.height, height);
         }
 
+        public static void enableCollider2DByCollider<T>(T collider, bool bEnable) where T : Collider2D
+        {
+            if (null != collider)
+            {
+                collider.enabled = bEnable;
+            }
+        }
+
+        public static void setCircleCollider2DRadiusByCollider(CircleCollider2D collider, float radius)
+        {
+            if (null != collider)
+            {
+                collider.radius = radius;
+            }
+        }
+
+        public static void addRigidbody2DComponent<T>(GameObject go, RigidbodySleepMode2D sleepMode) where T : Component
+        {
+            (go.AddComponent<T>() as Rigidbody2D).sleepMode = sleepMode;
+        }
+
+        public static void deleteRigidbody2DComponent<T>(GameObject go) where T : Component
+        {
+            Destroy(go.GetComponent<T>());
+        }
+
         public static T AddComponent<T>(GameObject go) where T : Component
         {
             return go.AddComponent<T>();

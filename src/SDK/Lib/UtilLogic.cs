@@ -46,5 +46,12 @@ namespace SDK.Lib
                 imageName = UtilPath.getFileNameNoExt(item.image);
             }
         }
+
+        // 图集全路径 "Atlas/a/b.asset" 分成图集目录和名字：返回名字 "b.asset"，nameIndex 是名字开始的位置
+        public static string convFullPath2AtlasPathAndName(string fullPath, ref int nameIndex)
+        {
+            nameIndex = fullPath.LastIndexOf('/') + 1;
+            return fullPath.Substring(nameIndex);
+        }
     }
 }
