@@ -234,6 +234,39 @@ namespace SDK.Lib
             go.transform.localScale = new Vector3(scale, scale, scale);
         }
 
+        // 正交相机看到的宽和高
+        public static Vector2 getOrthoCamSize(GameObject camGo)
+        {
+            float height = 2 * camGo.GetComponent<Camera>().orthographicSize;
+            return new Vector2(height * Screen.width / Screen.height, height);
+        }
+
+        public static void enableCollider2DByCollider<T>(T collider, bool bEnable) where T : Collider2D
+        {
+            if (null != collider)
+            {
+                collider.enabled = bEnable;
+            }
+        }
+
+        public static void setCircleCollider2DRadiusByCollider(CircleCollider2D collider, float radius)
+        {
+            if (null != collider)
+            {
+                collider.radius = radius;
+            }
+        }
+
+        public static void addRigidbody2DComponent<T>(GameObject go, RigidbodySleepMode2D sleepMode) where T : Component
+        {
+            (go.AddComponent<T>() as Rigidbody2D).sleepMode = sleepMode;
+        }
+
+        public static void deleteRigidbody2DComponent<T>(GameObject go) where T : Component
+        {
+            Destroy(go.GetComponent<T>());
+        }
+
         public static T AddComponent<T>(GameObject go) where T : Component
         {
             return go.AddComponent<T>();
