@@ -52,6 +52,7 @@ namespace SDK.Lib
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
         public CommonData mCommonData;
+        public SystemTimeData mSystemTimeData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
@@ -106,6 +107,7 @@ namespace SDK.Lib
             mGlobalDelegate = new GlobalDelegate();
             new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
             mCommonData = new CommonData();
+            mSystemTimeData = new SystemTimeData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
@@ -132,6 +134,8 @@ namespace SDK.Lib
             mPreLoadSys.loadNeed();
             mAutoUpdateSys.startAutoUpdate();
             mDeviceOptionListenSys.init();
+            // 玩家数据
+            mTickMgr.addTick(mSystemTimeData);
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
