@@ -55,7 +55,7 @@ namespace SDK.Lib
 
         /// <summary>
         /// Acts only on a real change, so repeated calls with the same value never restart the
-        /// state machine or notify Lua twice.
+        /// state machine or notify Lua twice. The change is then carried out by execGuide.
         /// </summary>
         public void setIsEnableGuide(bool value, bool isNotifyLua = true)
         {
@@ -81,6 +81,8 @@ namespace SDK.Lib
                 {
                     Ctx.mInstance.mLuaSystem.setIsEnableGuide(value);
                 }
+
+                execGuide();
             }
         }
 
@@ -234,8 +236,8 @@ namespace SDK.Lib
         }
 
         /// <summary>
-        /// Sends the analytics event, closes the local world, then reports completion to the remote
-        /// service.
+        /// Sends the analytics event, closes the local world, reports completion to the remote
+        /// service, then turns the guide off, which returns to the network game.
         /// </summary>
         public void execEnd()
         {
@@ -246,6 +248,8 @@ namespace SDK.Lib
             // send
             rpc.EmptyMsg emptyMsg = new rpc.EmptyMsg();
             Ctx.mInstance.mProxyPull_GB[3].Call("FinishGuide", emptyMsg);
+
+            setIsEnableGuide(false);
         }
 
         public void onFormReady(GuideTypeId guideTypeId)

@@ -59,6 +59,8 @@ namespace SDK.Lib
             {
                 Ctx.mInstance.mLogSys.log(string.Format("GuideStateEnd::init"), LogTypeId.eLogBeginnerGuide);
             }
+
+            Ctx.mInstance.mBeginnerGuideSys.execEnd();
         }
 
         public override void dispose()
