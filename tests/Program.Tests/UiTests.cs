@@ -229,6 +229,17 @@ namespace Program.Tests
             anim.startAnim();
             FrameLoop.runFrames(1, 0.5f);
             Assert.Equal(8.0f, anim.getCurValue(), 3);
+
+            anim.setMaxValue(10);
+            anim.setCurValue(5);
+            anim.setNumIncOrDecAnimMode(NumIncOrDecAnimMode.ePingPong);
+            anim.startAnim();
+            FrameLoop.runFrames(3, 0.5f);                   // 5 -> 11 反弹到 9
+            Assert.Equal(9.0f, anim.getCurValue(), 3);
+            anim.setCurValue(5);
+            anim.setSpeed(6);
+            FrameLoop.runFrames(1, 0.5f);                   // 向下：5 -> 2 反弹到 6（最小值 4）
+            Assert.Equal(6.0f, anim.getCurValue(), 3);
         }
 
         [Fact]

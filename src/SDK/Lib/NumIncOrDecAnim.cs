@@ -126,7 +126,7 @@ namespace SDK.Lib
                         if (mCurValue < mMinValue)
                         {
                             mIsInc = true;
-                            mCurValue = mCurValue + (mMinValue - mCurValue);
+                            mCurValue = mMinValue + (mMinValue - mCurValue);
                             if (mCurValue > mMaxValue)
                             {
                                 mCurValue = mMaxValue;
