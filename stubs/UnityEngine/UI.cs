@@ -10,12 +10,9 @@ namespace UnityEngine.UI
         private readonly List<UIVertex> mVerts = new List<UIVertex>();
         private readonly List<int> mIndices = new List<int>();
 
-        public int currentVertCount { get { return mVerts.Count; } }
-        public int currentIndexCount { get { return mIndices.Count; } }
         public void Clear() { mVerts.Clear(); mIndices.Clear(); }
         public void AddVert(UIVertex v) { mVerts.Add(v); }
         public void AddTriangle(int idx0, int idx1, int idx2) { mIndices.Add(idx0); mIndices.Add(idx1); mIndices.Add(idx2); }
-        public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = mVerts[i]; }
     }
 
     public partial class Graphic : UIBehaviour

@@ -5,17 +5,17 @@ namespace UnityEngine
 {
     public enum TextAnchor
     {
-        UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight,
+        MiddleLeft = 3, MiddleRight = 5,
     }
 
     public enum CameraClearFlags
     {
-        Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4,
+        Skybox = 1, SolidColor = 2, Depth = 3,
     }
 
     public enum KeyCode
     {
-        None = 0, Escape = 27, Home = 278,
+        Escape = 27, Home = 278,
     }
 
     public interface ICanvasRaycastFilter
