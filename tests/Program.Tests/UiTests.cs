@@ -179,10 +179,20 @@ namespace Program.Tests
         public void UiMgr_FormWithoutScriptOrViewIsNotOpened()
         {
             start();
-            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIChatPanel, true);      // 没有登记脚本
-            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel));
-            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUITest, true);           // 没有视图
-            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUITest));
+            string root = Resources.rootPath;
+            Resources.rootPath = mDir;                                          // 没有视图
+            try
+            {
+                Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);
+                Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIProfilerInfo));
+            }
+            finally
+            {
+                Resources.rootPath = root;
+            }
+            Ctx.mInstance.mScriptDynLoad = new ScriptDynLoad();                 // 没有登记脚本
+            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIProfilerInfo));
         }
 
         [Fact]
