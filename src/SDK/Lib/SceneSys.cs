@@ -8,6 +8,7 @@ namespace SDK.Lib
         protected SceneLoadState mSceneLoadState;
         protected uint mSceneId;
         protected bool mIsClientDispose;
+        protected bool mIsLevelUserDataStart;   // 关卡对象上的 AuxLevelUserData 已经 Start
 
         public SceneSys()
         {
@@ -28,6 +29,11 @@ namespace SDK.Lib
         public void reloadSceneConfig(uint sceneId)
         {
             mSceneId = sceneId;
+        }
+
+        public void setIsLevelUserDataStart(bool value)
+        {
+            mIsLevelUserDataStart = value;
         }
 
         public void loadScene()
