@@ -109,13 +109,6 @@ namespace SDK.Lib
             return mSceneEntityList.get(index);
         }
 
-        public SceneEntityBase getEntityByUniqueId(string uniqueId)
-        {
-            SceneEntityBase entity;
-            mId2EntityDic.TryGetValue(uniqueId, out entity);
-            return entity;
-        }
-
         public SceneEntityBase getEntityByThisId(uint thisId)
         {
             SceneEntityBase entity;

@@ -7,7 +7,7 @@ namespace SDK.Lib
     /// </summary>
     public class EntityRenderBase
     {
-        public SceneEntityBase mEntity;
+        protected SceneEntityBase mEntity;
         protected GameObject mSelfGo;
         protected GameObject mPntGo;
         protected string mResPath;
