@@ -179,8 +179,8 @@ namespace Program.Tests
         public void UiMgr_FormWithoutScriptOrViewIsNotOpened()
         {
             start();
-            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIChatPanel, true);      // 没有登记脚本
-            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel));
+            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIGameLoadingPanel, true);      // 没有登记脚本
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGameLoadingPanel));
             Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUITest, true);           // 没有视图
             Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUITest));
         }

@@ -39,6 +39,11 @@ namespace SDK.Lib
         public void setIsMoveToCenter(bool value) { mIsMoveToCenter = value; }
         public void setIsSendLogC2S(bool value) { mIsSendLogC2S = value; }
 
+        public MoveCacheItem getFromMoveCacheQueue()
+        {
+            return new MoveCacheItem();
+        }
+
         public void setEntity(string value) { mEntity = value; }
         public string getEntity() { return mEntity; }
         public void setSign(string value) { mSign = value; }

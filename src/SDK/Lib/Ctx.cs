@@ -52,6 +52,11 @@ namespace SDK.Lib
         // ---- 玩家数据 ----
         public GlobalDelegate mGlobalDelegate;
         public CommonData mCommonData;
+        public ShareData mShareData;
+        public PlayerData mPlayerData;
+        public ChatUserManager mChatUserManger;
+        public MailManager mMailManager;
+        public Game.Game.GameModule mGameModule;
         public SystemTimeData mSystemTimeData;
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
@@ -116,6 +121,11 @@ namespace SDK.Lib
             mGlobalDelegate = new GlobalDelegate();
             new UnityEngine.GameObject("GASDK").AddComponent<GameBox.Service.GASDK.GiantMobileInstaller>();
             mCommonData = new CommonData();
+            mShareData = new ShareData();
+            mPlayerData = new PlayerData();
+            mChatUserManger = new ChatUserManager();
+            mMailManager = new MailManager();
+            mGameModule = new Game.Game.GameModule();
             mSystemTimeData = new SystemTimeData();
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
@@ -163,12 +173,24 @@ namespace SDK.Lib
             mDeviceOptionListenSys.init();
             // 玩家数据
             mTickMgr.addTick(mSystemTimeData);
+            mShareData.init();
+            mPlayerData.init();
+            mChatUserManger.init();
+            mMailManager.init();
             // Lua 最后初始化：入口脚本可以用到上面所有的子系统
             mLuaSystem.init();
             if (1 == mSystemSetting.getInt("ProfilerInfo"))
             {
                 mUiMgr.loadAndShow(UIFormId.eUIProfilerInfo, true);     // 设置 ProfilerInfo 为 1 时显示帧率和版本
             }
+        }
+
+        // 清理游戏数据：玩家数据重新创建，登录后服务器重新推送
+        public void ClearGameData()
+        {
+            mPlayerData.dispose();
+            mPlayerData = new PlayerData();
+            mPlayerData.init();
         }
     }
 }
