@@ -53,7 +53,8 @@ namespace Program.Tests
             return mServer.ReceivedCalls.Last(r => r.Service == service && r.Method == method && r.IsAck == ack).Message as ProtoBuf.IExtensible;
         }
 
-        // Starts the game-server stand-in with these script calls and wires the proxies and command handlers.
+        // Starts the game-server stand-in with these script calls and wires the proxies and command handlers as
+        // LoginNetNotify.init_GB does; of LoginNetNotify.OnLogin only the storing of the reply in ShareData is kept.
         void start(string calls = "")
         {
             mScript = Path.GetTempFileName();
