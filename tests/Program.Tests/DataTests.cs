@@ -170,6 +170,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void OpenAskUrl_EntersARoomOnlyAfterASuccessfulLogin()
+        {
+            login();
+            Ctx.mInstance.mProxyPull_GB[1] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPlane>("plane.Plane", ServiceType.PULL);
+
+            Ctx.mInstance.mCommonData.setLoginResult(rpc.LoginResponse.LoginResult.ERR_MULTI_LOGIN);
+            Ctx.mInstance.mShareData.openAskUrl();
+            Ctx.mInstance.mCommonData.setLoginResult(rpc.LoginResponse.LoginResult.NONE);
+            Ctx.mInstance.mShareData.openAskUrl();
+
+            Assert.Equal("123456", ((plane.EnterRoomMsg)got("plane.Plane", "EnterRoom")).nickname);
+            Assert.Single(mServer.ReceivedCalls, r => r.Method == "EnterRoom");
+        }
+
+        [Fact]
         public void Shop_ItemListIntoShopDataAndLua_BuyAndEffectRequests()
         {
             Ctx.mInstance.mLuaSystem.mLuaState.DoString("items = {} function addOneShopNativeItem(item, count) items[#items + 1] = item end");
