@@ -308,20 +308,29 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void SignInDailyTaskActivity_PushesReachLuaAndAreAcknowledged()
+        public void SignInDailyTaskActivitySocial_PushesAndRepliesReachLuaAndShareData()
         {
-            luaRecord("OnNotifyMonthSigninInfo", "OnNotifyDaySigninResult", "OnDailyTaskDialogDataMsg", "SetShareBtnVisible");
+            luaRecord("OnNotifyMonthSigninInfo", "OnNotifyDaySigninResult", "OnDailyTaskDialogDataMsg", "SetShareBtnVisible", "notifySomeMessage");
             login(",\"plane.SignInC2S/ReqDaySignin\": {\"pushes\": [" + push("plane.SignInS2C", "NotifyMonthSigninInfo", "{\"signincount\": 3}") + "," +
                 push("plane.SignInS2C", "NotifyDaySigninResult", "{\"ret\": 0}") + "," +
                 push("plane.TaskPush", "NotifyDailyTaskData", "{\"task_rewards\": [{\"id\": 1}]}") + "," +
-                push("plane.ActivityPush", "NotifyIconState", "{\"id\": 2, \"open\": 1}") + "]}");
+                push("plane.ActivityPush", "NotifyIconState", "{\"id\": 2, \"open\": 1}") + "," +
+                push("plane.PushSocialInfo", "NotifyShortLink", "{\"link\": \"http://127.0.0.1/s\"}") + "," +
+                push("plane.PushSocialInfo", "NotifyPurgatoryUnlock", "{}") + "]}" +
+                ",\"plane.ReqSocialInfo/ChangeAccount\": {\"reply\": {\"retcode\": 1, \"error_str\": \"taken\"}}");
 
             Ctx.mInstance.mPlayerData.mSignData.reqDaySignin();
+            got("plane.PushSocialInfo", "NotifyPurgatoryUnlock", true);
+            Ctx.mInstance.mPlayerData.mSocialData.ChangeAccount("bob");
 
+            Assert.Equal("bob", ((plane.AccountMsg)got("plane.ReqSocialInfo", "ChangeAccount")).account);
+            Assert.True(runUntil(() => luaCalls().EndsWith("notifySomeMessage:taken")));
             got("plane.ActivityPush", "NotifyIconState", true);
             got("plane.SignInS2C", "NotifyMonthSigninInfo", true);
             got("plane.TaskPush", "NotifyDailyTaskData", true);
-            Assert.Equal("OnNotifyMonthSigninInfo:3 OnNotifyDaySigninResult:0 OnDailyTaskDialogDataMsg:plane.DailyTaskDialogDataMsg SetShareBtnVisible:true", luaCalls());
+            Assert.Equal("OnNotifyMonthSigninInfo:3 OnNotifyDaySigninResult:0 OnDailyTaskDialogDataMsg:plane.DailyTaskDialogDataMsg SetShareBtnVisible:true notifySomeMessage:taken", luaCalls());
+            Assert.Equal("http://127.0.0.1/s", Ctx.mInstance.mShareData.getShortLink());
+            Assert.True(Ctx.mInstance.mShareData.getIsUnlocked());
         }
 
         [Fact]
