@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 
 using rpc;
+using Game.Game;
 
 namespace SDK.Lib
 {
