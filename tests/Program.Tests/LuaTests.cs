@@ -35,6 +35,13 @@ namespace Program.Tests
                 return s.ID, s.Name, tostring(s), o.num + 1, m:getDebugUniqueId() == m:getDebugUniqueId(), s.Hot,
                     p:getObjectNameByBaseId(1002), item:getName(), item:getBaseId(), rawequal(p:getObjectByThisId(77), item), tostring(t)");
             Assert.Equal(new object[] { 7.0, "机翼", "_shop_client_._skinchild_", 4.0, true, "", "红色飞机", "红色飞机", 1002.0, true, "SDK.Lib.TeamData" }, r);
+            LuaFunction f = (LuaFunction)L.DoString(@"return function(pd)
+                pd.mCanReqMaidData = false
+                return pd.mPackData:getObjectNameByBaseId(1001), pd.mCanReqMaidData, pcall(function() pd.mCanReqMaidData = 1 end) end")[0];
+            r = f.Call(Ctx.mInstance.mPlayerData);
+            Assert.Equal(new object[] { "蓝色飞机", false, false }, r[..3]);
+            Assert.EndsWith("bad argument #2 (boolean expected, got number)", (string)r[3]);
+            Assert.False(Ctx.mInstance.mPlayerData.mCanReqMaidData);
         }
 
         [Fact]
