@@ -24,6 +24,8 @@ namespace SDK.Lib
         public NetCmdNotify mNetCmdNotify;
         public ILoginModule mLoginModule;
         public TimerMsgHandle mTimerMsgHandle;
+        public NetEventHandle mNetEventHandle;
+        public SceneEventNotify mSceneEventNotify;
         // ---- 其它部分的字段加在这里 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
@@ -92,6 +94,8 @@ namespace SDK.Lib
             mProxyPush_GB = new GameBox.Service.GiantLightServer.IGiantLightProxy[9];
             mNetCmdNotify = new NetCmdNotify();
             mTimerMsgHandle = new TimerMsgHandle();
+            mNetEventHandle = new NetEventHandle();
+            mSceneEventNotify = new SceneEventNotify();
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
@@ -147,6 +151,8 @@ namespace SDK.Lib
             mCoroutineMgr.init();
             mObjectNumIdPoolSys.init();
             mObjectStrIdPoolSys.init();
+            // ---- 初始化：网络 ----
+            mNetEventHandle.init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
             // 界面
