@@ -152,6 +152,18 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ShareData_ShotSoundAndBackHallStopsBattleMusic()
+        {
+            startProgram();
+            Ctx.mInstance.mShareData.setShotCD(2);
+            Assert.Equal("Ball_Serve", last().eventName);
+            Assert.Same(AudioManager.Instance.GlobalSoundObject, last().gameObject);
+            Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/Battle.mp3", 1.0f, 1, true, true);
+            Ctx.mInstance.mShareData.notifyBackHall();
+            Assert.Empty(Ctx.mInstance.mSoundMgr.mPlayingDic);
+        }
+
+        [Fact]
         public void SoundMgr_MusicReplacesMusicAndStopsByPath()
         {
             startProgram();
