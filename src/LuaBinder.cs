@@ -12,7 +12,7 @@ public static class LuaBinder
 		"SDK_Lib_ObjectItemBaseWrap", "SDK_Lib_ObjectItemWrap", "SDK_Lib_ShopDataItemWrap", "SDK_Lib_SkinPiFuItemWrap",
 		"SDK_Lib_NetModuleDispHandleWrap", "Game_Login_LoginNetNotifyWrap",
 		"SDK_Lib_DelayNoOrPriorityHandleMgrBaseWrap", "SDK_Lib_DelayPriorityHandleMgrBaseWrap",
-		"SDK_Lib_DailyTaskDataWrap", "SDK_Lib_GuideFSMWrap", "SDK_Lib_LoggerToolWrap", "SDK_Lib_PackDataWrap",
+		"SDK_Lib_DailyTaskDataWrap", "SDK_Lib_MailDataWrap", "SDK_Lib_GuideFSMWrap", "SDK_Lib_LoggerToolWrap", "SDK_Lib_PackDataWrap",
 		"SDK_Lib_PlayerDataWrap", "SDK_Lib_ShareUtilWrap", "SDK_Lib_TeamDataWrap", "SDK_Lib_VersionSysWrap",
 		"_shop_client___skinchild_Wrap", "_shop_client___skinshap_Wrap",
 		"plane_DailyTaskDialogDataMsgWrap", "plane_GetRewardSuccessfulltMsgWrap", "plane_OneActiveRewardWrap",

@@ -9,6 +9,8 @@ using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
 using UnityEngine.UI;
+using GameBox.Framework;
+using GameBox.Service.GiantLightServer;
 using Xunit;
 
 namespace Program.Tests
@@ -18,6 +20,7 @@ namespace Program.Tests
     {
         string mDir;
         HttpListener mHttp;
+        GameServer mServer;
         Dictionary<string, string> mWebFiles = new Dictionary<string, string>();
 
         public UiTests()
@@ -32,6 +35,7 @@ namespace Program.Tests
         public void Dispose()
         {
             if (mHttp != null) mHttp.Close();
+            if (mServer != null) mServer.Dispose();
             PlayerPrefs.DeleteAll();
             FrameLoop.reset();
             Directory.Delete(mDir, true);
@@ -87,6 +91,37 @@ namespace Program.Tests
             }) { IsBackground = true }.Start();
         }
 
+        // 聊天、邮件、GM 的代理按 init_GB 的方式建好，连到游戏服务器替身
+        void connect(string script)
+        {
+            string file = Path.Combine(mDir, "script.json");
+            File.WriteAllText(file, script);
+            mServer = new GameServer(0, file);
+            mServer.Start();
+            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
+            Ctx.mInstance.mLightServer_GB = client;
+            client.Channel.BufferSize = 256;
+            new Game.Login.SocialCmdHandle().init_GB();
+            new Game.Login.ChatCmdHandle().init_GB();
+            new Game.Login.MailCmdHandle().init_GB();
+            Ctx.mInstance.mProxyPull_GB[1] = client.CreateProxy<plane.IPlane>("plane.Plane", ServiceType.PULL);
+            client.Connect("127.0.0.1", mServer.Port, new Giant.GiantLightServerHandler(client));
+            Assert.True(runFramesUntil(() => client.Connected));
+        }
+
+        // 跑帧直到服务器收到这个调用
+        object waitCall(string service, string method)
+        {
+            GameServer.Received call = null;
+            runFramesUntil(() => null != (call = mServer.ReceivedCalls.Find(r => r.Service == service && r.Method == method && !r.IsAck)));
+            return null != call ? call.Message : null;
+        }
+
+        static GameObject row(Form form, string contentPath, int index)
+        {
+            return find(form, contentPath + "/Item " + index);
+        }
+
         static GameObject find(Form form, string path)
         {
             return form.mGuiWin.mUiRoot.transform.Find(path).gameObject;
@@ -101,6 +136,132 @@ namespace Program.Tests
         {
             Ctx.mInstance.mUiMgr.loadAndShow(formId, true);
             return Ctx.mInstance.mUiMgr.getForm(formId);
+        }
+
+        [Fact]
+        public void Chat_ResponseOpensPartnerList_HistoryBubbles_SendAndFilter()
+        {
+            start();
+            connect("{}");
+            Ctx.mInstance.mLuaSystem.mLuaState.DoString("msgs = {} function notifySomeMessage(m) msgs[#msgs + 1] = m end");
+            plane.ChatUserInfoMsg bob = new plane.ChatUserInfoMsg { uid = 9, account = "bob", header_imgid = 3, sex = 1 };
+            mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "hi", ts = 3600 });
+            mServer.Push("plane.PushSocialInfo", "NotifyReqChatResponse", new plane.ReqChatResponseMsg { data = bob });
+            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel)));
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel);
+            const string list = "Bg/Mail_Panel/ScrollRect/Viewport/Content";
+            Assert.Equal("bob", row(form, list, 0).transform.Find("name").GetComponent<Text>().text);
+            Assert.Equal("hi", row(form, list, 0).transform.Find("Image/Text").GetComponent<Text>().text);
+            Assert.False(find(form, "Bg/Mail_Panel/Button").activeSelf);
+            Transform bubbles = find(form, "Bg/Message_Panel/ScrollRect/Viewport/Content").transform;
+            Assert.Equal(1, bubbles.childCount);                     // 打开时选中 bob，显示历史
+            Assert.Equal("hi", bubbles.GetChild(0).Find("Image/Text").GetComponent<Text>().text);
+
+            InputField input = find(form, "Bg/Chat_Panel/ChatBG/Chat").GetComponent<InputField>();
+            input.text = "fuck you";
+            click(form, "Bg/Chat_Panel/Send_Btn");
+            Assert.Equal("fuck you", input.text);                    // 敏感词：不发送，提示
+            Assert.Equal("聊天内容中含有敏感词，请重新输入", Ctx.mInstance.mLuaSystem.mLuaState.DoString("return msgs[1]")[0]);
+            input.text = "hello";
+            click(form, "Bg/Chat_Panel/Send_Btn");
+            plane.SendChatMsg sent = (plane.SendChatMsg)waitCall("plane.ReqSocialInfo", "SendChat");
+            Assert.Equal(9u, sent.uid);
+            Assert.Equal("hello", sent.msg);
+            Assert.Equal("", input.text);
+            click(form, "Bg/Chat_Panel/Send_Btn");                  // 空的不发送
+            FrameLoop.runFrames(5, 0.02f);
+            Assert.Single(mServer.ReceivedCalls.FindAll(r => r.Method == "SendChat"));
+
+            plane.ChatUserInfoMsg carl = new plane.ChatUserInfoMsg { uid = 11, account = "carl", header_imgid = 2, sex = 0 };
+            mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "again", ts = 3700 });
+            mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = carl, rid = 7, msg = "yo", ts = 3800 });
+            Assert.True(runFramesUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1") && row(form, list, 1).activeSelf));
+            Assert.Equal(2, bubbles.childCount);                     // bob 的新消息加在对话里
+            Assert.Equal("carl", row(form, list, 1).transform.Find("name").GetComponent<Text>().text);
+            Assert.True(row(form, list, 1).transform.Find("hogndian").gameObject.activeSelf);   // 未读
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        const string MailScript = "{\"calls\": {" +
+            "\"plane.Mail/ReqMailList\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailList\", \"message\": {\"mails\": [" +
+                "{\"id\": 2, \"title\": \"Gift\", \"sender\": \"Shop\", \"leftsecs\": 3600, \"state\": 0}, {\"id\": 1, \"title\": \"Welcome\", \"sender\": \"GM\", \"leftsecs\": 90061, \"state\": 0}]}}]}, " +
+            "\"plane.Mail/ReadMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailData\", \"message\": {\"id\": 1, \"text\": \"Hello pilot\", \"objs\": [{\"id\": 1, \"num\": 5}]}}]}, " +
+            "\"plane.Mail/ExtractMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailObjExtracted\", \"message\": {\"id\": 1}}]}, " +
+            "\"plane.Mail/DelMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailDel\", \"message\": {\"id\": 1}}]}}}";
+
+        [Fact]
+        public void Mail_ListReadExtractDeleteAndCode()
+        {
+            start();
+            connect(MailScript);
+            Ctx.mInstance.mLuaSystem.mLuaState.DoString("function openMail(playerData) playerData.mMailData:openMailDlg() end");
+            Ctx.mInstance.mLuaSystem.receiveToLua_KBE("openMail", Ctx.mInstance.mPlayerData);
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIMailPanel);
+            const string list = "Bg/Mail_Panel/ScrollRect/Viewport/Content";
+            Assert.True(runFramesUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1")));
+            GameObject welcome = row(form, list, 0);
+            Assert.Equal("Welcome", welcome.transform.Find("Taskname_Image/Text").GetComponent<Text>().text);
+            Assert.Equal("GM", welcome.transform.Find("Text").GetComponent<Text>().text);
+            Assert.Equal("剩余:1天1小时1分", welcome.transform.Find("Termofvalidity").GetComponent<Text>().text);
+            Assert.True(welcome.transform.Find("hongdian").gameObject.activeSelf);
+            Assert.False(find(form, "Bg/Mail_Panel/Blank_Image").activeSelf);
+
+            welcome.GetComponent<Button>().onClick.Invoke();
+            Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "ReadMail")).id);
+            Text content = find(form, "Bg/Message_Panel/ContentPanel/MsgText").GetComponent<Text>();
+            Assert.True(runFramesUntil(() => content.text == "Hello pilot"));
+            Assert.Equal("Welcome", find(form, "Bg/Message_Panel/Title_Text").GetComponent<Text>().text);
+            Assert.True(find(form, "Bg/Message_Panel/Gift_Panel/1Gift_Panel").activeSelf);
+            Assert.Equal("5", find(form, "Bg/Message_Panel/Gift_Panel/1Gift_Panel/Gift1_Image/Text").GetComponent<Text>().text);
+            Assert.False(row(form, list, 0).transform.Find("hongdian").gameObject.activeSelf);
+
+            click(form, "Bg/Message_Panel/Extract_Btn");
+            Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "ExtractMail")).id);
+            Assert.True(runFramesUntil(() => !find(form, "Bg/Message_Panel/Gift_Panel").activeSelf));
+            click(form, "Bg/Mail_Panel/Extract_Btn");
+            Assert.Equal(new uint[] { 1, 2 }, ((plane.MailidListMsg)waitCall("plane.Mail", "AllExtract")).ids.ToArray());
+            click(form, "Bg/Message_Panel/Delete_Btn");
+            Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "DelMail")).id);
+            Assert.True(runFramesUntil(() => !row(form, list, 1).activeSelf));
+            Assert.Equal("Gift", row(form, list, 0).transform.Find("Taskname_Image/Text").GetComponent<Text>().text);
+
+            find(form, "Bg/Gift_Panel/InputName").GetComponent<InputField>().text = "addmoney 100";
+            click(form, "Bg/Gift_Panel/Button");
+            Assert.Equal("addmoney 100", ((plane.GMCmd)waitCall("plane.Plane", "RunGMCmd")).cmd);
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
+        public void Mail_EmptyListShowsTheBlankImage()
+        {
+            start();
+            connect("{\"calls\": {\"plane.Mail/ReqMailList\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailList\", \"message\": {}}]}}}");
+            Ctx.mInstance.mPlayerData.mMailData.openMailDlg();
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIMailPanel);
+            waitCall("plane.Mail", "ReqMailList");
+            FrameLoop.runFrames(5, 0.02f);
+            Assert.True(find(form, "Bg/Mail_Panel/Blank_Image").activeSelf);
+            click(form, "Bg/Mail_Panel/Extract_Btn");                   // 没有邮件：不发送
+            click(form, "Bg/BackGame_BtnTouch");
+            Assert.False(form.IsVisible());                               // 关闭只是隐藏
+            FrameLoop.runFrames(5, 0.02f);
+            Assert.Null(mServer.ReceivedCalls.Find(r => r.Method == "AllExtract"));
+        }
+
+        [Fact]
+        public void UIEffect_PlaysUnderTheRawImageUntilStopped()
+        {
+            start();
+            GameObject rawImage = new GameObject("EffectImage", typeof(RectTransform));
+            rawImage.AddComponent<RawImage>();
+            Ctx.mInstance.mShareData.playUIEffect(rawImage, 1);
+            Assert.True(runFramesUntil(() => rawImage.transform.childCount == 1));
+            Transform effect = rawImage.transform.GetChild(0);
+            Assert.Equal(LayerMask.NameToLayer("UI"), effect.gameObject.layer);
+            Assert.Equal(new Vector3(400, 400, 1), effect.localScale);
+            Ctx.mInstance.mShareData.stopUIEffect();
+            FrameLoop.runFrame(0.02f);
+            Assert.Equal(0, rawImage.transform.childCount);
         }
 
         [Fact]
