@@ -92,12 +92,19 @@ namespace Program.Tests
         }
 
         // 聊天、邮件、GM 的代理按 init_GB 的方式建好，连到游戏服务器替身
-        void connect(string script)
+        void startServer(string script)
         {
             string file = Path.Combine(mDir, "script.json");
             File.WriteAllText(file, script);
             mServer = new GameServer(0, file);
             mServer.Start();
+            PlayerPrefs.SetString("ip", "127.0.0.1");
+            PlayerPrefs.SetInt("port", mServer.Port);
+        }
+
+        void connect(string script)
+        {
+            startServer(script);
             IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
             Ctx.mInstance.mLightServer_GB = client;
             client.Channel.BufferSize = 256;
