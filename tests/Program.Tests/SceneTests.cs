@@ -206,5 +206,59 @@ namespace Program.Tests
             flock.onDestroy();
             parent.onDestroy();
         }
+
+        [Fact]
+        public void MeteStone_RegistersShowsItsSpriteAndIsPooled()
+        {
+            MeteStone stone = new MeteStone();
+            stone.mMeteIndex = 1;
+            stone.setThisId(9);
+            stone.init();
+            Assert.Same(stone, Ctx.mInstance.mMeteStoneMgr.getEntityByThisId(9));
+            Assert.Equal(1, Ctx.mInstance.mMeteStoneMgr.getEntityCount());
+            Assert.Equal("ball_1", Ctx.mInstance.mPlayerData.mAssertPathData.meteAssetMap.value(1).spriteName);
+            SpriteRenderer sprite = GameObject.Find("MeteStone 9-1").GetComponent<SpriteRenderer>();
+            Assert.Equal("ball_1", sprite.sprite.name);
+
+            stone.deleteObject();
+            Assert.Equal(0, Ctx.mInstance.mMeteStoneMgr.getEntityCount());
+            Assert.False(sprite.enabled);
+        }
+
+        [Fact]
+        public void MeteStone_OfflineGetsColliderFromStoneTableAndBody()
+        {
+            MacroDef.DEBUG_NOTNET = true;
+            try
+            {
+                MeteStone stone = new MeteStone();
+                stone.mMeteIndex = 2;
+                stone.setThisId(10);
+                stone.init();
+                GameObject go = GameObject.Find("MeteStone 10-2");
+                Assert.Equal(2.5f, go.GetComponent<CircleCollider2D>().radius);
+                Assert.Equal(RigidbodySleepMode2D.NeverSleep, go.GetComponent<Rigidbody2D>().sleepMode);
+                Assert.NotNull(go.GetComponent<AuxMeteStoneUserData>());
+                stone.deleteObject();
+                Assert.False(go.GetComponent<CircleCollider2D>().enabled);
+            }
+            finally
+            {
+                MacroDef.DEBUG_NOTNET = false;
+            }
+        }
+
+        [Fact]
+        public void HeroData_PlanePosComesFromTheFormation()
+        {
+            PlayerMain hero = new PlayerMain();
+            hero.init();
+            EntityMgrBase children = hero.mPlayerSplitMerge.mPlayerChildMgr;
+            children.addEntity(new PlayerOtherChild());
+            Assert.Equal(Vector2.zero, Ctx.mInstance.mPlayerData.mHeroData.getPlanePos());
+            children.addEntity(new PlayerOtherChild());
+            children.addEntity(new PlayerOtherChild());
+            Assert.Equal(0.5f, Ctx.mInstance.mPlayerData.mHeroData.getPlanePos().magnitude, 2);
+        }
     }
 }
