@@ -161,7 +161,8 @@ namespace Program.Tests
             Assert.Equal(1f, camera.rect.height, 4);
 
             camera.orthographicSize = 20;
-            controller.refsetOrthographicSize();
+            Ctx.mInstance.mLightServer_GB = GameBox.Framework.ServiceCenter.GetService<GameBox.Service.GiantLightServer.IGiantLightServer>();
+            new NetEventHandle().Disconnect();
             Assert.Equal(14f, camera.orthographicSize);
         }
 
