@@ -5,7 +5,7 @@ namespace SDK.Lib
     /// </summary>
     public class MeteStone : BeingEntity
     {
-        public uint mMeteIndex;
+        public uint mMeteIndex;         // 陨石表的 type
         public bool mIsBling;
         protected int mLeftHitNum;      // 还要打几次
 
@@ -51,6 +51,11 @@ namespace SDK.Lib
         public int getLeftHitNum()
         {
             return mLeftHitNum;
+        }
+
+        public void setLeftHitNum(int value)
+        {
+            mLeftHitNum = value;
         }
     }
 }
