@@ -122,7 +122,7 @@ namespace Program.Tests
             Assert.Equal(4u, data.mPackData.getObjectByThisId(100).getNum());
             Assert.Null(data.mPackData.getObjectByThisId(101));
             Assert.Null(data.mPackData.getObjectByThisId(102));
-            Assert.Equal(1, data.mPackData.getPanelDataByIndex(1).getObjectCount());
+            Assert.Equal(new[] { 1, 0 }, new[] { data.mPackData.getPanelDataByIndex(0).getObjectCount(), data.mPackData.getPanelDataByIndex(1).getObjectCount() });
             Assert.Equal(new uint[] { 500, 6, 7 }, new[] { data.mHeroData.mMoney, data.mHeroData.mTicket, data.mHeroData.mPlastic });
             Assert.Equal(5u, Ctx.mInstance.mShareData.getUsingEffectId());
             Assert.Equal("蓝色飞机 1 火焰子弹 3 batchAddObjects:1 updateOneObjectInfo:plane.UpdateObjectMsg removeObjectByItem:SDK.Lib.ObjectItem OnNotifyAllMoneyInfo:nil onOnlineSendAllSkins:2", luaCalls());
@@ -242,16 +242,18 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Mail_FullListDropsTheOldest()
+        public void Mail_FullListDropsTheOldest_NewMailWhileReadingGoesSecond()
         {
             MailManager manager = Ctx.mInstance.mMailManager;
             int max = ExcelManager.param_Common.mail_list_max_num;
 
             for (uint id = 1; id <= max + 1; ++id) manager.addOneNewMail(id, "t", "s", 0, 1);
-
             Assert.Equal(max, manager.getMailNum());
             Assert.Null(manager.getItemByKey(1));
-            Assert.Equal((uint)max + 1, manager.getItemByIndex(0).getUid());
+            manager.readOneMail((uint)max + 1);
+            manager.addOneNewMail(1000, "t", "s", 0, 1);
+
+            Assert.Equal(new uint[] { (uint)max + 1, 1000 }, new[] { manager.getItemByIndex(0).getUid(), manager.getItemByIndex(1).getUid() });
         }
 
         [Fact]

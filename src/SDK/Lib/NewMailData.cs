@@ -295,7 +295,8 @@ namespace SDK.Lib
         //读取一封邮件
         public void readOneMail(uint uid)
         {
-            // uid must be in maillist; isOneMailReading is not set here.
+            // uid must be in maillist.
+            isOneMailReading = true;
             m_NowReadMail = maillist.value(uid);
             Ctx.mInstance.mGlobalDelegate.mAddNewMailDispatch.dispatchEvent(null);
         }

@@ -75,9 +75,11 @@ namespace SDK.Lib
                 ObjectItem item = null;
                 item = mObjectList.value(thisId);
 
-                // The item is removed from the main list only; whatever panel holds it keeps it
-                // here.
                 mObjectList.remove(thisId);
+                if ((int)item.getPanelTypeZeroIndex() != UtilMath.MaxNum)
+                {
+                    mPanelArray[item.getPanelTypeZeroIndex()].removeObjectByThisId(thisId);
+                }
                 
                 Ctx.mInstance.mLuaSystem.removeObjectByItem(item);
             }
