@@ -61,6 +61,7 @@ namespace SDK.Lib
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
+        public BeginnerGuideSys mBeginnerGuideSys;
         // ---- 场景 ----
         public PlayerMgr mPlayerMgr;
         public BoomPlaneMgr mBoomPlaneMgr;
@@ -130,6 +131,7 @@ namespace SDK.Lib
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
+            mBeginnerGuideSys = new BeginnerGuideSys();
             // ---- 创建：场景 ----
             mPlayerMgr = new PlayerMgr();
             mBoomPlaneMgr = new BoomPlaneMgr();
@@ -171,6 +173,7 @@ namespace SDK.Lib
             mCamSys.init();
             mCameraData.init();
             mDeviceOptionListenSys.init();
+            mBeginnerGuideSys.init();
             // 玩家数据
             mTickMgr.addTick(mSystemTimeData);
             mShareData.init();

@@ -197,6 +197,7 @@ namespace SDK.Lib
                 {
                     Ctx.mInstance.mLogSys.log("HeroData::moveForwardByOrient not net", LogTypeId.eLogBeginnerGuide);
                 }
+                Ctx.mInstance.mBeginnerGuideSys.nextGuide((UInt32)GuideTypeId.eGuideTypeSceneOp);
 
                 if (!mIsGuideStop)
                 {

@@ -67,6 +67,10 @@ namespace SDK.Lib
 
         protected void onLevelLoaded()
         {
+            if (Ctx.mInstance.mBeginnerGuideSys.isEnableGuide())
+            {
+                Ctx.mInstance.mBeginnerGuideSys.onLevelLoaded();
+            }
         }
     }
 }

@@ -18,5 +18,11 @@ namespace SDK.Lib
                 mHttpClient.GetAsync(url + "?event=" + eventId);
             }
         }
+
+        // 把事件编号作为 GA 统计事件发出（只在移动平台发）
+        public static void sendEventLog(int eventId)
+        {
+            Ctx.mInstance.mShareData.GAMobileEvent(eventId.ToString(), "{}", 0, true);
+        }
     }
 }
