@@ -63,6 +63,7 @@ namespace SDK.Lib
         public GameBox.Service.GiantVoice.GiantVoiceMgr mGaintVoiceMgr;
         public ModuleSys mModuleSys;
         public SceneSys mSceneSys;
+        public BeginnerGuideSys mBeginnerGuideSys;
         // ---- 场景 ----
         public PlayerMgr mPlayerMgr;
         public BoomPlaneMgr mBoomPlaneMgr;
@@ -134,6 +135,7 @@ namespace SDK.Lib
             mGaintVoiceMgr = new GameBox.Service.GiantVoice.GiantVoiceMgr();
             mModuleSys = new ModuleSys();
             mSceneSys = new SceneSys();
+            mBeginnerGuideSys = new BeginnerGuideSys();
             // ---- 创建：场景 ----
             mPlayerMgr = new PlayerMgr();
             mBoomPlaneMgr = new BoomPlaneMgr();
@@ -177,6 +179,7 @@ namespace SDK.Lib
             mCamSys.init();
             mCameraData.init();
             mDeviceOptionListenSys.init();
+            mBeginnerGuideSys.init();
             // 玩家数据
             mTickMgr.addTick(mSystemTimeData);
             mShareData.init();
