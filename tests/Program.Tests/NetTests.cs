@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -7,6 +8,7 @@ using System.Threading;
 using GameBox.Framework;
 using GameBox.Service.GiantLightServer;
 using GameBox.Service.NetworkManager;
+using Game.Login;
 using SDK.Lib;
 using UnityEngine.Internal;
 using Xunit;
@@ -23,8 +25,7 @@ namespace Program.Tests
         public NetTests()
         {
             FrameLoop.reset();
-            Ctx.mInstance = new Ctx();
-            Ctx.mInstance.init();
+            new UnityEngine.GameObject("root").AddComponent<AppRoot>();
         }
 
         public void Dispose()
@@ -137,26 +138,85 @@ namespace Program.Tests
             Assert.False(client.Connected);
         }
 
-        [Fact]
-        public void Ping_PongPush_AndHeartBeatAck()
-        {
-            GameServer server = startServer("{\"calls\": {\"plane.Team/Ping\": {\"pushes\": [{\"service\": \"plane.TeamPush\", \"method\": \"Pong\", \"message\": {}}]}}}");
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            int pongs = 0, heartBeats = 0;
-            Ctx.mInstance.mProxyPull_GB[4] = client.CreateProxy<plane.ITeam>("plane.Team", ServiceType.PULL);
-            Ctx.mInstance.mProxyPull_GB[4].Register("Ping");
-            Ctx.mInstance.mProxyPush_GB[4] = client.CreateProxy<plane.ITeamPush>("plane.TeamPush", ServiceType.PUSH);
-            Ctx.mInstance.mProxyPush_GB[4].Register("Pong", (method, obj) => { pongs++; Ctx.mInstance.mProxyPush_GB[4].Call(method, new rpc.EmptyMsg()); });
-            Ctx.mInstance.mProxyPush_GB[4].Register("HeartBeat", (method, obj) => { heartBeats++; Ctx.mInstance.mProxyPush_GB[4].Call(method, new rpc.EmptyMsg()); });
-            connect();
+        const string LoginOk = "{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"short_url\": \"http://127.0.0.1/s\", \"finish_guide\": 1}}, " +
+            "\"plane.Team/Ping\": {\"pushes\": [{\"service\": \"plane.TeamPush\", \"method\": \"Pong\", \"message\": {}}]}}}";
 
-            Ctx.mInstance.mProxyPull_GB[4].Call("Ping", new rpc.EmptyMsg());
+        // What the loading screen does when it hands over (UIGameLoadingPanel.onExit): init_GB, then loginGiant.
+        static LoginNetNotify handOver()
+        {
+            LoginNetNotify notify = ((LoginModule)Ctx.mInstance.mLoginModule).mLoginNetNotify;
+            notify.init_GB();
+            notify.loginGiant();
+            return notify;
+        }
+
+        [Fact]
+        public void LoginJob_ConnectsLogsInStoresReplyAndDispatchesResult()
+        {
+            GameServer server = startServer(LoginOk);
+            int results = 0;
+            Ctx.mInstance.mGlobalDelegate.mLoginResultDispatch.addEventHandle(null, (dispObj, id) => results++);
+            Ctx.mInstance.mNetCmdNotify.isStopNetHandle = true;
+            Ctx.mInstance.mCommonData.setIsDisConnect(true);
+
+            handOver();
+
+            Assert.True(runUntil(() => results == 1));
+            Assert.Equal(7u, Ctx.mInstance.mShareData.getLoginResult().uid);
+            Assert.Equal("http://127.0.0.1/s", Ctx.mInstance.mShareData.getShortLink());
+            Assert.Equal(rpc.LoginResponse.LoginResult.NONE, Ctx.mInstance.mCommonData.getLoginResult());
+            Assert.False(Ctx.mInstance.mNetCmdNotify.isStopNetHandle);
+            Assert.False(Ctx.mInstance.mCommonData.getIsDisConnect());
+            Assert.Equal(Ctx.mInstance.mSystemSetting.getString("uuid"), ((rpc.LoginRequest)server.WaitFor("rpc.Login", "Login").Message).account);
+        }
+
+        [Fact]
+        public void FailedLogin_LeavesClientLoggedOut()
+        {
+            GameServer server = startServer("{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"ERR_MULTI_LOGIN\"}}}}");
+            int results = 0;
+            Ctx.mInstance.mGlobalDelegate.mLoginResultDispatch.addEventHandle(null, (dispObj, id) => results++);
+            Ctx.mInstance.mNetCmdNotify.isStopNetHandle = true;
+
+            handOver();
+
+            Assert.True(runUntil(() => Ctx.mInstance.mCommonData.getLoginResult() == rpc.LoginResponse.LoginResult.ERR_MULTI_LOGIN));
+            Assert.Equal(0, results);
+            Assert.Null(Ctx.mInstance.mShareData.getLoginResult());
+            Assert.True(Ctx.mInstance.mNetCmdNotify.isStopNetHandle);
+        }
+
+        [Fact]
+        public void ServerClosing_NetEventHandleMarksDisconnect_EnterRoomReconnects()
+        {
+            GameServer server = startServer(LoginOk);
+            LoginNetNotify notify = handOver();
+            Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
+
+            server.DropClients();
+
+            Assert.True(runUntil(() => Ctx.mInstance.mCommonData.getIsDisConnect()));
+            Assert.True(Ctx.mInstance.mNetCmdNotify.isStopNetHandle);
+            Assert.False(Ctx.mInstance.mLightServer_GB.Connected);
+            notify.enterRoom(1);
+            Assert.True(runUntil(() => !Ctx.mInstance.mCommonData.getIsDisConnect()));
+            Assert.Equal(2, server.ReceivedCalls.Count(call => call.Method == "Login"));
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
+        public void HeartBeatAnswered_PingTimerGetsPong()
+        {
+            GameServer server = startServer(LoginOk);
+            handOver();
+            Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
+
             server.Push("plane.TeamPush", "HeartBeat", new rpc.EmptyMsg());
 
-            Assert.True(runUntil(() => pongs == 1 && heartBeats == 1));
+            Assert.True(runUntil(() => server.WaitFor("plane.TeamPush", "HeartBeat", true, 0) != null));
+            Assert.NotNull(server.WaitFor("plane.Team", "HeartBeatResponse"));
+            Assert.True(runUntil(() => server.WaitFor("plane.TeamPush", "Pong", true, 0) != null));   // the ping timer (5 s) sent Ping
             Assert.NotNull(server.WaitFor("plane.Team", "Ping"));
-            Assert.NotNull(server.WaitFor("plane.TeamPush", "HeartBeat", true));
-            Assert.NotNull(server.WaitFor("plane.TeamPush", "Pong", true));
         }
 
         static HttpListener startHttp(out string url)
@@ -178,7 +238,8 @@ namespace Program.Tests
                         HttpListenerContext context = listener.GetContext();
                         string body = new StreamReader(context.Request.InputStream).ReadToEnd();
                         context.Response.StatusCode = context.Request.Url.AbsolutePath == "/missing" ? 404 : 200;
-                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(context.Request.HttpMethod + " " + context.Request.Url.Query + " " + body);
+                        string text = context.Request.Url.AbsolutePath == "/index.php" ? "[{\"rank\": 1, \"name\": \"first\", \"score\": \"30\"}, {\"rank\": 2}]" : context.Request.HttpMethod + " " + context.Request.Url.Query + " " + body;
+                        byte[] answer = System.Text.Encoding.UTF8.GetBytes(text);
                         context.Response.OutputStream.Write(answer, 0, answer.Length);
                         context.Response.Close();
                     }
@@ -223,6 +284,25 @@ namespace Program.Tests
             Assert.NotNull(missing.Error);
             Assert.Null(missing.Text);
             Assert.Null(channel.Request(url, "PUT"));
+        }
+        [Fact]
+        public void HistoryRank_FromRankUrlToLua_AndErrorMessage()
+        {
+            string url;
+            mServers.Add(startHttp(out url));
+            Ctx.mInstance.mLuaSystem.mLuaState.DoString("function openForm(id) form = id end function notifyHistoryRankInfoList(list, n) count = n end function notifySomeMessage(m) message = m end");
+            LoginNetNotify notify = ((LoginModule)Ctx.mInstance.mLoginModule).mLoginNetNotify;
+
+            Ctx.mInstance.mSystemSetting.setString("rankUrl", url + "index.php");
+            notify.getHttpHistoryRank();
+            Assert.True(runUntil(() => Ctx.mInstance.mLuaSystem.mLuaState.DoString("return count")[0] != null));
+            Ctx.mInstance.mSystemSetting.setString("rankUrl", url + "missing");
+            notify.getHttpHistoryRank();
+            Assert.True(runUntil(() => Ctx.mInstance.mLuaSystem.mLuaState.DoString("return message")[0] != null));
+
+            Assert.Equal(10004L, Convert.ToInt64(Ctx.mInstance.mLuaSystem.mLuaState.DoString("return form")[0]));
+            Assert.Equal(2L, Convert.ToInt64(Ctx.mInstance.mLuaSystem.mLuaState.DoString("return count")[0]));
+            Assert.Contains("数据处理繁忙", (string)Ctx.mInstance.mLuaSystem.mLuaState.DoString("return message")[0]);
         }
     }
 }

@@ -97,6 +97,7 @@ namespace SDK.Lib
             mTimerMsgHandle = new TimerMsgHandle();
             mNetEventHandle = new NetEventHandle();
             mSceneEventNotify = new SceneEventNotify();
+            mLoginModule = new Game.Login.LoginModule();
             // ---- 创建：其它部分加在这里 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
@@ -155,6 +156,7 @@ namespace SDK.Lib
             mObjectStrIdPoolSys.init();
             // ---- 初始化：网络 ----
             mNetEventHandle.init();
+            (mLoginModule as Game.Login.LoginModule).init();
             // ---- 初始化：其它部分加在这里 ----
             ExcelManager.LoadAll();
             // 界面
