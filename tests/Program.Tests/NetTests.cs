@@ -69,7 +69,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Login_HandshakeXorFramesReplyAndPushAck()
+        public void FramesLongerThanBufferSize_Reassembled_PushAcknowledged()
         {
             List<string> objects = new List<string>();
             for (int i = 0; i < 20; ++i) objects.Add("{\"uid\": " + (i + 1) + ", \"baseid\": 3, \"name\": \"object with a long name " + i + "\"}");
