@@ -261,5 +261,20 @@ namespace Program.Tests
             children.addEntity(new PlayerOtherChild());
             Assert.Equal(0.5f, Ctx.mInstance.mPlayerData.mHeroData.getPlanePos().magnitude, 2);
         }
+
+        [Fact]
+        public void TwoDTerrain_LoadsTheSceneBackgroundOnce()
+        {
+            Ctx.mInstance.mSceneSys.reloadSceneConfig(1001u);
+            MTwoDTerrainRender terrain = new MTwoDTerrainRender();
+            terrain.init();
+            terrain.load();
+            FrameLoop.runFrames(2, 0.02f);
+            GameObject bg = terrain.selfGo;
+            Assert.NotNull(bg);
+            terrain.load();
+            FrameLoop.runFrames(2, 0.02f);
+            Assert.Same(bg, terrain.selfGo);
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace SDK.Lib
         protected uint mSceneId;
         protected bool mIsClientDispose;
         protected bool mIsLevelUserDataStart;   // 关卡对象上的 AuxLevelUserData 已经 Start
+        protected Scene mCurScene;
 
         public SceneSys()
         {
@@ -29,6 +30,12 @@ namespace SDK.Lib
         public void reloadSceneConfig(uint sceneId)
         {
             mSceneId = sceneId;
+            mCurScene = new Scene(sceneId);
+        }
+
+        public Scene getCurScene()
+        {
+            return mCurScene;
         }
 
         public void setIsLevelUserDataStart(bool value)
