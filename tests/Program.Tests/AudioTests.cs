@@ -164,22 +164,29 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void SoundMgr_MusicReplacesMusicAndStopsByPath()
+        public void GuideEndPlaysLoginMusicAndDisconnectStopsIt()
         {
             startProgram();
             SoundMgr sound = Ctx.mInstance.mSoundMgr;
             sound.play(0, "Sound/Music/Battle.mp3", 1.0f, 1, true, true);
-            sound.play(0, "Sound/Music/Login.mp3", 1.0f, 1, true, true);
+            Ctx.mInstance.mBeginnerGuideSys.execGuide();
             SoundParam music = Assert.Single(sound.mPlayingDic.Keys);
             Assert.Equal("Sound/Music/Login.mp3", music.mPath);
             AudioSource source = music.mTrans.GetComponent<AudioSource>();
             Assert.True(source.isPlaying && source.loop);
             Assert.NotNull(source.clip);
-            sound.stop((uint)ESoundType.SoundBackGround, "Sound/Music/Login.mp3");
+            Ctx.mInstance.mLightServer_GB = GameBox.Framework.ServiceCenter.GetService<GameBox.Service.GiantLightServer.IGiantLightServer>();
+            Ctx.mInstance.mNetEventHandle.Disconnect();
             Assert.False(source.isPlaying);
             Assert.Empty(sound.mPlayingDic);
-            sound.play(0, "Sound/Music/missing.mp3");
-            Assert.Empty(sound.mPlayingDic);
+        }
+
+        [Fact]
+        public void SoundMgr_MissingClipPlaysNothing()
+        {
+            startProgram();
+            Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/missing.mp3");
+            Assert.Empty(Ctx.mInstance.mSoundMgr.mPlayingDic);
             Assert.Empty(FrameLoop.exceptions);
         }
 
