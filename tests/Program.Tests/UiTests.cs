@@ -27,6 +27,7 @@ namespace Program.Tests
         {
             FrameLoop.reset();
             mDir = Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mDir);
             Application.dataFolder = mDir;
             PlayerPrefs.DeleteAll();
             Application.quitRequested = false;
@@ -91,29 +92,23 @@ namespace Program.Tests
             }) { IsBackground = true }.Start();
         }
 
-        // 聊天、邮件、GM 的代理按 init_GB 的方式建好，连到游戏服务器替身
-        void startServer(string script)
+        // 游戏服务器替身：登录成功（新手引导已完成），再加上 calls 里的调用；设置 ip、port 指向它
+        void startServer(string calls)
         {
             string file = Path.Combine(mDir, "script.json");
-            File.WriteAllText(file, script);
+            File.WriteAllText(file, "{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"finish_guide\": 1}}" + calls + "}}");
             mServer = new GameServer(0, file);
             mServer.Start();
             PlayerPrefs.SetString("ip", "127.0.0.1");
             PlayerPrefs.SetInt("port", mServer.Port);
         }
 
-        void connect(string script)
+        // 启动，加载界面退出后交给网络登录
+        void startAndLogin(string calls)
         {
-            startServer(script);
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            Ctx.mInstance.mLightServer_GB = client;
-            client.Channel.BufferSize = 256;
-            new Game.Login.SocialCmdHandle().init_GB();
-            new Game.Login.ChatCmdHandle().init_GB();
-            new Game.Login.MailCmdHandle().init_GB();
-            Ctx.mInstance.mProxyPull_GB[1] = client.CreateProxy<plane.IPlane>("plane.Plane", ServiceType.PULL);
-            client.Connect("127.0.0.1", mServer.Port, new Giant.GiantLightServerHandler(client));
-            Assert.True(runFramesUntil(() => client.Connected));
+            startServer(calls);
+            start();
+            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mShareData.getLoginResult()));
         }
 
         // 跑帧直到服务器收到这个调用
@@ -148,8 +143,7 @@ namespace Program.Tests
         [Fact]
         public void Chat_ResponseOpensPartnerList_HistoryBubbles_SendAndFilter()
         {
-            start();
-            connect("{}");
+            startAndLogin("");
             Ctx.mInstance.mLuaSystem.mLuaState.DoString("msgs = {} function notifySomeMessage(m) msgs[#msgs + 1] = m end");
             plane.ChatUserInfoMsg bob = new plane.ChatUserInfoMsg { uid = 9, account = "bob", header_imgid = 3, sex = 1 };
             mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "hi", ts = 3600 });
@@ -189,18 +183,17 @@ namespace Program.Tests
             Assert.Empty(FrameLoop.exceptions);
         }
 
-        const string MailScript = "{\"calls\": {" +
+        const string MailCalls = ", " +
             "\"plane.Mail/ReqMailList\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailList\", \"message\": {\"mails\": [" +
                 "{\"id\": 2, \"title\": \"Gift\", \"sender\": \"Shop\", \"leftsecs\": 3600, \"state\": 0}, {\"id\": 1, \"title\": \"Welcome\", \"sender\": \"GM\", \"leftsecs\": 90061, \"state\": 0}]}}]}, " +
             "\"plane.Mail/ReadMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailData\", \"message\": {\"id\": 1, \"text\": \"Hello pilot\", \"objs\": [{\"id\": 1, \"num\": 5}]}}]}, " +
             "\"plane.Mail/ExtractMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailObjExtracted\", \"message\": {\"id\": 1}}]}, " +
-            "\"plane.Mail/DelMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailDel\", \"message\": {\"id\": 1}}]}}}";
+            "\"plane.Mail/DelMail\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailDel\", \"message\": {\"id\": 1}}]}";
 
         [Fact]
         public void Mail_ListReadExtractDeleteAndCode()
         {
-            start();
-            connect(MailScript);
+            startAndLogin(MailCalls);
             Ctx.mInstance.mLuaSystem.mLuaState.DoString("function openMail(playerData) playerData.mMailData:openMailDlg() end");
             Ctx.mInstance.mLuaSystem.receiveToLua_KBE("openMail", Ctx.mInstance.mPlayerData);
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIMailPanel);
@@ -241,8 +234,7 @@ namespace Program.Tests
         [Fact]
         public void Mail_EmptyListShowsTheBlankImage()
         {
-            start();
-            connect("{\"calls\": {\"plane.Mail/ReqMailList\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailList\", \"message\": {}}]}}}");
+            startAndLogin(", \"plane.Mail/ReqMailList\": {\"pushes\": [{\"service\": \"plane.MailPush\", \"method\": \"NotifyMailList\", \"message\": {}}]}");
             Ctx.mInstance.mPlayerData.mMailData.openMailDlg();
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIMailPanel);
             waitCall("plane.Mail", "ReqMailList");
@@ -272,9 +264,55 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void LoadingScreen_ShowsProgressThenFadesOutAndHandsOverToLogin()
+        {
+            mWebFiles["Version_Mini.txt"] = "1.0.1.200";
+            mWebFiles["Version_P.txt"] = "Map/a.bytes|a.bytes|aaa2|1048576\nMap/c.bytes|c.bytes|ccc1|524288\n";
+            mWebFiles["a.bytes"] = "new a";
+            mWebFiles["c.bytes"] = "new c";
+            serve();
+            startServer("");
+            start();
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGameLoadingPanel);
+            Text keyText = find(form, "LoadingPanel/key/process_text").GetComponent<Text>();
+            List<string> texts = new List<string>();
+            Ctx.mInstance.mAutoUpdateSys.getFileGroup().addProgressHandle(null, (d, id) => texts.Add(keyText.text));
+            bool ended = false;
+            Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().addEventHandle(null, (d, id) => ended = true, 0, null, null, 0);
+
+            Assert.True(runFramesUntil(() => ended));
+            Assert.Equal("1.50M/1.50M", texts[texts.Count - 1]);
+            Assert.False(find(form, "LoadingPanel/O_2_1/o_2_6_R_M").activeSelf);    // 100%：前面的段都走过了
+            Assert.Equal(new Vector3(0.0f, -300.0f, 0), find(form, "LoadingPanel/key").transform.localPosition);
+            Assert.Equal("", find(form, "LoadingPanel/inner/errormsg").GetComponent<Text>().text);
+
+            FrameLoop.runFrames(10, 0.1f);
+            Assert.InRange(form.mGuiWin.mUiRoot.GetComponent<Image>().color.a, 0.0f, 0.99f);    // 淡出中
+            FrameLoop.runFrames(12, 0.1f);
+            Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGameLoadingPanel));
+            Assert.NotNull(waitCall("rpc.Login", "Login"));                 // 交给网络登录
+            Ctx.mInstance.mAutoUpdateSys.onUpdateEnd();                     // 退出后不再处理更新结束
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
+        public void LoadingScreen_FailedDownloadShowsItsErrorText()
+        {
+            mWebFiles["Version_Mini.txt"] = "1.0.1.200";
+            mWebFiles["Version_P.txt"] = "Map/a.bytes|a.bytes|aaa2|3\n";
+            serve();
+            start();
+            Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGameLoadingPanel);
+            Text errorText = find(form, "LoadingPanel/inner/errormsg").GetComponent<Text>();
+            Assert.True(runFramesUntil(() => errorText.text.Length > 0));
+            Assert.Equal("下载 [资源文件] 失败", errorText.text);
+        }
+
+        [Fact]
         public void ProfilerOverlay_ShowsFpsAndVersionUntilExit()
         {
             PlayerPrefs.SetInt("ProfilerInfo", 1);
+            startServer("");                                // 加载界面退出后登录
             start();
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIProfilerInfo);
             Text fpsText = find(form, "BG/FpsText").GetComponent<Text>();
@@ -366,6 +404,7 @@ namespace Program.Tests
         [Fact]
         public void BackKey_SecondPressWithinOneSecondQuits_HomeSendsVoiceToBackground()
         {
+            startServer("");
             start();
             Ctx.mInstance.mLuaSystem.mLuaState.DoString("msgs = {} function notifySomeMessage(m) msgs[#msgs + 1] = m end");
             Input.pressKey(KeyCode.Escape);

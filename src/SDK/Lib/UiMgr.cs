@@ -71,6 +71,7 @@ namespace SDK.Lib
         {
             Ctx.mInstance.mScriptDynLoad.registerScriptType("Game.UI.UIJoyStick", typeof(Game.UI.UIJoyStick));
             Ctx.mInstance.mScriptDynLoad.registerScriptType("Game.UI.UIAppDownload", typeof(Game.UI.UIAppDownload));
+            Ctx.mInstance.mScriptDynLoad.registerScriptType("Game.UI.UIGameLoadingPanel", typeof(Game.UI.UIGameLoadingPanel));
             Ctx.mInstance.mScriptDynLoad.registerScriptType("Game.UI.UIGuideHighlightMask", typeof(Game.UI.UIGuideHighlightMask));
             Ctx.mInstance.mScriptDynLoad.registerScriptType("Game.UI.UIProfilerInfo", typeof(Game.UI.UIProfilerInfo));
         }
