@@ -37,6 +37,8 @@ namespace Program.Tests
         {
             if (mHttp != null) mHttp.Close();
             if (mServer != null) mServer.Dispose();
+            if (Singleton<Game.Server.Server>.isValid()) Singleton<Game.Server.Server>.getSingleton().dispose();
+            MacroDef.DEBUG_NOTNET = false;
             PlayerPrefs.DeleteAll();
             FrameLoop.reset();
             Directory.Delete(mDir, true);
@@ -132,12 +134,6 @@ namespace Program.Tests
         static void click(Form form, string path)
         {
             find(form, path).GetComponent<Button>().onClick.Invoke();
-        }
-
-        static Form open(UIFormId formId)
-        {
-            Ctx.mInstance.mUiMgr.loadAndShow(formId, true);
-            return Ctx.mInstance.mUiMgr.getForm(formId);
         }
 
         [Fact]
@@ -330,17 +326,13 @@ namespace Program.Tests
         public void GuideMask_CoversScreenButTheJoystickHole()
         {
             start();
-            Game.UI.UIJoyStick joyStick = (Game.UI.UIJoyStick)open(UIFormId.eUIJoyStick);
-            joyStick.setEnable(true);
-            RectTransform stick = find(joyStick, "JoyStick").GetComponent<RectTransform>();
-            stick.anchoredPosition = new Vector2(-400, -200);     // 屏幕 (240, 160)，100 x 100
-            joyStick.addGuideMask();
-
+            Ctx.mInstance.mBeginnerGuideSys.setIsEnableGuide(true, true);     // 引导打开游戏模块的摇杆，摇杆就绪时加遮罩
+            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask)));
             Game.UI.UIGuideHighlightMask mask = (Game.UI.UIGuideHighlightMask)Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask);
             Assert.True(mask.IsVisible());
-            Assert.False(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(280, 200), null));
-            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(640, 360), null));
-            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(300, 160), null));
+            Assert.False(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(660, 380), null));    // 摇杆在屏幕中间，100 x 100
+            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(700, 360), null));
+            Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(100, 100), null));
         }
 
         [Fact]

@@ -22,6 +22,10 @@ namespace Game.UI
             base.onReady();
             mJoyStickGo = UtilApi.TransFindChildByPObjAndPath(mGuiWin.mUiRoot, "JoyStick");
             UtilApi.SetActive(mJoyStickGo, mIsEnable);
+            if (Ctx.mInstance.mBeginnerGuideSys.isEnableGuide())
+            {
+                Ctx.mInstance.mBeginnerGuideSys.onFormReady(GuideTypeId.eGuideTypeSceneOp);    // 新手引导：提示并遮住摇杆以外
+            }
         }
 
         public override void onExit()

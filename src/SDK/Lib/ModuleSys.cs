@@ -20,6 +20,7 @@ namespace SDK.Lib
                 mIsLoaded[(int)moduleId] = true;
                 if (ModuleId.GAMEMN == moduleId)
                 {
+                    Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIJoyStick, true);     // 游戏模块的摇杆
                     Ctx.mInstance.mSceneSys.loadScene();
                 }
             }
