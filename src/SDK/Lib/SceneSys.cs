@@ -1,7 +1,7 @@
 namespace SDK.Lib
 {
     /// <summary>
-    /// 战斗场景：加载在下一帧完成，完成时通知关卡加载完成
+    /// 战斗场景：加载在下一帧完成，完成时通知新手引导（引导中）或场景事件（网络游戏）
     /// </summary>
     public class SceneSys : ITickedObject
     {
@@ -77,6 +77,10 @@ namespace SDK.Lib
             if (Ctx.mInstance.mBeginnerGuideSys.isEnableGuide())
             {
                 Ctx.mInstance.mBeginnerGuideSys.onLevelLoaded();
+            }
+            else
+            {
+                Ctx.mInstance.mSceneEventNotify.onLevelLoaded();
             }
         }
     }
