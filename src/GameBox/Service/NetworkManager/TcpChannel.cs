@@ -25,7 +25,11 @@ namespace GameBox.Service.NetworkManager {
             socket = new Socket(SocketType.Stream, ProtocolType.Tcp);
             socket.NoDelay = true;
             state = ChannelState.CONNECTING;
-            connecting = socket.ConnectAsync(ip, port);
+            try {
+                connecting = socket.ConnectAsync(ip, port);
+            } catch(Exception e) {
+                connecting = Task.FromException(e);     // no address set: fails on the next Update like a refused connect
+            }
         }
 
         public void Send(byte[] bytes, int offset, int count) {
