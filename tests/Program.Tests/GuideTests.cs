@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Game.Server;
-using GameBox.Framework;
-using GameBox.Service.GiantLightServer;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -78,24 +76,33 @@ function enterUnknown() fsm:enterState(99, true) end
             frames(0.1f);
         }
 
-        // The game server and the social proxy FinishGuide goes through; the guide turned on as a login with finish_guide = 0 does.
-        void startGuide()
+        // The login as the loading screen's exit starts it, against the game server that answers with finish_guide.
+        void login(uint finishGuide)
         {
-            mServer = new GameServer(0, tempFile("{}"));
+            mServer = new GameServer(0, tempFile("{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"finish_guide\": " + finishGuide + "}}}}"));
             mServer.Start();
             Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
             Ctx.mInstance.mSystemSetting.setInt("port", mServer.Port);
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            Ctx.mInstance.mProxyPull_GB[3] = client.CreateProxy<plane.IReqSocialInfo>("plane.ReqSocialInfo", ServiceType.PULL);
-            client.Connect("127.0.0.1", mServer.Port, new Giant.GiantLightServerHandler(client));
-            Assert.True(runUntil(() => client.Connected));
-            Ctx.mInstance.mBeginnerGuideSys.setIsEnableGuide(true, true);
+            Game.Login.LoginModule loginModule = Ctx.mInstance.mLoginModule as Game.Login.LoginModule;
+            loginModule.mLoginNetNotify.init_GB();
+            loginModule.mLoginNetNotify.loginGiant();
+            Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
         }
 
         [Fact]
-        public void GuideOn_RunsStagesOneToFive_SendsFinishGuideAndStoresIt()
+        public void LoginWithGuideFinished_DoesNotStartIt()
         {
-            startGuide();
+            login(1);
+            frames(0.2f);
+            Assert.False(Ctx.mInstance.mBeginnerGuideSys.isEnableGuide());
+            Assert.False(MacroDef.DEBUG_NOTNET);
+            Assert.True(Ctx.mInstance.mSceneSys.isSceneNoLoad());
+        }
+
+        [Fact]
+        public void FirstLogin_RunsStagesOneToFive_SendsFinishGuideAndStoresIt()
+        {
+            login(0);
             Assert.True(runUntil(() => Ctx.mInstance.mBeginnerGuideSys.isEnableGuide()));
             Assert.True(MacroDef.DEBUG_NOTNET);
             Assert.IsType<GuideStateOne>(curState());
