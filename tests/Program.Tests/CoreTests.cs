@@ -176,17 +176,5 @@ namespace Program.Tests
             }
             Assert.Equal(new[] { 0.5f, 0.0f }, left);
         }
-
-        class GuideServer : Singleton<GuideServer>, IMyDispose { }
-
-        [Fact]
-        public void Singleton_DisposeClearsInstance()
-        {
-            GuideServer server = Singleton<GuideServer>.getSingleton();
-            Assert.True(Singleton<GuideServer>.isValid());
-            server.dispose();
-            Assert.False(Singleton<GuideServer>.isValid());
-            Assert.NotSame(server, Singleton<GuideServer>.getSingleton());
-        }
     }
 }

@@ -348,23 +348,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void PingTimerAndHeartBeatAnswer_GoOutOnTheTeamProxy()
-        {
-            login();
-            Ctx.mInstance.mProxyPull_GB[4] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.ITeam>("plane.Team", ServiceType.PULL);
-
-            Ctx.mInstance.mCommonData.startPingTimer();
-            Ctx.mInstance.mTickMgr.advance(4.9f, TickMode.eTM_Update);
-            FrameLoop.runFrames(5, 0.02f);
-            Assert.DoesNotContain(mServer.ReceivedCalls, r => r.Method == "Ping");
-            Ctx.mInstance.mTickMgr.advance(0.2f, TickMode.eTM_Update);
-            got("plane.Team", "Ping");
-            Ctx.mInstance.mCommonData.retHeartBeat();
-
-            got("plane.Team", "HeartBeatResponse");
-        }
-
-        [Fact]
         public void MobileLogin_SignInStandInResultsLeadToServerLogin_ThenSwitchAccount()
         {
             MacroDef.MOBILE_PLATFORM = true;

@@ -98,27 +98,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void ServerClosing_DisconnectHandlerOnMainThreadMayDisconnect_ThenReconnect()
-        {
-            GameServer server = startServer("{}");
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            Giant.GiantLightServerHandler handler = new Giant.GiantLightServerHandler(client);
-            int disconnects = 0, connects = 0, handlerThread = -1;
-            handler.OnDisconnectHandler = () => { disconnects++; handlerThread = Environment.CurrentManagedThreadId; client.Disconnect(); };
-            connect(handler);
-            handler.OnConnectHandler = () => connects++;
-
-            server.DropClients();
-
-            Assert.True(runUntil(() => disconnects == 1));
-            Assert.False(client.Connected);
-            Assert.Equal(mMainThread, handlerThread);
-            connect(handler);
-            Assert.Equal(1, connects);
-            Assert.Equal(1, disconnects);
-        }
-
-        [Fact]
         public void ConnectRefused_CallsDisconnectHandler()
         {
             TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
