@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Game.Login;
 using GameBox.Framework;
 using GameBox.Service.GASDK;
@@ -13,6 +12,8 @@ using Xunit;
 
 namespace Program.Tests
 {
+    using static TestUtil;
+
     [Collection("Ctx")]
     public class DataTests : IDisposable
     {
@@ -34,16 +35,6 @@ namespace Program.Tests
             MacroDef.DEBUG_NOTNET = false;
             if (mServer != null) mServer.Dispose();
             if (mScript != null) File.Delete(mScript);
-        }
-
-        static bool runUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); ++i)
-            {
-                FrameLoop.runFrame(0.02f);
-                Thread.Sleep(2);
-            }
-            return done();
         }
 
         // What the server got for service/method (an acknowledgement when ack), after the client has run its frames.

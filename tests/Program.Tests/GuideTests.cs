@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using Game.Server;
 using SDK.Lib;
 using UnityEngine;
@@ -10,6 +9,8 @@ using Xunit;
 
 namespace Program.Tests
 {
+    using static TestUtil;
+
     [Collection("Ctx")]
     public class GuideTests : IDisposable
     {
@@ -53,16 +54,6 @@ function enterUnknown() fsm:enterState(99, true) end
         static void frames(float seconds)
         {
             for (float t = 0; t < seconds; t += 0.1f) FrameLoop.runFrame(0.1f);
-        }
-
-        static bool runUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); ++i)
-            {
-                FrameLoop.runFrame(0.02f);
-                Thread.Sleep(2);
-            }
-            return done();
         }
 
         static GuideStateBase curState()

@@ -15,6 +15,8 @@ using Xunit;
 
 namespace Program.Tests
 {
+    using static TestUtil;
+
     [Collection("Ctx")]
     public class NetTests : IDisposable
     {
@@ -45,16 +47,6 @@ namespace Program.Tests
             Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
             Ctx.mInstance.mSystemSetting.setInt("port", server.Port);
             return server;
-        }
-
-        static bool runUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); ++i)
-            {
-                FrameLoop.runFrame(0.02f);
-                Thread.Sleep(2);
-            }
-            return done();
         }
 
         // The light server from the ServiceCenter, wired as LoginNetNotify.init_GB does, connected to the settings' ip and port.

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -12,6 +9,8 @@ using Xunit;
 
 namespace Program.Tests
 {
+    using static TestUtil;
+
     [Collection("Ctx")]
     public class ResTests : IDisposable
     {
@@ -67,16 +66,6 @@ namespace Program.Tests
             string file = Path.Combine(Resources.rootPath, path);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.WriteAllText(file, text);
-        }
-
-        static bool runFramesUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); ++i)
-            {
-                FrameLoop.runFrame(0.02f);
-                Thread.Sleep(2);
-            }
-            return done();
         }
 
         [Fact]
@@ -147,7 +136,7 @@ namespace Program.Tests
             mat.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
             mat2.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
             Assert.False(prefab.hasLoadEnd() || mat.hasLoadEnd());
-            Assert.True(runFramesUntil(() => calls == 3));
+            Assert.True(runUntil(() => calls == 3));
             Assert.True(prefab.hasSuccessIns() && prefab.getGameObject().activeInHierarchy);
             Assert.Same(mat.getMaterial(), mat2.getMaterial());
             Assert.Equal(2, Ctx.mInstance.mMatMgr.getRes("Mat/Plane.mat").getRefCountResLoadResultNotify().getRefNum());
@@ -169,7 +158,7 @@ namespace Program.Tests
                 Assert.Same(prefab, t["loader"]);
                 AuxMusicLoader music = new AuxMusicLoader();
                 music.asyncLoad("Sound/Click.ogg", t, f);
-                Assert.True(runFramesUntil(() => Convert.ToInt32(t["n"]) == 2));
+                Assert.True(runUntil(() => Convert.ToInt32(t["n"]) == 2));
                 Assert.Same(music, t["loader"]);
                 Assert.True(music.hasSuccessLoaded());
             }
@@ -198,7 +187,7 @@ namespace Program.Tests
             mat.syncLoad("Mat/None.mat", (d, id) => ended.Add((AuxLoaderBase)d));
             AuxPrefabLoader prefab = new AuxPrefabLoader();
             prefab.asyncLoad("UI/None.prefab", (d, id) => ended.Add((AuxLoaderBase)d));
-            Assert.True(runFramesUntil(() => ended.Count == 2));
+            Assert.True(runUntil(() => ended.Count == 2));
             Assert.True(mat.hasFailed() && prefab.hasFailed());
             Assert.Null(prefab.getGameObject());
             mat.unload();
@@ -246,48 +235,17 @@ namespace Program.Tests
             Assert.False(File.Exists(junk));
         }
 
-        void serve()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            mHttp = new HttpListener();
-            mHttp.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            mHttp.Start();
-            PlayerPrefs.SetString(VersionSys.WebResUrlKey, string.Format("http://127.0.0.1:{0}/", port));
-            HttpListener http = mHttp;
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c = http.GetContext();
-                        string text;
-                        c.Response.StatusCode = mWebFiles.TryGetValue(c.Request.Url.AbsolutePath.TrimStart('/'), out text) ? 200 : 404;
-                        byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
-                        c.Response.OutputStream.Write(body, 0, body.Length);
-                        c.Response.Close();
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }) { IsBackground = true }.Start();
-        }
-
         AutoUpdateErrorCode runUpdate(List<string> progress)
         {
             File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "Version_Mini.txt"), "1.0.0.100");
             File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "Version_P.txt"), "Map/a.bytes|a.bytes|aaa1|3\nMap/b.bytes|b.bytes|bbb1|2\n");
-            serve();
+            mHttp = serveWeb(mWebFiles);
             start();
             bool ended = false;
             Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().addEventHandle(null, (d, id) => ended = true, 0, null, null, 0);
             FileGroup group = Ctx.mInstance.mAutoUpdateSys.getFileGroup();
             group.addProgressHandle(null, (d, id) => progress.Add(group.getProgress() + " " + group.getProgressDesc()));
-            Assert.True(runFramesUntil(() => ended));
+            Assert.True(runUntil(() => ended));
             return Ctx.mInstance.mAutoUpdateSys.getAutoUpdateErrorCode();
         }
 

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -15,6 +12,8 @@ using Xunit;
 
 namespace Program.Tests
 {
+    using static TestUtil;
+
     [Collection("Ctx")]
     public class UiTests : IDisposable
     {
@@ -51,47 +50,11 @@ namespace Program.Tests
             FrameLoop.runFrame(0.1f);
         }
 
-        static bool runFramesUntil(Func<bool> done)
-        {
-            for (int i = 0; i < 1000 && !done(); ++i)
-            {
-                FrameLoop.runFrame(0.02f);
-                Thread.Sleep(2);
-            }
-            return done();
-        }
-
         // 本地版本 1.0.0.100，网上的文件由 127.0.0.1 上的 HTTP 给出
         void serve()
         {
             File.WriteAllText(Path.Combine(Application.streamingAssetsPath, "Version_Mini.txt"), "1.0.0.100");
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            mHttp = new HttpListener();
-            mHttp.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            mHttp.Start();
-            PlayerPrefs.SetString(VersionSys.WebResUrlKey, string.Format("http://127.0.0.1:{0}/", port));
-            HttpListener http = mHttp;
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                    {
-                        HttpListenerContext c = http.GetContext();
-                        string text;
-                        c.Response.StatusCode = mWebFiles.TryGetValue(c.Request.Url.AbsolutePath.TrimStart('/'), out text) ? 200 : 404;
-                        byte[] body = Encoding.UTF8.GetBytes(text ?? "not found");
-                        c.Response.OutputStream.Write(body, 0, body.Length);
-                        c.Response.Close();
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }) { IsBackground = true }.Start();
+            mHttp = serveWeb(mWebFiles);
         }
 
         // 游戏服务器替身：登录成功（新手引导已完成），再加上 calls 里的调用；设置 ip、port 指向它
@@ -110,14 +73,14 @@ namespace Program.Tests
         {
             startServer(calls);
             start();
-            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mShareData.getLoginResult()));
+            Assert.True(runUntil(() => null != Ctx.mInstance.mShareData.getLoginResult()));
         }
 
         // 跑帧直到服务器收到这个调用
         object waitCall(string service, string method)
         {
             GameServer.Received call = null;
-            runFramesUntil(() => null != (call = mServer.ReceivedCalls.Find(r => r.Service == service && r.Method == method && !r.IsAck)));
+            runUntil(() => null != (call = mServer.ReceivedCalls.Find(r => r.Service == service && r.Method == method && !r.IsAck)));
             return null != call ? call.Message : null;
         }
 
@@ -144,7 +107,7 @@ namespace Program.Tests
             plane.ChatUserInfoMsg bob = new plane.ChatUserInfoMsg { uid = 9, account = "bob", header_imgid = 3, sex = 1 };
             mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "hi", ts = 3600 });
             mServer.Push("plane.PushSocialInfo", "NotifyReqChatResponse", new plane.ReqChatResponseMsg { data = bob });
-            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel)));
+            Assert.True(runUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel)));
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel);
             const string list = "Bg/Mail_Panel/ScrollRect/Viewport/Content";
             Assert.Equal("bob", row(form, list, 0).transform.Find("name").GetComponent<Text>().text);
@@ -172,7 +135,7 @@ namespace Program.Tests
             plane.ChatUserInfoMsg carl = new plane.ChatUserInfoMsg { uid = 11, account = "carl", header_imgid = 2, sex = 0 };
             mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "again", ts = 3700 });
             mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = carl, rid = 7, msg = "yo", ts = 3800 });
-            Assert.True(runFramesUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1") && row(form, list, 1).activeSelf));
+            Assert.True(runUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1") && row(form, list, 1).activeSelf));
             Assert.Equal(2, bubbles.childCount);                     // bob 的新消息加在对话里
             Assert.Equal("carl", row(form, list, 1).transform.Find("name").GetComponent<Text>().text);
             Assert.True(row(form, list, 1).transform.Find("hogndian").gameObject.activeSelf);   // 未读
@@ -194,7 +157,7 @@ namespace Program.Tests
             Ctx.mInstance.mLuaSystem.receiveToLua_KBE("openMail", Ctx.mInstance.mPlayerData);
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIMailPanel);
             const string list = "Bg/Mail_Panel/ScrollRect/Viewport/Content";
-            Assert.True(runFramesUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1")));
+            Assert.True(runUntil(() => null != form.mGuiWin.mUiRoot.transform.Find(list + "/Item 1")));
             GameObject welcome = row(form, list, 0);
             Assert.Equal("Welcome", welcome.transform.Find("Taskname_Image/Text").GetComponent<Text>().text);
             Assert.Equal("GM", welcome.transform.Find("Text").GetComponent<Text>().text);
@@ -205,7 +168,7 @@ namespace Program.Tests
             welcome.GetComponent<Button>().onClick.Invoke();
             Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "ReadMail")).id);
             Text content = find(form, "Bg/Message_Panel/ContentPanel/MsgText").GetComponent<Text>();
-            Assert.True(runFramesUntil(() => content.text == "Hello pilot"));
+            Assert.True(runUntil(() => content.text == "Hello pilot"));
             Assert.Equal("Welcome", find(form, "Bg/Message_Panel/Title_Text").GetComponent<Text>().text);
             Assert.True(find(form, "Bg/Message_Panel/Gift_Panel/1Gift_Panel").activeSelf);
             Assert.Equal("5", find(form, "Bg/Message_Panel/Gift_Panel/1Gift_Panel/Gift1_Image/Text").GetComponent<Text>().text);
@@ -213,12 +176,12 @@ namespace Program.Tests
 
             click(form, "Bg/Message_Panel/Extract_Btn");
             Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "ExtractMail")).id);
-            Assert.True(runFramesUntil(() => !find(form, "Bg/Message_Panel/Gift_Panel").activeSelf));
+            Assert.True(runUntil(() => !find(form, "Bg/Message_Panel/Gift_Panel").activeSelf));
             click(form, "Bg/Mail_Panel/Extract_Btn");
             Assert.Equal(new uint[] { 1, 2 }, ((plane.MailidListMsg)waitCall("plane.Mail", "AllExtract")).ids.ToArray());
             click(form, "Bg/Message_Panel/Delete_Btn");
             Assert.Equal(1u, ((plane.MailidMsg)waitCall("plane.Mail", "DelMail")).id);
-            Assert.True(runFramesUntil(() => !row(form, list, 1).activeSelf));
+            Assert.True(runUntil(() => !row(form, list, 1).activeSelf));
             Assert.Equal("Gift", row(form, list, 0).transform.Find("Taskname_Image/Text").GetComponent<Text>().text);
 
             find(form, "Bg/Gift_Panel/InputName").GetComponent<InputField>().text = "addmoney 100";
@@ -250,7 +213,7 @@ namespace Program.Tests
             GameObject rawImage = new GameObject("EffectImage", typeof(RectTransform));
             rawImage.AddComponent<RawImage>();
             Ctx.mInstance.mShareData.playUIEffect(rawImage, 1);
-            Assert.True(runFramesUntil(() => rawImage.transform.childCount == 1));
+            Assert.True(runUntil(() => rawImage.transform.childCount == 1));
             Transform effect = rawImage.transform.GetChild(0);
             Assert.Equal(LayerMask.NameToLayer("UI"), effect.gameObject.layer);
             Assert.Equal(new Vector3(400, 400, 1), effect.localScale);
@@ -276,7 +239,7 @@ namespace Program.Tests
             bool ended = false;
             Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().addEventHandle(null, (d, id) => ended = true, 0, null, null, 0);
 
-            Assert.True(runFramesUntil(() => ended));
+            Assert.True(runUntil(() => ended));
             Assert.Equal("1.50M/1.50M", texts[texts.Count - 1]);
             Assert.False(find(form, "LoadingPanel/O_2_1/o_2_6_R_M").activeSelf);    // 100%：前面的段都走过了
             Assert.Equal(new Vector3(0.0f, -300.0f, 0), find(form, "LoadingPanel/key").transform.localPosition);
@@ -300,7 +263,7 @@ namespace Program.Tests
             start();
             Form form = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGameLoadingPanel);
             Text errorText = find(form, "LoadingPanel/inner/errormsg").GetComponent<Text>();
-            Assert.True(runFramesUntil(() => errorText.text.Length > 0));
+            Assert.True(runUntil(() => errorText.text.Length > 0));
             Assert.Equal("下载 [资源文件] 失败", errorText.text);
         }
 
@@ -327,7 +290,7 @@ namespace Program.Tests
         {
             start();
             Ctx.mInstance.mBeginnerGuideSys.setIsEnableGuide(true, true);     // 引导打开游戏模块的摇杆，摇杆就绪时加遮罩
-            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask)));
+            Assert.True(runUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask)));
             Game.UI.UIGuideHighlightMask mask = (Game.UI.UIGuideHighlightMask)Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIGuideHighlightMask);
             Assert.True(mask.IsVisible());
             Assert.False(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(660, 380), null));    // 摇杆在屏幕中间，100 x 100
@@ -347,7 +310,7 @@ namespace Program.Tests
             try
             {
                 start();
-                Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
+                Assert.True(runUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
                 click(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload), "BG/Confirm_Btn");
                 Assert.Equal(new[] { "http://127.0.0.1/download" }, Application.openedURLs);
                 Assert.Null(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload));
@@ -366,7 +329,7 @@ namespace Program.Tests
             start();
             bool ended = false;
             Ctx.mInstance.mAutoUpdateSys.getUpdateEndDispatch().addEventHandle(null, (d, id) => ended = true, 0, null, null, 0);
-            Assert.True(runFramesUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
+            Assert.True(runUntil(() => null != Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload)));
             Assert.False(ended);
             click(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIAppDownload), "BG/Cancel_Btn");
             Assert.True(ended);
