@@ -176,6 +176,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void JoinRoomRequest_EnterRoomPushFillsHeroRoomInfo()
+        {
+            GameServer server = startServer(LoginOk);
+            LoginNetNotify notify = handOver();
+            Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
+
+            notify.JoinRoom(5, "nick");
+            plane.EnterRoomResponse room = new plane.EnterRoomResponse { id = 7, mode = 1 };
+            room.players.Add(new plane.AOIPlayerInfo { id = 7 });
+            server.Push("plane.TeamPush", "NotifyEnterRoomResponse", room);
+
+            Assert.True(runUntil(() => server.WaitFor("plane.TeamPush", "NotifyEnterRoomResponse", true, 0) != null));
+            Assert.Equal(5u, ((plane.JoinRoomMsg)server.WaitFor("plane.Plane", "JoinRoom").Message).uid);
+            Assert.Equal(7u, Ctx.mInstance.mPlayerData.mHeroData.mMyInfo.id);
+        }
+
+        [Fact]
         public void HeartBeatAnswered_PingTimerGetsPong()
         {
             GameServer server = startServer(LoginOk);
