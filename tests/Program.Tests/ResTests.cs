@@ -92,7 +92,6 @@ namespace Program.Tests
             Assert.Equal("Panel(Clone)", go.name);
             Assert.IsType<RectTransform>(go.transform.Find("BG/Ok"));
             Assert.False(go.transform.Find("Tips").gameObject.activeSelf);
-            Assert.Equal(1, Ctx.mInstance.mResLoadMgr.getResource("UI/Test/Panel.prefab").getRefCountResLoadResultNotify().getRefNum());
             prefab.unload();
             Assert.True(go == null);
             Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("UI/Test/Panel.prefab"));
@@ -150,8 +149,8 @@ namespace Program.Tests
             Assert.True(runFramesUntil(() => calls == 3));
             Assert.True(prefab.hasSuccessIns() && prefab.getGameObject().activeInHierarchy);
             Assert.Same(mat.getMaterial(), mat2.getMaterial());
-            Assert.Equal(2, Ctx.mInstance.mMatMgr.getRes("Mat/Plane.mat").getRefCountResLoadResultNotify().getRefNum());
             mat.unload();
+            Assert.NotNull(Ctx.mInstance.mResLoadMgr.getResource("Mat/Plane.mat"));
             mat2.unload();
             Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Mat/Plane.mat"));
         }
@@ -185,7 +184,7 @@ namespace Program.Tests
             second.syncLoad("Atlas/Common.asset");
             first.unloadImage(first.getImage("man"), null);
             first.unload();
-            Assert.Equal(1, Ctx.mInstance.mAtlasMgr.getRes("Atlas/Common.asset").getRefCountResLoadResultNotify().getRefNum());
+            Assert.NotNull(Ctx.mInstance.mAtlasMgr.getRes("Atlas/Common.asset"));
             Assert.Equal("woman", second.getSprite("woman").name);
         }
 

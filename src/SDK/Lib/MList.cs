@@ -9,16 +9,14 @@ namespace SDK.Lib
     public class MList<T>
     {
         protected List<T> mList;
-        protected bool mIsSpeedUpFind;
-        protected bool mIsOpKeepSort;
 
         public MList()
         {
             mList = new List<T>();
         }
 
-        public void setIsSpeedUpFind(bool value) { mIsSpeedUpFind = value; }
-        public void setIsOpKeepSort(bool value) { mIsOpKeepSort = value; }
+        public void setIsSpeedUpFind(bool value) { }
+        public void setIsOpKeepSort(bool value) { }
 
         public List<T> list() { return mList; }
         public T this[int index] { get { return mList[index]; } }

@@ -9,7 +9,6 @@ namespace SDK.Lib
     {
         public PlayerSplitMerge mPlayerSplitMerge;
         protected float mMoveSpeedFactor;
-        protected uint mScore;
 
         public PlayerMain()
         {
@@ -71,7 +70,6 @@ namespace SDK.Lib
 
         public void setScore(uint value)
         {
-            mScore = value;
         }
     }
 }

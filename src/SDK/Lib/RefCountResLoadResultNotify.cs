@@ -16,11 +16,6 @@ namespace SDK.Lib
             mLoadResEventDispatch = new ResEventDispatch();
         }
 
-        public int getRefNum()
-        {
-            return mRefNum;
-        }
-
         public void incRef()
         {
             ++mRefNum;

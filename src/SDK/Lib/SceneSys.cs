@@ -6,9 +6,7 @@ namespace SDK.Lib
     public class SceneSys : ITickedObject
     {
         protected SceneLoadState mSceneLoadState;
-        protected uint mSceneId;
         protected bool mIsClientDispose;
-        protected bool mIsLevelUserDataStart;   // 关卡对象上的 AuxLevelUserData 已经 Start
         protected Scene mCurScene;
 
         public SceneSys()
@@ -29,7 +27,6 @@ namespace SDK.Lib
         // 换场景配置（1001 单人，1002 其它模式），场景本身不重新加载
         public void reloadSceneConfig(uint sceneId)
         {
-            mSceneId = sceneId;
             mCurScene = new Scene(sceneId);
         }
 
@@ -40,7 +37,6 @@ namespace SDK.Lib
 
         public void setIsLevelUserDataStart(bool value)
         {
-            mIsLevelUserDataStart = value;
         }
 
         public void loadScene()

@@ -7,11 +7,8 @@ namespace SDK.Lib
     /// </summary>
     public class SkinSubModel
     {
-        protected GameObject mSkelRootGo;
-
         public void setSkelRootGo(GameObject value)
         {
-            mSkelRootGo = value;
         }
     }
 }

@@ -14,6 +14,5 @@ namespace SDK.Lib
         eUIAppDownload,
         eUIProfilerInfo,
         eUIGuideHighlightMask,
-        eUICount,
     }
 }
