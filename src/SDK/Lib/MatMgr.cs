@@ -11,11 +11,6 @@ namespace SDK.Lib
         {
         }
 
-        public MatRes getAndSyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle)
-        {
-            return (MatRes)getAndSyncLoad<MatRes>(path, InsResType.eMatRes, handle, progressHandle);
-        }
-
         public MatRes getAndSyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
         {
             return (MatRes)getAndSyncLoad<MatRes>(path, InsResType.eMatRes, luaTable, luaFunction, progressLuaFunction);
@@ -24,11 +19,6 @@ namespace SDK.Lib
         public MatRes getAndAsyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle = null)
         {
             return (MatRes)getAndAsyncLoad<MatRes>(path, InsResType.eMatRes, handle, progressHandle);
-        }
-
-        public MatRes getAndAsyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
-        {
-            return (MatRes)getAndAsyncLoad<MatRes>(path, InsResType.eMatRes, luaTable, luaFunction, progressLuaFunction);
         }
     }
 }

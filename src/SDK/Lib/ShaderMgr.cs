@@ -1,5 +1,3 @@
-using LuaInterface;
-
 namespace SDK.Lib
 {
     /// <summary>
@@ -16,19 +14,9 @@ namespace SDK.Lib
             return (ShaderRes)getAndSyncLoad<ShaderRes>(path, InsResType.eShaderRes, handle, progressHandle);
         }
 
-        public ShaderRes getAndSyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
-        {
-            return (ShaderRes)getAndSyncLoad<ShaderRes>(path, InsResType.eShaderRes, luaTable, luaFunction, progressLuaFunction);
-        }
-
         public ShaderRes getAndAsyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle = null)
         {
             return (ShaderRes)getAndAsyncLoad<ShaderRes>(path, InsResType.eShaderRes, handle, progressHandle);
-        }
-
-        public ShaderRes getAndAsyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
-        {
-            return (ShaderRes)getAndAsyncLoad<ShaderRes>(path, InsResType.eShaderRes, luaTable, luaFunction, progressLuaFunction);
         }
     }
 }

@@ -184,16 +184,6 @@ namespace SDK.Lib
             File.AppendAllText(Path.Combine(Application.persistentDataPath, "TimeInfoLog.txt"), string.Format("{0:HH:mm:ss.fff} {1}\n", DateTime.Now, info));
         }
 
-        public static UnityEngine.Object Instantiate(GameObject original)
-        {
-            return UnityEngine.Object.Instantiate(original);
-        }
-
-        public static void Destroy(GameObject go)
-        {
-            UnityEngine.Object.Destroy(go);
-        }
-
         public static void setRectRotate(RectTransform rectTrans, Vector3 rotate)
         {
             rectTrans.localEulerAngles = rotate;
