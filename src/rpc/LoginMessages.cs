@@ -44,22 +44,6 @@ namespace rpc
 	[global::ProtoBuf.ProtoContract(Name = @"LoginRequest_Giant")]
   public class LoginRequest_Giant : pb::IExtensible
   {
-    private string _entities_str = "";
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"entities_str", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue("")]
-    public string entities_str
-    {
-      get { return _entities_str; }
-      set { _entities_str = value; }
-    }
-    private string _sign = "";
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"sign", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue("")]
-    public string sign
-    {
-      get { return _sign; }
-      set { _sign = value; }
-    }
     private pb::IExtension extensionObject;
     pb::IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)
       { return pb::Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -260,14 +244,6 @@ namespace rpc
 	[global::ProtoBuf.ProtoContract(Name = @"HeartBeatMsg")]
   public class HeartBeatMsg : pb::IExtensible
   {
-    private uint _time;
-    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(uint))]
-    public uint time
-    {
-      get { return _time; }
-      set { _time = value; }
-    }
     private pb::IExtension extensionObject;
     pb::IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)
       { return pb::Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
