@@ -3,8 +3,7 @@ using pb = global::ProtoBuf;
 namespace plane
 {
 	/// <summary>
-	/// In-match messages of the plane.PlanePush service. Positions are packed like the others (xy: x in
-	/// the high 16 bits, y in the low 16 bits).
+	/// In-match messages of the plane.PlanePush service.
 	/// </summary>
 	[global::System.Serializable]
 	[global::ProtoBuf.ProtoContract(Name = @"AOIMoveBcMsg")]
