@@ -8,14 +8,12 @@ namespace SDK.Lib
     /// </summary>
     public class AuxLabel : AuxWindow
     {
-        protected LabelStyleID mLabelStyleID;
         protected Text mText;
         protected string mTextStr;
 
         public AuxLabel(LabelStyleID styleId)
             : base()
         {
-            mLabelStyleID = styleId;
             mTextStr = string.Empty;
         }
 

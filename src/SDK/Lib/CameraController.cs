@@ -9,12 +9,10 @@ namespace SDK.Lib
     {
         public GameObject mCamera;
         protected CamEntity mCamEntity;
-        protected ICamTargetEntiry mTargetEntity;
 
         public CameraController(CamEntity camera, ICamTargetEntiry targetEntity)
         {
             mCamEntity = camera;
-            mTargetEntity = targetEntity;
         }
 
         public virtual void dispose()
