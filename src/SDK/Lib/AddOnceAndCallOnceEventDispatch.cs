@@ -5,10 +5,6 @@ namespace SDK.Lib
     /// </summary>
     public class AddOnceAndCallOnceEventDispatch : AddOnceEventDispatch
     {
-        public AddOnceAndCallOnceEventDispatch()
-        {
-        }
-
         public override void dispatchEvent(IDispatchObject dispatchObject)
         {
             // 先清掉再调用，处理函数里新加的留到下次分发

@@ -5,10 +5,6 @@ namespace SDK.Lib
     /// </summary>
     public class AddOnceEventDispatch : EventDispatch
     {
-        public AddOnceEventDispatch()
-        {
-        }
-
         public override void addEventHandle(ICalleeObject pThis, MEventDispatchAction<IDispatchObject> handle, uint eventId, object luaTable, object luaFunction, uint luaEventId)
         {
             if (findHandle(pThis, handle, eventId) == -1)

@@ -7,10 +7,6 @@ namespace SDK.Lib
     {
         protected UnityEngine.AssetBundle mBundle;
 
-        public BundleResItem()
-        {
-        }
-
         public override void init(LoadItem item)
         {
             mBundle = item.mAssetBundle;

@@ -6,10 +6,6 @@ namespace SDK.Lib
         protected ICalleeObject mThis;
         protected uint mEventId;
 
-        public CallFuncObjectBase()
-        {
-        }
-
         public virtual void init()
         {
         }

@@ -12,10 +12,6 @@ namespace SDK.Lib
         protected RoateCameraController mCameraController;
         protected bool mIsClientDispose;
 
-        public CamSys()
-        {
-        }
-
         public void setUGuiCamera(Camera value)
         {
             mUGuiCamera = value;

@@ -10,10 +10,6 @@ namespace SDK.Lib
     {
         protected AuxCoroutineUserData mCoroutineCom;
 
-        public CoroutineMgr()
-        {
-        }
-
         public void init()
         {
             GameObject go = new GameObject("CoroutineMgr");

@@ -5,10 +5,6 @@ namespace SDK.Lib
     /// </summary>
     public class DaoJiShiTimer : TimerItemBase
     {
-        public DaoJiShiTimer()
-        {
-        }
-
         public void setTotalTime(float value)
         {
             mTotalTime = value;

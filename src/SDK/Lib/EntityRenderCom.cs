@@ -12,10 +12,6 @@ namespace SDK.Lib
         public CircleCollider2D m2DCircleCollider;
         public GameObject mScoreGo;         // 分数飘字的节点 Score
 
-        public EntityRenderCom()
-        {
-        }
-
         // 在视图及其子节点上找（含未激活的）；没有视图时都为空
         public void findCom(EntityType entityType, GameObject go)
         {
