@@ -1,5 +1,3 @@
-using LuaInterface;
-
 namespace SDK.Lib
 {
     /// <summary>
@@ -7,28 +5,14 @@ namespace SDK.Lib
     /// </summary>
     public class AtlasMgr : InsResMgrBase
     {
-        public AtlasMgr() : base()
-        {
-        }
-
         public AtlasScriptRes getAndSyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle)
         {
             return (AtlasScriptRes)getAndSyncLoad<AtlasScriptRes>(path, InsResType.eAtlasScriptRes, handle, progressHandle);
         }
 
-        public AtlasScriptRes getAndSyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
-        {
-            return (AtlasScriptRes)getAndSyncLoad<AtlasScriptRes>(path, InsResType.eAtlasScriptRes, luaTable, luaFunction, progressLuaFunction);
-        }
-
         public AtlasScriptRes getAndAsyncLoadRes(string path, MEventDispatchAction<IDispatchObject> handle, MEventDispatchAction<IDispatchObject> progressHandle = null)
         {
             return (AtlasScriptRes)getAndAsyncLoad<AtlasScriptRes>(path, InsResType.eAtlasScriptRes, handle, progressHandle);
-        }
-
-        public AtlasScriptRes getAndAsyncLoadRes(string path, LuaTable luaTable = null, LuaFunction luaFunction = null, LuaFunction progressLuaFunction = null)
-        {
-            return (AtlasScriptRes)getAndAsyncLoad<AtlasScriptRes>(path, InsResType.eAtlasScriptRes, luaTable, luaFunction, progressLuaFunction);
         }
     }
 }
