@@ -32,7 +32,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { FrameLoop.destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { FrameLoop.destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { FrameLoop.destroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
@@ -335,7 +334,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled { get { return mEnabled && mGameObject.activeInHierarchy; } }
     }
 
     public partial class MonoBehaviour : Behaviour
@@ -355,7 +353,6 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) { FrameLoop.stopCoroutines(this, c => c.mRoutine == routine); }
         public void StopCoroutine(Coroutine routine) { FrameLoop.stopCoroutines(this, c => c == routine); }
         public void StopCoroutine(string methodName) { FrameLoop.stopCoroutines(this, c => c.mMethodName == methodName); }
-        public void StopAllCoroutines() { FrameLoop.stopCoroutines(this, c => true); }
 
         public static void print(object message) { Debug.Log(message); }
     }
@@ -408,11 +405,6 @@ namespace UnityEngine
         }
         private static float div(float a, float b) { return b == 0f ? 0f : a / b; }
 
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.mParent) if (t == p) return true;
-            return false;
-        }
 
         public Transform Find(string n)
         {
@@ -428,14 +420,12 @@ namespace UnityEngine
             return cur;
         }
 
-        public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
         public void SetSiblingIndex(int index)
         {
             if (mParent == null) return;
             mParent.mChildren.Remove(this);
             mParent.mChildren.Insert(Mathf.Clamp(index, 0, mParent.mChildren.Count), this);
         }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public Vector3 localPosition { get { return mLocalPosition; } set { mLocalPosition = value; } }
@@ -469,11 +459,7 @@ namespace UnityEngine
             Vector3 v = Quaternion.Inverse(mLocalRotation) * ((mParent == null ? p : mParent.InverseTransformPoint(p)) - mLocalPosition);
             return new Vector3(div(v.x, mLocalScale.x), div(v.y, mLocalScale.y), div(v.z, mLocalScale.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
 
-        public void Translate(Vector3 translation) { position += rotation * translation; }
-        public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
         public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
         public void LookAt(Transform target) { LookAt(target.position); }
     }

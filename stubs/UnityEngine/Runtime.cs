@@ -22,8 +22,6 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static bool inFixedTimeStep { get; internal set; }
-        public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
-        public static float timeSinceLevelLoad { get { return time; } }
         private static float mDeltaTime;
 
         internal static void beginFrame(float delta)
@@ -52,10 +50,6 @@ namespace UnityEngine
         public static float value { get { return (float)sRandom.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
         public static int Range(int min, int max) { return min < max ? sRandom.Next(min, max) : min; }
-        public static Vector2 insideUnitCircle
-        {
-            get { float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-        }
     }
 
     public static partial class SleepTimeout
@@ -68,9 +62,7 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 96f;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static bool fullScreen { get; set; }
     }
 
     public enum LogType
@@ -84,7 +76,6 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
 
         public static void Log(object message) { write(LogType.Log, message); }
         public static void Log(object message, Object context) { write(LogType.Log, message); }
@@ -93,9 +84,6 @@ namespace UnityEngine
         public static void LogError(object message) { write(LogType.Error, message); }
         public static void LogError(object message, Object context) { write(LogType.Error, message); }
         public static void LogException(Exception exception) { write(LogType.Exception, exception); }
-        public static void LogFormat(string format, params object[] args) { write(LogType.Log, string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { write(LogType.Warning, string.Format(format, args)); }
-        public static void LogErrorFormat(string format, params object[] args) { write(LogType.Error, string.Format(format, args)); }
 
         private static void write(LogType type, object message)
         {
@@ -175,10 +163,8 @@ namespace UnityEngine
 
         // The folder a run keeps its data in (the Player's --data): persistent, streaming and cache paths lie under it.
         public static string dataFolder { get { return sDataFolder; } set { sDataFolder = Path.GetFullPath(value); } }
-        public static string dataPath { get { return folder(""); } }
         public static string persistentDataPath { get { return folder("persistent"); } }
         public static string streamingAssetsPath { get { return folder("StreamingAssets"); } }
-        public static string temporaryCachePath { get { return folder("cache"); } }
 
         private static string folder(string sub)
         {
@@ -189,12 +175,8 @@ namespace UnityEngine
 
         public static RuntimePlatform platform { get; set; } = OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer :
             (OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer);
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; } }
         public static bool isPlaying { get { return true; } }
         public static string version { get; set; } = "1.0";
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
 
         // What the run asked of the host: Quit and OpenURL are recorded, not carried out.
         public static bool quitRequested { get; set; }
@@ -319,7 +301,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
