@@ -30,27 +30,6 @@ namespace UnityEngine
         public virtual void Reset() { }
     }
 
-    public partial class WaitForSecondsRealtime : CustomYieldInstruction
-    {
-        private readonly float mUntil;
-        public WaitForSecondsRealtime(float time) { mUntil = Time.unscaledTime + time; }
-        public override bool keepWaiting { get { return Time.unscaledTime < mUntil; } }
-    }
-
-    public sealed partial class WaitUntil : CustomYieldInstruction
-    {
-        private readonly Func<bool> mPredicate;
-        public WaitUntil(Func<bool> predicate) { mPredicate = predicate; }
-        public override bool keepWaiting { get { return !mPredicate(); } }
-    }
-
-    public sealed partial class WaitWhile : CustomYieldInstruction
-    {
-        private readonly Func<bool> mPredicate;
-        public WaitWhile(Func<bool> predicate) { mPredicate = predicate; }
-        public override bool keepWaiting { get { return mPredicate(); } }
-    }
-
     public sealed partial class Coroutine : YieldInstruction
     {
         internal MonoBehaviour mOwner;

@@ -333,7 +333,6 @@ namespace UnityEngine
                 if (this is MonoBehaviour mb) FrameLoop.refresh(mb);
             }
         }
-
     }
 
     public partial class MonoBehaviour : Behaviour
@@ -350,11 +349,6 @@ namespace UnityEngine
             object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
             return FrameLoop.startCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
         }
-        public void StopCoroutine(IEnumerator routine) { FrameLoop.stopCoroutines(this, c => c.mRoutine == routine); }
-        public void StopCoroutine(Coroutine routine) { FrameLoop.stopCoroutines(this, c => c == routine); }
-        public void StopCoroutine(string methodName) { FrameLoop.stopCoroutines(this, c => c.mMethodName == methodName); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public partial class Transform : Component, IEnumerable
@@ -404,7 +398,6 @@ namespace UnityEngine
             FrameLoop.refreshTree(mGameObject);
         }
         private static float div(float a, float b) { return b == 0f ? 0f : a / b; }
-
 
         public Transform Find(string n)
         {

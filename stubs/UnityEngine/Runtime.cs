@@ -1,7 +1,6 @@
 // Stands in for UnityEngine's runtime services: Time, Random, Screen, Debug, PlayerPrefs, Application, Resources, assets and attributes.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -11,8 +10,6 @@ namespace UnityEngine
 {
     public static partial class Time
     {
-        private static readonly Stopwatch sClock = Stopwatch.StartNew();
-
         public static float time { get; private set; }
         public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : mDeltaTime; } }
         public static float unscaledTime { get; private set; }
@@ -76,7 +73,6 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-
         public static void Log(object message) { write(LogType.Log, message); }
         public static void Log(object message, Object context) { write(LogType.Log, message); }
         public static void LogWarning(object message) { write(LogType.Warning, message); }
@@ -300,7 +296,6 @@ namespace UnityEngine
             }
             return null;
         }
-
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -327,13 +322,9 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class HelpURLAttribute : Attribute
     {
-        public HelpURLAttribute(string url) { URL = url; }
-        public string URL { get; }
+        public HelpURLAttribute(string url) { }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed partial class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed partial class HideInInspector : Attribute { }
 }
