@@ -12,10 +12,8 @@ namespace UnityEngine
     {
         public static float time { get; private set; }
         public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : mDeltaTime; } }
-        public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static bool inFixedTimeStep { get; internal set; }
@@ -25,15 +23,13 @@ namespace UnityEngine
         {
             frameCount++;
             unscaledDeltaTime = delta;
-            unscaledTime += delta;
             mDeltaTime = delta * timeScale;
             time += mDeltaTime;
-            fixedTime = time;
         }
 
         internal static void reset()
         {
-            time = unscaledTime = unscaledDeltaTime = mDeltaTime = fixedTime = 0f;
+            time = unscaledDeltaTime = mDeltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
         }
@@ -51,7 +47,6 @@ namespace UnityEngine
 
     public static partial class SleepTimeout
     {
-        public const int NeverSleep = -1;
         public const int SystemSetting = -2;
     }
 
@@ -171,7 +166,6 @@ namespace UnityEngine
 
         public static RuntimePlatform platform { get; set; } = OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer :
             (OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer);
-        public static bool isPlaying { get { return true; } }
         public static string version { get; set; } = "1.0";
 
         // What the run asked of the host: Quit and OpenURL are recorded, not carried out.
@@ -196,12 +190,6 @@ namespace UnityEngine
         public byte[] bytes { get { return mBytes; } }
         public string text { get { return Encoding.UTF8.GetString(mBytes); } }
         public override string ToString() { return text; }
-    }
-
-    public partial class ScriptableObject : Object
-    {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-        public static ScriptableObject CreateInstance(Type type) { return (ScriptableObject)Activator.CreateInstance(type, true); }
     }
 
     public partial class Material : Object
