@@ -328,18 +328,13 @@ namespace UnityEngine
         private float mHeight;
 
         public Rect(float x, float y, float width, float height) { mX = x; mY = y; mWidth = width; mHeight = height; }
-        public Rect(Vector2 position, Vector2 size) : this(position.x, position.y, size.x, size.y) { }
 
         public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
 
-        public float x { get { return mX; } set { mX = value; } }
-        public float y { get { return mY; } set { mY = value; } }
         public float width { get { return mWidth; } set { mWidth = value; } }
         public float height { get { return mHeight; } set { mHeight = value; } }
         public Vector2 position { get { return new Vector2(mX, mY); } set { mX = value.x; mY = value.y; } }
         public Vector2 size { get { return new Vector2(mWidth, mHeight); } set { mWidth = value.x; mHeight = value.y; } }
-        public Vector2 min { get { return new Vector2(xMin, yMin); } set { xMin = value.x; yMin = value.y; } }
-        public Vector2 max { get { return new Vector2(xMax, yMax); } set { xMax = value.x; yMax = value.y; } }
         public float xMin { get { return mX; } set { float old = xMax; mX = value; mWidth = old - mX; } }
         public float yMin { get { return mY; } set { float old = yMax; mY = value; mHeight = old - mY; } }
         public float xMax { get { return mX + mWidth; } set { mWidth = value - mX; } }

@@ -452,9 +452,6 @@ namespace UnityEngine
             Vector3 v = Quaternion.Inverse(mLocalRotation) * ((mParent == null ? p : mParent.InverseTransformPoint(p)) - mLocalPosition);
             return new Vector3(div(v.x, mLocalScale.x), div(v.y, mLocalScale.y), div(v.z, mLocalScale.z));
         }
-
-        public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
-        public void LookAt(Transform target) { LookAt(target.position); }
     }
 
     public sealed partial class RectTransform : Transform
