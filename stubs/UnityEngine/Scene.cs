@@ -32,7 +32,6 @@ namespace UnityEngine
     {
         NeverSleep,
         StartAwake,
-        StartAsleep,
     }
 
     public sealed partial class Rigidbody2D : Component
