@@ -41,7 +41,6 @@ namespace UnityEngine
             return (T)Instantiate((Object)original, parent, worldPositionStays);
         }
         public static Object Instantiate(Object original) { return Instantiate(original, null, false); }
-        public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
         public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -186,7 +185,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public bool activeSelf { get { return mActiveSelf; } }
         public bool activeInHierarchy { get { return mActiveSelf && (mTransform.mParent == null || mTransform.mParent.gameObject.activeInHierarchy); } }
-        public bool CompareTag(string value) { return tag == value; }
 
         public void SetActive(bool value)
         {
@@ -244,7 +242,6 @@ namespace UnityEngine
             results.Clear();
             foreach (Component c in mComponents) if (!c.mDestroyed && c is T t) results.Add(t);
         }
-        public Component[] GetComponents(Type type) { return mComponents.FindAll(c => !c.mDestroyed && type.IsInstanceOfType(c)).ToArray(); }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive)
@@ -307,10 +304,8 @@ namespace UnityEngine
         public Transform transform { get { return mGameObject.mTransform; } }
         public override string name { get { return mGameObject.name; } set { mGameObject.name = value; } }
         public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
-        public bool CompareTag(string value) { return mGameObject.CompareTag(value); }
 
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive) { return mGameObject.GetComponentInChildren<T>(includeInactive); }
@@ -374,12 +369,10 @@ namespace UnityEngine
         }
 
         public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-        public Transform root { get { return mParent == null ? this : mParent.root; } }
         public int childCount { get { return mChildren.Count; } }
         public Transform GetChild(int index) { return mChildren[index]; }
         public IEnumerator GetEnumerator() { return new List<Transform>(mChildren).GetEnumerator(); }
 
-        public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (p == mParent) return;
@@ -436,7 +429,6 @@ namespace UnityEngine
             get { return mParent == null ? mLocalRotation : mParent.rotation * mLocalRotation; }
             set { mLocalRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return mParent == null ? mLocalScale : Vector3.Scale(mParent.lossyScale, mLocalScale); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
