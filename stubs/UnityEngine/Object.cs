@@ -32,7 +32,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { FrameLoop.destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { FrameLoop.destroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { FrameLoop.destroyNow(obj); }
         public static void DontDestroyOnLoad(Object target) { }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Instantiate((Object)original); }
@@ -42,7 +41,6 @@ namespace UnityEngine
             return (T)Instantiate((Object)original, parent, worldPositionStays);
         }
         public static Object Instantiate(Object original) { return Instantiate(original, null, false); }
-        public static Object Instantiate(Object original, Transform parent) { return Instantiate(original, parent, false); }
         public static Object Instantiate(Object original, Transform parent, bool worldPositionStays)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -187,7 +185,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public bool activeSelf { get { return mActiveSelf; } }
         public bool activeInHierarchy { get { return mActiveSelf && (mTransform.mParent == null || mTransform.mParent.gameObject.activeInHierarchy); } }
-        public bool CompareTag(string value) { return tag == value; }
 
         public void SetActive(bool value)
         {
@@ -245,7 +242,6 @@ namespace UnityEngine
             results.Clear();
             foreach (Component c in mComponents) if (!c.mDestroyed && c is T t) results.Add(t);
         }
-        public Component[] GetComponents(Type type) { return mComponents.FindAll(c => !c.mDestroyed && type.IsInstanceOfType(c)).ToArray(); }
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
         public T GetComponentInChildren<T>(bool includeInactive)
@@ -308,10 +304,8 @@ namespace UnityEngine
         public Transform transform { get { return mGameObject.mTransform; } }
         public override string name { get { return mGameObject.name; } set { mGameObject.name = value; } }
         public string tag { get { return mGameObject.tag; } set { mGameObject.tag = value; } }
-        public bool CompareTag(string value) { return mGameObject.CompareTag(value); }
 
         public T GetComponent<T>() { return mGameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return mGameObject.GetComponent(type); }
         public T[] GetComponents<T>() { return mGameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return mGameObject.GetComponentInChildren<T>(); }
         public T GetComponentInChildren<T>(bool includeInactive) { return mGameObject.GetComponentInChildren<T>(includeInactive); }
@@ -334,8 +328,6 @@ namespace UnityEngine
                 if (this is MonoBehaviour mb) FrameLoop.refresh(mb);
             }
         }
-
-        public bool isActiveAndEnabled { get { return mEnabled && mGameObject.activeInHierarchy; } }
     }
 
     public partial class MonoBehaviour : Behaviour
@@ -352,12 +344,6 @@ namespace UnityEngine
             object[] args = m.GetParameters().Length == 0 ? null : new object[] { value };
             return FrameLoop.startCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
         }
-        public void StopCoroutine(IEnumerator routine) { FrameLoop.stopCoroutines(this, c => c.mRoutine == routine); }
-        public void StopCoroutine(Coroutine routine) { FrameLoop.stopCoroutines(this, c => c == routine); }
-        public void StopCoroutine(string methodName) { FrameLoop.stopCoroutines(this, c => c.mMethodName == methodName); }
-        public void StopAllCoroutines() { FrameLoop.stopCoroutines(this, c => true); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public partial class Transform : Component, IEnumerable
@@ -383,12 +369,10 @@ namespace UnityEngine
         }
 
         public Transform parent { get { return mParent; } set { SetParent(value, true); } }
-        public Transform root { get { return mParent == null ? this : mParent.root; } }
         public int childCount { get { return mChildren.Count; } }
         public Transform GetChild(int index) { return mChildren[index]; }
         public IEnumerator GetEnumerator() { return new List<Transform>(mChildren).GetEnumerator(); }
 
-        public void SetParent(Transform p) { SetParent(p, true); }
         public void SetParent(Transform p, bool worldPositionStays)
         {
             if (p == mParent) return;
@@ -408,12 +392,6 @@ namespace UnityEngine
         }
         private static float div(float a, float b) { return b == 0f ? 0f : a / b; }
 
-        public bool IsChildOf(Transform p)
-        {
-            for (Transform t = this; t != null; t = t.mParent) if (t == p) return true;
-            return false;
-        }
-
         public Transform Find(string n)
         {
             Transform cur = this;
@@ -428,14 +406,12 @@ namespace UnityEngine
             return cur;
         }
 
-        public int GetSiblingIndex() { return mParent == null ? 0 : mParent.mChildren.IndexOf(this); }
         public void SetSiblingIndex(int index)
         {
             if (mParent == null) return;
             mParent.mChildren.Remove(this);
             mParent.mChildren.Insert(Mathf.Clamp(index, 0, mParent.mChildren.Count), this);
         }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public Vector3 localPosition { get { return mLocalPosition; } set { mLocalPosition = value; } }
@@ -453,7 +429,6 @@ namespace UnityEngine
             get { return mParent == null ? mLocalRotation : mParent.rotation * mLocalRotation; }
             set { mLocalRotation = mParent == null ? value : Quaternion.Inverse(mParent.rotation) * value; }
         }
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 lossyScale { get { return mParent == null ? mLocalScale : Vector3.Scale(mParent.lossyScale, mLocalScale); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
         public Vector3 up { get { return rotation * Vector3.up; } }
@@ -469,13 +444,6 @@ namespace UnityEngine
             Vector3 v = Quaternion.Inverse(mLocalRotation) * ((mParent == null ? p : mParent.InverseTransformPoint(p)) - mLocalPosition);
             return new Vector3(div(v.x, mLocalScale.x), div(v.y, mLocalScale.y), div(v.z, mLocalScale.z));
         }
-        public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-        public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-        public void Translate(Vector3 translation) { position += rotation * translation; }
-        public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
-        public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
-        public void LookAt(Transform target) { LookAt(target.position); }
     }
 
     public sealed partial class RectTransform : Transform

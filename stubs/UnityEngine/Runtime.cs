@@ -1,7 +1,6 @@
 // Stands in for UnityEngine's runtime services: Time, Random, Screen, Debug, PlayerPrefs, Application, Resources, assets and attributes.
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Text;
@@ -11,34 +10,26 @@ namespace UnityEngine
 {
     public static partial class Time
     {
-        private static readonly Stopwatch sClock = Stopwatch.StartNew();
-
         public static float time { get; private set; }
         public static float deltaTime { get { return inFixedTimeStep ? fixedDeltaTime : mDeltaTime; } }
-        public static float unscaledTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedTime { get; private set; }
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
         public static bool inFixedTimeStep { get; internal set; }
-        public static float realtimeSinceStartup { get { return (float)sClock.Elapsed.TotalSeconds; } }
-        public static float timeSinceLevelLoad { get { return time; } }
         private static float mDeltaTime;
 
         internal static void beginFrame(float delta)
         {
             frameCount++;
             unscaledDeltaTime = delta;
-            unscaledTime += delta;
             mDeltaTime = delta * timeScale;
             time += mDeltaTime;
-            fixedTime = time;
         }
 
         internal static void reset()
         {
-            time = unscaledTime = unscaledDeltaTime = mDeltaTime = fixedTime = 0f;
+            time = unscaledDeltaTime = mDeltaTime = 0f;
             frameCount = 0;
             timeScale = 1f;
         }
@@ -52,15 +43,10 @@ namespace UnityEngine
         public static float value { get { return (float)sRandom.NextDouble(); } }
         public static float Range(float min, float max) { return min + (float)sRandom.NextDouble() * (max - min); }
         public static int Range(int min, int max) { return min < max ? sRandom.Next(min, max) : min; }
-        public static Vector2 insideUnitCircle
-        {
-            get { float a = Range(0f, Mathf.PI * 2f), r = Mathf.Sqrt(value); return new Vector2(Mathf.Cos(a) * r, Mathf.Sin(a) * r); }
-        }
     }
 
     public static partial class SleepTimeout
     {
-        public const int NeverSleep = -1;
         public const int SystemSetting = -2;
     }
 
@@ -68,15 +54,12 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 96f;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static bool fullScreen { get; set; }
     }
 
     public enum LogType
     {
         Error = 0,
-        Assert = 1,
         Warning = 2,
         Log = 3,
         Exception = 4,
@@ -84,8 +67,6 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-        public static bool isDebugBuild { get { return true; } }
-
         public static void Log(object message) { write(LogType.Log, message); }
         public static void Log(object message, Object context) { write(LogType.Log, message); }
         public static void LogWarning(object message) { write(LogType.Warning, message); }
@@ -93,9 +74,6 @@ namespace UnityEngine
         public static void LogError(object message) { write(LogType.Error, message); }
         public static void LogError(object message, Object context) { write(LogType.Error, message); }
         public static void LogException(Exception exception) { write(LogType.Exception, exception); }
-        public static void LogFormat(string format, params object[] args) { write(LogType.Log, string.Format(format, args)); }
-        public static void LogWarningFormat(string format, params object[] args) { write(LogType.Warning, string.Format(format, args)); }
-        public static void LogErrorFormat(string format, params object[] args) { write(LogType.Error, string.Format(format, args)); }
 
         private static void write(LogType type, object message)
         {
@@ -158,15 +136,11 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor = 0,
         OSXPlayer = 1,
         WindowsPlayer = 2,
-        WindowsEditor = 7,
         IPhonePlayer = 8,
         Android = 11,
         LinuxPlayer = 13,
-        LinuxEditor = 16,
-        WebGLPlayer = 17,
     }
 
     public static partial class Application
@@ -175,10 +149,8 @@ namespace UnityEngine
 
         // The folder a run keeps its data in (the Player's --data): persistent, streaming and cache paths lie under it.
         public static string dataFolder { get { return sDataFolder; } set { sDataFolder = Path.GetFullPath(value); } }
-        public static string dataPath { get { return folder(""); } }
         public static string persistentDataPath { get { return folder("persistent"); } }
         public static string streamingAssetsPath { get { return folder("StreamingAssets"); } }
-        public static string temporaryCachePath { get { return folder("cache"); } }
 
         private static string folder(string sub)
         {
@@ -189,12 +161,7 @@ namespace UnityEngine
 
         public static RuntimePlatform platform { get; set; } = OperatingSystem.IsWindows() ? RuntimePlatform.WindowsPlayer :
             (OperatingSystem.IsMacOS() ? RuntimePlatform.OSXPlayer : RuntimePlatform.LinuxPlayer);
-        public static bool isMobilePlatform { get { return platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer; } }
-        public static bool isEditor { get { return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.LinuxEditor; } }
-        public static bool isPlaying { get { return true; } }
         public static string version { get; set; } = "1.0";
-        public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
 
         // What the run asked of the host: Quit and OpenURL are recorded, not carried out.
         public static bool quitRequested { get; set; }
@@ -218,12 +185,6 @@ namespace UnityEngine
         public byte[] bytes { get { return mBytes; } }
         public string text { get { return Encoding.UTF8.GetString(mBytes); } }
         public override string ToString() { return text; }
-    }
-
-    public partial class ScriptableObject : Object
-    {
-        public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-        public static ScriptableObject CreateInstance(Type type) { return (ScriptableObject)Activator.CreateInstance(type, true); }
     }
 
     public partial class Material : Object
@@ -318,8 +279,6 @@ namespace UnityEngine
             }
             return null;
         }
-
-        public static void UnloadAsset(Object assetToUnload) { }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -346,13 +305,9 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class HelpURLAttribute : Attribute
     {
-        public HelpURLAttribute(string url) { URL = url; }
-        public string URL { get; }
+        public HelpURLAttribute(string url) { }
     }
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed partial class SerializeField : Attribute { }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed partial class HideInInspector : Attribute { }
 }
