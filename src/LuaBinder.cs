@@ -1,34 +1,38 @@
-using System;
 using LuaInterface;
 
 /// <summary>
-/// Registers the wraps with a Lua state, base classes before derived ones. A wrap that is not in the
-/// build is skipped, so each joins as soon as its file is compiled.
+/// Registers the wraps with a Lua state, base classes before derived ones.
 /// </summary>
 public static class LuaBinder
 {
-	static readonly string[] msWraps =
-	{
-		"SDK_Lib_ObjectItemBaseWrap", "SDK_Lib_ObjectItemWrap", "SDK_Lib_ShopDataItemWrap", "SDK_Lib_SkinPiFuItemWrap",
-		"SDK_Lib_NetModuleDispHandleWrap", "Game_Login_LoginNetNotifyWrap",
-		"SDK_Lib_DelayNoOrPriorityHandleMgrBaseWrap", "SDK_Lib_DelayPriorityHandleMgrBaseWrap",
-		"SDK_Lib_DailyTaskDataWrap", "SDK_Lib_MailDataWrap", "SDK_Lib_GuideFSMWrap", "SDK_Lib_LoggerToolWrap", "SDK_Lib_PackDataWrap",
-		"SDK_Lib_PlayerDataWrap", "SDK_Lib_ShareUtilWrap", "SDK_Lib_TeamDataWrap", "SDK_Lib_VersionSysWrap",
-		"_shop_client___skinchild_Wrap", "_shop_client___skinshap_Wrap",
-		"plane_DailyTaskDialogDataMsgWrap", "plane_GetRewardSuccessfulltMsgWrap", "plane_OneActiveRewardWrap",
-		"plane_OneDailyTaskInfoWrap", "plane_OneDayRewardWrap", "plane_OnePurgatoryRankDataMsgWrap",
-		"plane_OneRewardObjInfoWrap", "plane_OneRewardObjWrap",
-	};
-
 	public static void Bind(LuaState L)
 	{
-		foreach (string name in msWraps)
-		{
-			Type wrap = typeof(LuaBinder).Assembly.GetType(name);
-			if (wrap != null)
-			{
-				wrap.GetMethod("Register").Invoke(null, new object[] { L });
-			}
-		}
+		SDK_Lib_ObjectItemBaseWrap.Register(L);
+		SDK_Lib_ObjectItemWrap.Register(L);
+		SDK_Lib_ShopDataItemWrap.Register(L);
+		SDK_Lib_SkinPiFuItemWrap.Register(L);
+		SDK_Lib_NetModuleDispHandleWrap.Register(L);
+		Game_Login_LoginNetNotifyWrap.Register(L);
+		SDK_Lib_DelayNoOrPriorityHandleMgrBaseWrap.Register(L);
+		SDK_Lib_DelayPriorityHandleMgrBaseWrap.Register(L);
+		SDK_Lib_DailyTaskDataWrap.Register(L);
+		SDK_Lib_MailDataWrap.Register(L);
+		SDK_Lib_GuideFSMWrap.Register(L);
+		SDK_Lib_LoggerToolWrap.Register(L);
+		SDK_Lib_PackDataWrap.Register(L);
+		SDK_Lib_PlayerDataWrap.Register(L);
+		SDK_Lib_ShareUtilWrap.Register(L);
+		SDK_Lib_TeamDataWrap.Register(L);
+		SDK_Lib_VersionSysWrap.Register(L);
+		_shop_client___skinchild_Wrap.Register(L);
+		_shop_client___skinshap_Wrap.Register(L);
+		plane_DailyTaskDialogDataMsgWrap.Register(L);
+		plane_GetRewardSuccessfulltMsgWrap.Register(L);
+		plane_OneActiveRewardWrap.Register(L);
+		plane_OneDailyTaskInfoWrap.Register(L);
+		plane_OneDayRewardWrap.Register(L);
+		plane_OnePurgatoryRankDataMsgWrap.Register(L);
+		plane_OneRewardObjInfoWrap.Register(L);
+		plane_OneRewardObjWrap.Register(L);
 	}
 }
