@@ -54,6 +54,7 @@ namespace LuaInterface
             int top = l != null ? l.GetTop() : 0;
             Push();
             args = args ?? new object[0];
+            if (!l.CheckStack(args.Length + 20)) throw new LuaException("stack overflow");   // room for every argument, plus LUA_MINSTACK for the pushes' own use
             foreach (object a in args) ToLua.Push(l.Handle, a);
             if (l.PCall(args.Length, -1, 0) != LuaStatus.OK)
             {
@@ -77,7 +78,7 @@ namespace LuaInterface
             get
             {
                 Lua l = Push();
-                l.GetField(-1, key);
+                LuaState.RawGetField(l, -1, key);
                 object o = ToLua.ToVarObject(l.Handle, -1);
                 l.Pop(2);
                 return o;

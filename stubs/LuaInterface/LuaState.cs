@@ -97,13 +97,20 @@ return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
             mLua.PushGlobalTable();
             foreach (string part in name.Split('.'))
             {
-                LuaType t = mLua.Type(-1) == LuaType.Table ? mLua.GetField(-1, part) : LuaType.Nil;
+                LuaType t = mLua.Type(-1) == LuaType.Table ? RawGetField(mLua, -1, part) : LuaType.Nil;
                 mLua.Remove(-2);
                 if (t == LuaType.Nil) break;
             }
             LuaFunction f = mLua.Type(-1) == LuaType.Function ? new LuaFunction(this, mLua, -1) : null;
             mLua.Pop(1);
             return f;
+        }
+
+        // A lookup that runs no __index, so it raises no Lua error outside protected mode.
+        internal static LuaType RawGetField(Lua l, int idx, string key)
+        {
+            l.PushString(key);
+            return l.RawGet(idx < 0 ? idx - 1 : idx);
         }
 
         public void Collect()

@@ -292,5 +292,61 @@ namespace Program.Tests
             Assert.Equal(2L, Convert.ToInt64(Ctx.mInstance.mLuaSystem.mLuaState.DoString("return count")[0]));
             Assert.Contains("数据处理繁忙", (string)Ctx.mInstance.mLuaSystem.mLuaState.DoString("return message")[0]);
         }
+
+        LuaInterface.LuaState loggedIn(out GameServer server)
+        {
+            server = startServer(LoginOk);
+            handOver();
+            Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
+            return Ctx.mInstance.mLuaSystem.mLuaState;
+        }
+
+        [Fact]
+        public void SkinPushWith300Skins_ReachesLuaWithEveryArgument()
+        {
+            GameServer server;
+            LuaInterface.LuaState L = loggedIn(out server);
+            L.DoString("function onOnlineSendAllSkins(...) count = select('#', ...) last = select(count, ...) end");
+            plane.OnlineSendSkinMsg msg = new plane.OnlineSendSkinMsg { cur_skinindex = 4 };
+            for (int i = 0; i < 300; ++i) msg.allskins.Add(new plane.OneSkinMsg());
+
+            server.Push("plane.ObjectPush", "OnlineSendAllSkins", msg);
+
+            Assert.True(runUntil(() => server.WaitFor("plane.ObjectPush", "OnlineSendAllSkins", true, 0) != null));
+            Assert.Equal(new object[] { 302.0, true }, L.DoString("return count, last ~= nil"));
+        }
+
+        [Fact]
+        public void StrictGlobals_MissingLuaFunctionIsSkipped()
+        {
+            GameServer server;
+            LuaInterface.LuaState L = loggedIn(out server);
+            L.DoString("setmetatable(_G, { __index = function(_, k) error('undefined global ' .. k) end })");
+
+            server.Push("plane.ObjectPush", "AddOneObject", new plane.AddOneObjectMsg { addobj = new plane.ObjectMsg { uid = 5, baseid = 1001 } });
+
+            Assert.True(runUntil(() => server.WaitFor("plane.ObjectPush", "AddOneObject", true, 0) != null));
+            Assert.NotNull(Ctx.mInstance.mPlayerData.mPackData.getObjectByThisId(5));
+        }
+
+        [Fact]
+        public void HandlerThrowing_IsLogged_ConnectionStaysUp()
+        {
+            GameServer server;
+            loggedIn(out server);
+            List<string> errors = new List<string>();
+            UnityEngine.Application.LogCallback onLog = (text, stack, type) => { if (type == UnityEngine.LogType.Error) errors.Add(text); };
+            UnityEngine.Application.logMessageReceived += onLog;
+            try
+            {
+                server.Push("plane.ObjectPush", "AddOneObject", new plane.AddOneObjectMsg { addobj = new plane.ObjectMsg { uid = 6, baseid = 99999 } });
+                server.Push("plane.TeamPush", "HeartBeat", new rpc.EmptyMsg());
+
+                Assert.True(runUntil(() => server.WaitFor("plane.TeamPush", "HeartBeat", true, 0) != null));
+            }
+            finally { UnityEngine.Application.logMessageReceived -= onLog; }
+            Assert.True(Ctx.mInstance.mLightServer_GB.Connected);
+            Assert.Contains(errors, e => e.Contains("NullReferenceException") && e.Contains("PackData.addObjectById"));
+        }
     }
 }

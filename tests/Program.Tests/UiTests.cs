@@ -199,6 +199,7 @@ namespace Program.Tests
             waitCall("plane.Mail", "ReqMailList");
             FrameLoop.runFrames(5, 0.02f);
             Assert.True(find(form, "Bg/Mail_Panel/Blank_Image").activeSelf);
+            Assert.False(find(form, "Bg/Mail_Panel/ScrollRect/Viewport/Content").transform.GetChild(0).gameObject.activeSelf);   // 行模板不显示
             click(form, "Bg/Mail_Panel/Extract_Btn");                   // 没有邮件：不发送
             click(form, "Bg/BackGame_BtnTouch");
             Assert.False(form.IsVisible());                               // 关闭只是隐藏

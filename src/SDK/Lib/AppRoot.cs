@@ -14,6 +14,9 @@ namespace SDK.Lib
             Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIGameLoadingPanel, true);      // 先显示加载界面，它在更新结束后交给网络
             Ctx.mInstance.mGlobalDelegate.mGameBoxLoadedDispatch.dispatchEvent(null);   // GameBox 的服务在 Ctx 创建时已装好
             gameObject.AddComponent<AudioInit>();
+            gameObject.AddComponent<GameBox.Service.UMShare.UMShareInstaller>();
+            ExternSDKInfo.init();
+            ExternSDKInfo.initComponent(gameObject);
         }
 
         void Update()

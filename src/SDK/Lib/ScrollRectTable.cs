@@ -87,6 +87,7 @@ namespace SDK.Lib
         // 隐藏所有行，不调用回调
         public void Clear()
         {
+            update();
             for (int i = 0; i < mItemList.Count(); ++i)
             {
                 mItemList[i].mIndex = 0;

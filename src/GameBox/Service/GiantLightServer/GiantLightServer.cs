@@ -264,7 +264,11 @@ namespace GameBox.Service.GiantLightServer {
             Action[] pending = dispatches.ToArray();
             dispatches.Clear();
             foreach(Action dispatch in pending) {
-                dispatch();
+                try {
+                    dispatch();
+                } catch(Exception e) {
+                    SDK.Lib.Ctx.mInstance.mLogSys.error(e.ToString());   // a handler's fault is logged; the connection stays up
+                }
             }
         }
 
