@@ -38,7 +38,8 @@ local function newindex(o, k, v)
   end
   error('field or property ' .. tostring(k) .. ' does not exist', 2)
 end
-return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
+local static = {__index = function(t, k) local g = rawget(t, '.get')[k] if g then return g() end end}
+return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'}), static";
         const int Registry = (int)LuaRegistry.Index;
         static readonly Dictionary<IntPtr, LuaState> sStates = new Dictionary<IntPtr, LuaState>();
         static readonly KeraLua.LuaFunction sGc = Gc;
@@ -51,8 +52,8 @@ return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
             mLua = new Lua(true);
             mLua.Encoding = System.Text.Encoding.UTF8;
             mLua.LoadString(Boot, "tolua");
-            mLua.Call(0, 5);
-            foreach (string n in new[] { "ud", "__newindex", "__index", "wrap", "err" })
+            mLua.Call(0, 6);
+            foreach (string n in new[] { "static", "ud", "__newindex", "__index", "wrap", "err" })
             {
                 mLua.SetField(Registry, "tolua." + n);
             }
@@ -179,6 +180,8 @@ return ERR, wrap, index, newindex, setmetatable({}, {__mode = 'v'})";
             l.SetField(-2, "__name");
             l.PushBoolean(true);
             l.SetField(-2, ".cs");
+            l.GetField(Registry, "tolua.static");
+            l.SetMetaTable(-2);
             l.NewTable();
             l.SetField(-2, ".get");
             l.NewTable();

@@ -121,6 +121,46 @@ namespace Program.Tests
             Assert.Equal(new object[] { true }, Ctx.mInstance.mLuaSystem.mLuaState.DoString("return entryRan"));
         }
 
+        // The game's scripts through Ctx.mInstance: the guide from stage three to its end, money, sound, BackHall.
+        [Fact]
+        public void Script_DrivesLiveObjectsThroughCtx()
+        {
+            UnityEngine.Internal.FrameLoop.reset();
+            PlayerPrefs.filePath = null;
+            AkSoundEngine.Init();
+            string script = Path.GetTempFileName();
+            File.WriteAllText(script, "{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"finish_guide\": 0}, \"pushes\": " +
+                "[{\"service\": \"plane.ObjectPush\", \"method\": \"NotifyAllMoneyInfo\", \"message\": {\"money\": 120, \"ticket\": 5, \"plastic\": 9}}]}}}");
+            using GameServer server = new GameServer(0, script);
+            File.Delete(script);
+            server.Start();
+            new GameObject("AppRoot").AddComponent<AppRoot>();
+            Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
+            Ctx.mInstance.mSystemSetting.setInt("port", server.Port);
+            LuaState lua = Ctx.mInstance.mLuaSystem.mLuaState;
+            lua.DoString(@"local ctx = SDK.Lib.Ctx.mInstance
+                local guide = ctx.mBeginnerGuideSys
+                function enterState(id)
+                    if id == 1 then guide:nextGuide(1)
+                    elseif id == 2 then guide:getGuideFSM():enterState(3, true)
+                    elseif id == 3 then guide:getGuideFSM():enterState(6, true) end
+                end
+                function OnNotifyAllMoneyInfo()
+                    local hero = ctx.mPlayerData.mHeroData
+                    money = { hero:getMoney(), hero:getTicket(), hero:getPlastic() }
+                    AudioStudio.AudioSetting.MusicCtrl(false)
+                    badArg = select(2, pcall(guide.nextGuide, guide, {}))
+                    ctx.mShareData:BackHall()
+                end");
+
+            Assert.True(TestUtil.runUntil(() => server.ReceivedCalls.Exists(c => c.Service == "plane.ReqSocialInfo" && c.Method == "FinishGuide")));
+            Assert.False(Ctx.mInstance.mBeginnerGuideSys.isEnableGuide());
+            Assert.Equal(new object[] { 120.0, 5.0, 9.0, "bad argument #2 (number expected, got table)" }, lua.DoString("return money[1], money[2], money[3], badArg"));
+            Assert.Equal(0f, AkSoundEngine.RTPCs[(null, AkSoundEngine.GetIDFromString("Music_Volume"))]);
+            AudioStudio.AudioSetting.MusicCtrl(true);
+            Assert.NotNull(server.WaitFor("plane.Plane", "BackHall"));
+        }
+
         [Fact]
         public void NetModuleDispHandle_LuaHandlerAddedCalledAndRemoved()
         {
