@@ -1,4 +1,4 @@
-// Stands in for UnityEngine.Events (UnityAction, UnityEvent) and UnityEngine.EventSystems.UIBehaviour: listeners kept in order, Invoke calls them.
+// Stands in for UnityEngine.Events (UnityAction, UnityEvent: listeners kept in order, Invoke calls them) and UnityEngine.EventSystems (UIBehaviour, EventSystem, the drag handlers and PointerEventData they get).
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
@@ -32,5 +32,25 @@ namespace UnityEngine.EventSystems
     public partial class UIBehaviour : MonoBehaviour
     {
         protected virtual void Start() { }
+    }
+
+    public partial class EventSystem : UIBehaviour { }
+
+    public partial class PointerEventData
+    {
+        public PointerEventData(EventSystem eventSystem) { }
+
+        public Vector2 position { get; set; }
+        public Vector2 pressPosition { get; set; }
+    }
+
+    public interface IDragHandler
+    {
+        void OnDrag(PointerEventData eventData);
+    }
+
+    public interface IEndDragHandler
+    {
+        void OnEndDrag(PointerEventData eventData);
     }
 }

@@ -12,11 +12,8 @@ namespace Program.Tests
     using static TestUtil;
 
     [Collection("Ctx")]
-    public class GuideTests : IDisposable
+    public class GuideTests : GameFixture
     {
-        readonly List<string> mFiles = new List<string>();
-        GameServer mServer;
-
         // The game's Lua side as far as the guide needs it: it drives the FSM through its wrap.
         const string LuaScript = @"
 local fsm = nil
@@ -25,35 +22,8 @@ function stageThreeDone() fsm:enterState(7, true) end
 function enterUnknown() fsm:enterState(99, true) end
 ";
 
-        public GuideTests()
+        public GuideTests() : base(LuaScript)
         {
-            FrameLoop.reset();
-            PlayerPrefs.filePath = Path.Combine(Path.GetTempPath(), "guide-prefs-" + Guid.NewGuid().ToString("N"));
-            mFiles.Add(PlayerPrefs.filePath);
-            PlayerPrefs.SetString("luaEntry", tempFile(LuaScript));
-            MacroDef.DEBUG_NOTNET = false;
-            new GameObject("AppRoot").AddComponent<AppRoot>();
-        }
-
-        public void Dispose()
-        {
-            if (mServer != null) mServer.Dispose();
-            if (Singleton<Server>.isValid()) Singleton<Server>.getSingleton().dispose();
-            MacroDef.DEBUG_NOTNET = false;
-            foreach (string file in mFiles) File.Delete(file);
-        }
-
-        string tempFile(string text)
-        {
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, text);
-            mFiles.Add(file);
-            return file;
-        }
-
-        static void frames(float seconds)
-        {
-            for (float t = 0; t < seconds; t += 0.1f) FrameLoop.runFrame(0.1f);
         }
 
         static GuideStateBase curState()

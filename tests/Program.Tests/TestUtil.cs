@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -52,6 +53,44 @@ namespace Program.Tests
                 }
             }) { IsBackground = true }.Start();
             return http;
+        }
+    }
+
+    // 引导和对战测试共用：从 AppRoot 启动，入口 Lua 脚本为 luaScript；结束时关掉游戏服务器和离线世界，删掉临时文件
+    public abstract class GameFixture : IDisposable
+    {
+        protected readonly List<string> mFiles = new List<string>();
+        protected GameServer mServer;
+
+        protected GameFixture(string luaScript)
+        {
+            FrameLoop.reset();
+            PlayerPrefs.filePath = Path.Combine(Path.GetTempPath(), "game-prefs-" + Guid.NewGuid().ToString("N"));
+            mFiles.Add(PlayerPrefs.filePath);
+            PlayerPrefs.SetString("luaEntry", tempFile(luaScript));
+            MacroDef.DEBUG_NOTNET = false;
+            new GameObject("AppRoot").AddComponent<AppRoot>();
+        }
+
+        public void Dispose()
+        {
+            if (mServer != null) mServer.Dispose();
+            if (Singleton<Game.Server.Server>.isValid()) Singleton<Game.Server.Server>.getSingleton().dispose();
+            MacroDef.DEBUG_NOTNET = false;
+            foreach (string file in mFiles) File.Delete(file);
+        }
+
+        protected string tempFile(string text)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, text);
+            mFiles.Add(file);
+            return file;
+        }
+
+        protected static void frames(float seconds)
+        {
+            for (float t = 0; t < seconds; t += 0.1f) FrameLoop.runFrame(0.1f);
         }
     }
 }

@@ -103,6 +103,7 @@ namespace Game.Login
 
             // plane.proto
             Ctx.mInstance.mProxyPull_GB[1] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPlane>("plane.Plane", GameBox.Service.GiantLightServer.ServiceType.PULL);
+            Ctx.mInstance.mGameModule.mGameNetNotify.init_GB();
 
             // 初始化NetHandle
             mObjectCmdHandle.init_GB();

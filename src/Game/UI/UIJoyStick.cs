@@ -4,7 +4,7 @@ using SDK.Lib;
 namespace Game.UI
 {
     /// <summary>
-    /// 摇杆界面：新手引导时打开摇杆，闪动提示，并用引导遮罩只露出摇杆
+    /// 摇杆界面：拖动摇杆移动主角；新手引导时打开摇杆，闪动提示，并用引导遮罩只露出摇杆
     /// </summary>
     public class UIJoyStick : Form
     {
@@ -21,6 +21,7 @@ namespace Game.UI
         {
             base.onReady();
             mJoyStickGo = UtilApi.TransFindChildByPObjAndPath(mGuiWin.mUiRoot, "JoyStick");
+            UtilApi.AddComponent<JoyStickTouch>(mJoyStickGo);        // 拖动摇杆移动主角
             UtilApi.SetActive(mJoyStickGo, mIsEnable);
             if (Ctx.mInstance.mBeginnerGuideSys.isEnableGuide())
             {

@@ -28,6 +28,20 @@ namespace SDK.Lib
             Ctx.mInstance.mCameraData.startCameraTimer();
         }
 
+        public override void initRender()
+        {
+            if (!isPrefabPathValid())
+            {
+                setPrefabPath("World/Model/PlayerMainPlace.prefab");
+            }
+
+            if (null == mRender)
+            {
+                mRender = new PlayerRender(this);
+            }
+            mRender.init();
+        }
+
         public override void onTick(float delta, TickMode tickMode)
         {
             Vector3 prePos = mPos;

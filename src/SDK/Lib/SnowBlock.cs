@@ -21,6 +21,15 @@ namespace SDK.Lib
             mSnowBlockMgr.addEntity(this);
         }
 
+        public override void initRender()
+        {
+            if (null == mRender)
+            {
+                mRender = new SnowBlockRender(this);
+            }
+            mRender.init();
+        }
+
         public override void dispose()
         {
             mSnowBlockMgr.removeEntity(this);
