@@ -32,6 +32,8 @@ public static class LuaBinder
 		SDK_Lib_CtxWrap.Register(L);
 		SDK_Lib_BeginnerGuideSysWrap.Register(L);
 		SDK_Lib_ShareDataWrap.Register(L);
+		rpc_LoginResponseWrap.Register(L);
+		SDK_Lib_PathInfoWrap.Register(L);
 		SDK_Lib_HeroDataWrap.Register(L);
 		AudioStudio_AudioSettingWrap.Register(L);
 		SDK_Lib_LoggerToolWrap.Register(L);

@@ -150,12 +150,14 @@ namespace Program.Tests
                     money = { hero:getMoney(), hero:getTicket(), hero:getPlastic() }
                     AudioStudio.AudioSetting.MusicCtrl(false)
                     badArg = select(2, pcall(guide.nextGuide, guide, {}))
+                    login = ctx.mShareData:getLoginResult()
                     ctx.mShareData:BackHall()
                 end");
 
             Assert.True(TestUtil.runUntil(() => server.ReceivedCalls.Exists(c => c.Service == "plane.ReqSocialInfo" && c.Method == "FinishGuide")));
             Assert.False(Ctx.mInstance.mBeginnerGuideSys.isEnableGuide());
             Assert.Equal(new object[] { 120.0, 5.0, 9.0, "bad argument #2 (number expected, got table)" }, lua.DoString("return money[1], money[2], money[3], badArg"));
+            Assert.Equal(new object[] { 7.0, 0.0 }, lua.DoString("return login.uid, login.result"));
             Assert.Equal(0f, AkSoundEngine.RTPCs[(null, AkSoundEngine.GetIDFromString("Music_Volume"))]);
             AudioStudio.AudioSetting.MusicCtrl(true);
             Assert.NotNull(server.WaitFor("plane.Plane", "BackHall"));
