@@ -49,6 +49,7 @@ public static class LuaBinder
 		plane_OneActiveRewardWrap.Register(L);
 		plane_OneDailyTaskInfoWrap.Register(L);
 		plane_OneDayRewardWrap.Register(L);
+		plane_OneLoginRewardObjWrap.Register(L);
 		plane_OnePurgatoryRankDataMsgWrap.Register(L);
 		plane_OneRewardObjInfoWrap.Register(L);
 		plane_OneRewardObjWrap.Register(L);

@@ -153,6 +153,22 @@ namespace plane
 	[global::ProtoBuf.ProtoContract(Name = @"OneLoginRewardObj")]
   public class OneLoginRewardObj : pb::IExtensible
   {
+    private uint _baseid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"baseid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint baseid
+    {
+      get { return _baseid; }
+      set { _baseid = value; }
+    }
+    private uint _num;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"num", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint num
+    {
+      get { return _num; }
+      set { _num = value; }
+    }
     private pb::IExtension extensionObject;
     pb::IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)
       { return pb::Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -177,6 +193,12 @@ namespace plane
 	[global::ProtoBuf.ProtoContract(Name = @"LoginSevenInfoMsg")]
   public class LoginSevenInfoMsg : pb::IExtensible
   {
+    private readonly global::System.Collections.Generic.List<OneDayReward> _days = new global::System.Collections.Generic.List<OneDayReward>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"days", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<OneDayReward> days
+    {
+      get { return _days; }
+    }
     private pb::IExtension extensionObject;
     pb::IExtension pb::IExtensible.GetExtensionObject(bool createIfMissing)
       { return pb::Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -134,6 +134,24 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SecondRoomAfterBackHall_HasOnlyItsOwnPlayers_AndTheStick()
+        {
+            enterRoom();
+            PlayerMain firstHero = Ctx.mInstance.mPlayerMgr.getHero();
+            push("BackHallOK", new rpc.EmptyMsg());
+
+            mServer.Push("plane.TeamPush", "NotifyEnterRoomResponse", new plane.EnterRoomResponse { id = 7, players = { new plane.AOIPlayerInfo { id = 7 }, new plane.AOIPlayerInfo { id = 9 } } });
+            Assert.True(runUntil(() => Ctx.mInstance.mPlayerMgr.getEntityByThisId(9) != null));
+
+            Assert.Equal(2, Ctx.mInstance.mPlayerMgr.getEntityCount());
+            Assert.Null(Ctx.mInstance.mPlayerMgr.getEntityByThisId(8));
+            Assert.Same(Ctx.mInstance.mPlayerMgr.getEntityByThisId(7), Ctx.mInstance.mPlayerMgr.getHero());
+            Assert.NotSame(firstHero, Ctx.mInstance.mPlayerMgr.getHero());
+            drag(new Vector2(30, 0));
+            Assert.Empty(FrameLoop.exceptions);
+        }
+
+        [Fact]
         public void GuideWorld_HeroAndSnowBlocksHaveViewsAtTheirPositions()
         {
             Ctx.mInstance.mBeginnerGuideSys.setIsEnableGuide(true);

@@ -16,15 +16,19 @@ namespace Game.Game
             Ctx.mInstance.mSceneEventNotify.mLevelLoadedDispatch.addEventHandle(null, onLevelLoaded);
         }
 
-        // 同新手引导的 BeginnerGuideSys.onLevelLoaded，世界来自服务器的房间
+        // 同新手引导的 BeginnerGuideSys.onLevelLoaded，世界来自服务器的房间。
+        // 已加载的场景接着打下一局：回大厅时关掉的摇杆重新打开，上一局的实体（连同主角）先清掉
         protected void onLevelLoaded(IDispatchObject dispObj, uint eventId)
         {
+            Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIJoyStick, true);
             UIJoyStick formGame = Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIJoyStick) as UIJoyStick;
             if (formGame != null)
             {
                 formGame.setEnable(true);
             }
 
+            Ctx.mInstance.mPlayerMgr.clearAll();
+            Ctx.mInstance.mPlayerMgr.removeHero();
             foreach (plane.AOIPlayerInfo info in Ctx.mInstance.mPlayerData.mHeroData.mRoom.players)
             {
                 mGameNetNotify.addPlayer(info);

@@ -57,6 +57,7 @@ namespace Game.Login
              */
 		public void OnReqAcquireLoginSevenDayReward(string methodName, IExtensible obj)
 		{
+			Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnReqAcquireLoginSevenDayReward", null);
 		}
 
         /**
@@ -64,6 +65,8 @@ namespace Game.Login
              */
         public void OnReqViewLoginSevenDayReward(string methodName, IExtensible obj)
         { 
+			plane.LoginSevenInfoMsg msg = obj as plane.LoginSevenInfoMsg;
+			Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnReqViewLoginSevenDayReward", new object[] { msg.days });
 		}
 
 		/**
@@ -125,6 +128,12 @@ namespace Game.Login
              */
 		public void OnNotifyLoginSevenDayReward(string methodName, IExtensible obj)
 		{ 
+			plane.LoginSevenInfoMsg msg = obj as plane.LoginSevenInfoMsg;
+			if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
+			{
+				Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnNotifyLoginSevenDayReward", new object[] { msg.days });
+				Ctx.mInstance.mProxyPush_GB[(int)BackLoadState.GO_INIT_SigninCmd].Call(methodName, emptyMsg);
+			}
 		}
 
 		/**

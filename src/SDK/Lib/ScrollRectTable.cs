@@ -17,6 +17,12 @@ namespace SDK.Lib
         protected ScrollRectItem mTemplate;
         protected MList<ScrollRectItem> mItemList = new MList<ScrollRectItem>();
 
+        // 一开始就隐藏行模板，没有记录时不显示空行
+        protected void Awake()
+        {
+            update();
+        }
+
         // 回到顶部，行都不再对应记录
         public void init()
         {
