@@ -41,19 +41,20 @@ namespace Program.Tests
         }
 
         // The login that the loading screen starts when it hands over (here at once), then the EnterRoom that Lua sends through ShareData.openAskUrl
-        // (LoginNetNotify.enterRoom takes one call in 3 s of clock time): the room of players 7 (the hero, at 3, -2) and 8 (at 10, 0); the level loads.
-        void enterRoom()
+        // (LoginNetNotify.enterRoom takes one call in 3 s of clock time): the room of players 7 (the hero, at 3, -2) and 8 (at 10, 0), then any AOI pushes
+        // given (JSON, each with a leading comma) that come while the scene loads; the level loads.
+        void enterRoom(string pushesWhileLoading = "")
         {
             mServer = new GameServer(0, tempFile("{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"finish_guide\": 1}}, " +
                 "\"plane.Plane/EnterRoom\": {\"pushes\": [{\"service\": \"plane.TeamPush\", \"method\": \"NotifyEnterRoomResponse\", \"message\": " +
-                "{\"id\": 7, \"players\": [{\"id\": 7, \"xy\": " + (300 << 16 | 0xFF38) + "}, {\"id\": 8, \"xy\": " + (1000 << 16) + "}]}}]}}}"));
+                "{\"id\": 7, \"players\": [{\"id\": 7, \"xy\": " + (300 << 16 | 0xFF38) + "}, {\"id\": 8, \"xy\": " + (1000 << 16) + "}]}}" + pushesWhileLoading + "]}}}"));
             mServer.Start();
             Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
             Ctx.mInstance.mSystemSetting.setInt("port", mServer.Port);
             Ctx.mInstance.mUiMgr.exitForm(UIFormId.eUIGameLoadingPanel);
             Assert.True(runUntil(() => Ctx.mInstance.mShareData.getLoginResult() != null));
             Ctx.mInstance.mShareData.openAskUrl();
-            Assert.True(runUntil(() => Ctx.mInstance.mPlayerMgr.getEntityCount() == 2));
+            Assert.True(runUntil(() => Ctx.mInstance.mPlayerMgr.getHero() != null));
         }
 
         [Fact]
@@ -81,7 +82,8 @@ namespace Program.Tests
         [Fact]
         public void Online_RoomPlayersAppear_StickSendsMoveAndStop_PushesTurnStopAddAndRemovePlayers()
         {
-            enterRoom();
+            enterRoom(", {\"service\": \"plane.PlanePush\", \"method\": \"AddOneAOIPlayer\", \"message\": {\"id\": 32}}");
+            Assert.NotNull(Ctx.mInstance.mPlayerMgr.getEntityByThisId(32));
             PlayerMain hero = Ctx.mInstance.mPlayerMgr.getHero();
             BeingEntity other = Ctx.mInstance.mPlayerMgr.getEntityByThisId(8) as PlayerOtherChild;
             Assert.Equal(7u, hero.getThisId());
@@ -105,7 +107,7 @@ namespace Program.Tests
             Assert.Equal(new Vector3(0.05f, 0, 0), Ctx.mInstance.mPlayerMgr.getEntityByThisId(9).getPos());
             push("DelOneAOIPlayer", new plane.UidMsg { uid = 8 });
             Assert.Null(Ctx.mInstance.mPlayerMgr.getEntityByThisId(8));
-            Assert.Equal(2, Ctx.mInstance.mPlayerMgr.getEntityCount());
+            Assert.Equal(3, Ctx.mInstance.mPlayerMgr.getEntityCount());
             Assert.Empty(FrameLoop.exceptions);
         }
 

@@ -17,7 +17,7 @@ namespace Game.Game
         }
 
         // 同新手引导的 BeginnerGuideSys.onLevelLoaded，世界来自服务器的房间。
-        // 已加载的场景接着打下一局：回大厅时关掉的摇杆重新打开，上一局的实体（连同主角）先清掉
+        // 已加载的场景接着打下一局：回大厅时关掉的摇杆重新打开
         protected void onLevelLoaded(IDispatchObject dispObj, uint eventId)
         {
             Ctx.mInstance.mUiMgr.loadAndShow(UIFormId.eUIJoyStick, true);
@@ -27,8 +27,6 @@ namespace Game.Game
                 formGame.setEnable(true);
             }
 
-            Ctx.mInstance.mPlayerMgr.clearAll();
-            Ctx.mInstance.mPlayerMgr.removeHero();
             foreach (plane.AOIPlayerInfo info in Ctx.mInstance.mPlayerData.mHeroData.mRoom.players)
             {
                 mGameNetNotify.addPlayer(info);

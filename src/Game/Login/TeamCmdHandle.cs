@@ -138,6 +138,9 @@ namespace Game.Login
                     {
                         Ctx.mInstance.mSceneSys.reloadSceneConfig(1002u);
                     }
+                    // 上一局的实体（连同主角）先清掉
+                    Ctx.mInstance.mPlayerMgr.clearAll();
+                    Ctx.mInstance.mPlayerMgr.removeHero();
                     Ctx.mInstance.mSceneEventNotify.onLevelLoaded();
                 }
                 // Acknowledges the push only when handling is not stopped. If handling is stopped,
