@@ -83,7 +83,7 @@ namespace Program.Tests
         public void Online_RoomPlayersAppear_StickSendsMoveAndStop_PushesTurnStopAddAndRemovePlayers()
         {
             enterRoom(", {\"service\": \"plane.PlanePush\", \"method\": \"AddOneAOIPlayer\", \"message\": {\"id\": 32}}");
-            Assert.NotNull(Ctx.mInstance.mPlayerMgr.getEntityByThisId(32));
+            Assert.True(runUntil(() => Ctx.mInstance.mPlayerMgr.getEntityByThisId(32) != null));     // the push may be handled just after the load, over the socket
             PlayerMain hero = Ctx.mInstance.mPlayerMgr.getHero();
             BeingEntity other = Ctx.mInstance.mPlayerMgr.getEntityByThisId(8) as PlayerOtherChild;
             Assert.Equal(7u, hero.getThisId());
