@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using GameBox.Framework;
-using GameBox.Service.GiantLightServer;
 using GameBox.Service.NetworkManager;
 using Game.Login;
 using SDK.Lib;
@@ -49,43 +48,24 @@ namespace Program.Tests
             return server;
         }
 
-        // The light server from the ServiceCenter, wired as LoginNetNotify.init_GB does, connected to the settings' ip and port.
-        IGiantLightServer connect(Giant.GiantLightServerHandler handler = null)
-        {
-            IGiantLightServer server = ServiceCenter.GetService<IGiantLightServer>();
-            server.Channel.BufferSize = 256;
-            handler = handler ?? new Giant.GiantLightServerHandler(server);
-            server.Connect(Ctx.mInstance.mSystemSetting.getString("ip"), Ctx.mInstance.mSystemSetting.getInt("port"), handler);
-            Assert.True(runUntil(() => server.Connected));
-            return server;
-        }
-
         [Fact]
         public void FramesLongerThanBufferSize_Reassembled_PushAcknowledged()
         {
             List<string> objects = new List<string>();
-            for (int i = 0; i < 20; ++i) objects.Add("{\"uid\": " + (i + 1) + ", \"baseid\": 3, \"name\": \"object with a long name " + i + "\"}");
+            for (int i = 0; i < 20; ++i) objects.Add("{\"uid\": " + (i + 1) + ", \"baseid\": 1001, \"name\": \"object with a long name " + i + "\"}");
             GameServer server = startServer("{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"short_url\": \"http://127.0.0.1/s\"}, " +
                 "\"pushes\": [{\"service\": \"plane.ObjectPush\", \"method\": \"BatchAddObjects\", \"message\": {\"addobjs\": [" + string.Join(",", objects) + "]}}]}}}");
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            rpc.LoginResponse reply = null;
-            plane.BatchAddObjectsMsg pushed = null;
             int handlerThread = -1;
-            Ctx.mInstance.mProxyPull_GB[0] = client.CreateProxy<rpc.ILogin>("rpc.Login", ServiceType.PULL);
-            Ctx.mInstance.mProxyPull_GB[0].Register("Login", (method, obj) => { reply = obj as rpc.LoginResponse; handlerThread = Environment.CurrentManagedThreadId; });
-            Ctx.mInstance.mProxyPush_GB[2] = client.CreateProxy<plane.IObjectPush>("plane.ObjectPush", ServiceType.PUSH);
-            Ctx.mInstance.mProxyPush_GB[2].Register("BatchAddObjects", (method, obj) => { pushed = obj as plane.BatchAddObjectsMsg; Ctx.mInstance.mProxyPush_GB[2].Call(method, new rpc.EmptyMsg()); });
-            connect();
+            Ctx.mInstance.mGlobalDelegate.mLoginResultDispatch.addEventHandle(null, (dispObj, id) => handlerThread = Environment.CurrentManagedThreadId);
 
-            Ctx.mInstance.mProxyPull_GB[0].Call("Login", new rpc.LoginRequest { account = "uuid-1", password = "1111111" });
+            handOver();
 
-            Assert.True(runUntil(() => pushed != null));
-            Assert.Equal(7u, reply.uid);
-            Assert.Equal(rpc.LoginResponse.LoginResult.NONE, reply.result);
+            Assert.True(runUntil(() => Ctx.mInstance.mPlayerData.mPackData.getObjectByThisId(20) != null));
+            Assert.Equal(256, Ctx.mInstance.mLightServer_GB.Channel.BufferSize);
+            Assert.Equal(7u, Ctx.mInstance.mShareData.getLoginResult().uid);
             Assert.Equal(mMainThread, handlerThread);
-            Assert.Equal(20, pushed.addobjs.Count);
-            Assert.Equal("object with a long name 19", pushed.addobjs[19].name);
-            Assert.Equal("uuid-1", ((rpc.LoginRequest)server.WaitFor("rpc.Login", "Login").Message).account);
+            Assert.All(Enumerable.Range(1, 20), uid => Assert.NotNull(Ctx.mInstance.mPlayerData.mPackData.getObjectByThisId((ulong)uid)));
+            Assert.Equal("object with a long name 19", Ctx.mInstance.mPlayerData.mPackData.getObjectByThisId(20).getSvrItem().name);
             Assert.NotNull(server.WaitFor("plane.ObjectPush", "BatchAddObjects", true));
         }
 
@@ -96,17 +76,15 @@ namespace Program.Tests
             closed.Start();
             int port = ((IPEndPoint)closed.LocalEndpoint).Port;
             closed.Stop();
-            IGiantLightServer client = ServiceCenter.GetService<IGiantLightServer>();
-            Giant.GiantLightServerHandler handler = new Giant.GiantLightServerHandler(client);
-            bool disconnected = false, connected = false;
-            handler.OnDisconnectHandler = () => disconnected = true;
-            handler.OnConnectHandler = () => connected = true;
+            Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
+            Ctx.mInstance.mSystemSetting.setInt("port", port);
 
-            client.Connect("127.0.0.1", port, handler);
+            handOver();
 
-            Assert.True(runUntil(() => disconnected));
-            Assert.False(connected);
-            Assert.False(client.Connected);
+            Assert.True(runUntil(() => Ctx.mInstance.mCommonData.getIsDisConnect()));
+            Assert.True(Ctx.mInstance.mNetCmdNotify.isStopNetHandle);
+            Assert.False(Ctx.mInstance.mLightServer_GB.Connected);
+            Assert.Null(Ctx.mInstance.mShareData.getLoginResult());
         }
 
         const string LoginOk = "{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"short_url\": \"http://127.0.0.1/s\", \"finish_guide\": 1}}, " +
