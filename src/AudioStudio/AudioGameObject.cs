@@ -36,8 +36,9 @@ namespace AudioStudio
 
         public void OnEnable()
         {
-            // Switches the component off when it doesn't track position, which also stops Update.
-            this.enabled = IsUpdatePosition;
+            // Switches the component off when it doesn't track position, which also stops Update;
+            // an AudioEventHandler stays on, so its Start and enable/disable handlers still run.
+            this.enabled = IsUpdatePosition || this is AudioEventHandler;
         }
         public GameObject Player
         {

@@ -116,6 +116,17 @@ namespace Program.Tests
             Assert.Equal(200, fx.stopFadeMs);
             Assert.Equal(21u, AkSoundEngine.States[22]);
             Assert.False(AkBankManager.LoadedBanks.ContainsKey("Battle"));
+
+            // MenuSound tracks no position, yet its handlers still run
+            GameObject menu = new GameObject("menu");
+            MenuSound menuSound = menu.AddComponent<MenuSound>();
+            menuSound.enableEvent = new AudioEvent { ID = 41 };
+            menuSound.disableEvent = new AudioEvent { ID = 42 };
+            FrameLoop.runFrame(0.02f);
+            Assert.Equal(41u, last().eventId);
+            Assert.Same(AudioManager.Instance.GlobalSoundObject, last().gameObject);
+            menu.SetActive(false);
+            Assert.Equal(42u, last().eventId);
             Assert.Empty(FrameLoop.exceptions);
         }
 

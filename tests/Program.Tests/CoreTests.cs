@@ -91,17 +91,36 @@ namespace Program.Tests
             MProfiler profiler = new MProfiler();
             List<string> lines = captureLog(() =>
             {
+                profiler.wipe();                    // nothing entered yet
+                profiler.report();
                 profiler.toggleIsStartProfile();
                 profiler.enter("Frame");
                 profiler.enter("Tick");
+                System.Threading.Thread.Sleep(20);
                 profiler.exit("Tick");
                 profiler.exit("Frame");
                 profiler.report();
             });
             Assert.Contains(lines, l => l.Contains("+Root"));
             Assert.Contains(lines, l => l.Contains("+Frame") && l.Contains("eLogProfile]"));
-            Assert.Contains(lines, l => l.Contains("-Tick"));
+            string tick = lines.Find(l => l.Contains("-Tick"));
+            string[] cols = tick.Substring(tick.IndexOf("-Tick")).Split(']');
+            Assert.Equal(cols[1], cols[2]);         // a leaf's Self% is its Total%
+            Assert.Equal(cols[4], cols[5]);         // and its self ms its total ms
             Assert.Throws<Exception>(() => { profiler.enter("A"); profiler.exit("B"); });
+        }
+
+        [Fact]
+        public void CallFuncObjectFixParam_ClearDropsHandler()
+        {
+            int calls = 0;
+            CallFuncObjectFixParam func = new CallFuncObjectFixParam();
+            func.setPThisAndHandle(null, (param, eventId) => ++calls, null, 5);
+            func.call();
+            func.clear();
+            Assert.False(func.isValid());
+            func.call();
+            Assert.Equal(1, calls);
         }
 
         [Fact]

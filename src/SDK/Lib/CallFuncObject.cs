@@ -5,8 +5,8 @@ namespace SDK.Lib
     public class CallFuncObjectFixParam : CallFuncObjectBase
     {
         /// <summary>
-        /// Only this handle decides isValid() and call(); whatever the base setter stores is not
-        /// consulted for either.
+        /// Only this handle decides isValid() and call(); call() also passes the event id that the
+        /// base setter stores.
         /// </summary>
         protected MEventDispatchAction<IDispatchObject> mHandle;
 
@@ -23,9 +23,10 @@ namespace SDK.Lib
         // 清理
         public override void clear()
         {
-            // Only mThis is reset here; mHandle and mParam stay assigned, so isValid() keeps
-            // returning true after clear().
-            mThis = null;
+            mHandle = null;
+            mParam = null;
+
+            base.clear();
         }
 
         // 是否有效对象
@@ -58,9 +59,9 @@ namespace SDK.Lib
         {
             if (mHandle != null)
             {
-                // The stored parameter is passed with event id 0, not the eventId given to
+                // The stored parameter goes out together with the eventId given to
                 // setPThisAndHandle.
-                mHandle(mParam, 0);
+                mHandle(mParam, mEventId);
             }
         }
     } //!class CallFuncObjectFixParam

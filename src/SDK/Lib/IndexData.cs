@@ -168,8 +168,9 @@ namespace SDK.Lib
         /**删除物体*/
         public void deleteFreeItem(IndexItemBase item)
         {
-            // An item with index -1 has no slot and is ignored.
-            if (item.getIndex() != -1)
+            // An item with index -1 has no slot, and one already freed is no longer active; both
+            // are ignored.
+            if (item.getIndex() != -1 && mActiveIndexList.Remove(item.getIndex()))
             {
                 mFreeIndexList.Add(item.getIndex());
             }

@@ -300,16 +300,19 @@ public class MProfiler {
 		{
 			Ctx.mInstance.mLogSys.log( reportStr, LogTypeId.eLogProfile);
 		}
-		//从根节点开始递归遍历
-		reportNode(mRootNode, 0);
+		//从根节点开始递归遍历，还没有 enter 过时没有根节点
+		if (mRootNode != null) {
+			reportNode(mRootNode, 0);
+		}
 	}
 	/// <summary>
 	/// After the loop, self time = total minus the sum of the children's totals. For example, 10 ms
-	/// with children of 3 and 4 gives 3 ms. A leaf keeps whatever self time it already had.
+	/// with children of 3 and 4 gives 3 ms. A leaf's self time is its total time.
 	/// </summary>
 	private void reportNode(MProfileInfo profileInfo, int indent) {
 		bool hasChild = false;
 		double totalChildTime = 0;
+		profileInfo.mSelfTime = profileInfo.mTotalTime;
 		foreach ( var profileInfoInK in profileInfo.mChildren)
 		{
 			//有孩子的话置得子节点的的Self时间
@@ -356,7 +359,9 @@ public class MProfiler {
 	private void doWipe(MProfileInfo profileInfo = null) {
 		mWantWipe = false;
 		if (profileInfo == null) {
-			doWipe(mRootNode);
+			if (mRootNode != null) {
+				doWipe(mRootNode);
+			}
 			return;
 		}
 		profileInfo.wipe();
