@@ -154,6 +154,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void TeamEnterRoom_MemberNameWithoutSpace_GetsTheTeamTag()
+        {
+            enterRoom();
+            PlayerMain hero = Ctx.mInstance.mPlayerMgr.getHero();
+            hero.setName("ace");
+            hero.mPlaneIndex = 1;       // the plane skin whose team name tags the member
+
+            mServer.Push("plane.TeamPush", "NotifyTeamEnterRoom", new plane.TeamEnterRoomResponse { teamid = 5, members = { 7 } });
+
+            Assert.True(runUntil(() => mServer.WaitFor("plane.TeamPush", "NotifyTeamEnterRoom", true, 0) != null));
+            Assert.EndsWith("]</color> ace", hero.getName());
+            Assert.Equal(20002u, hero.mBulletIndex);
+        }
+
+        [Fact]
         public void GuideWorld_HeroAndSnowBlocksHaveViewsAtTheirPositions()
         {
             Ctx.mInstance.mBeginnerGuideSys.setIsEnableGuide(true);

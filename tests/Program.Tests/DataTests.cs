@@ -131,6 +131,22 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Bag_RemoveByBaseId_TakesEachItemOfThatBaseIdFromBagAndPanel()
+        {
+            PackData pack = Ctx.mInstance.mPlayerData.mPackData;
+            pack.addObjectByItem(new plane.ObjectMsg { uid = 1, baseid = 1001 });
+            pack.addObjectByItem(new plane.ObjectMsg { uid = 2, baseid = 1001 });
+            pack.addObjectByItem(new plane.ObjectMsg { uid = 3, baseid = 2001 });
+
+            pack.removeObjectByBaseId(1001);
+
+            Assert.Null(pack.getObjectByThisId(1));
+            Assert.Null(pack.getObjectByThisId(2));
+            Assert.NotNull(pack.getObjectByThisId(3));
+            Assert.Equal(new[] { 0, 1 }, new[] { pack.getPanelDataByIndex(0).getObjectCount(), pack.getPanelDataByIndex(1).getObjectCount() });
+        }
+
+        [Fact]
         public void Hero_RoomInfo_MoveAndStopCommandsGoOut_OfflineStopReachesTheGameNotify()
         {
             login();

@@ -222,19 +222,19 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void HttpChannel_GetAndPost()
+        public void HttpChannel_GetAndPost_ValuesUrlEncoded()
         {
             string url;
             HttpListener http = startHttp(out url);
             mServers.Add(http);
             IHttpChannel channel = ServiceCenter.GetService<IHttpChannel>();
 
-            WWWLoadTask get = await(channel.Request(url + "rank", "GET", new Dictionary<string, object> { { "openid", "1-0" } }));
-            WWWLoadTask post = await(channel.Request(url + "rank", "POST", new Dictionary<string, object> { { "openid", "1-0" } }));
+            WWWLoadTask get = await(channel.Request(url + "rank", "GET", new Dictionary<string, object> { { "openid", "1-0" }, { "name", "a b&c=d" } }));
+            WWWLoadTask post = await(channel.Request(url + "rank", "POST", new Dictionary<string, object> { { "openid", "1-0" }, { "name", "a b&c=d" } }));
 
             Assert.Null(get.Error);
-            Assert.StartsWith("GET ?openid=1-0&", get.Text);
-            Assert.Equal("POST  openid=1-0&", post.Text);
+            Assert.StartsWith("GET ?openid=1-0&name=a%20b%26c%3Dd&", get.Text);
+            Assert.Equal("POST  openid=1-0&name=a%20b%26c%3Dd&", post.Text);
         }
 
         [Fact]

@@ -265,11 +265,11 @@ namespace Game.Login
                 string tname = ExcelManager.skin_skin[player.mPlaneIndex].team_name;
                 string pname = player.getName();
                 // Keeps the text from the first space on, so the space stays in front of the
-                // nickname. If there is no space, IndexOf returns -1 and Substring(-1) throws.
+                // nickname. A name without a space is kept whole.
                 int spacepos = pname.IndexOf(' ');
                 // Running this twice on the same player stacks a second team tag, because the
                 // first tag's "]</color> " contains a space.
-                string nickname = pname.Substring(spacepos);
+                string nickname = pname.Substring(Math.Max(spacepos, 0));
                 sb.Append("<color=#32c832ff>[");
                 sb.Append(tname);
                 sb.Append("]</color> ");

@@ -31,7 +31,7 @@ namespace SDK.Lib
                 // silently.
                 if (Ctx.mInstance.mProxyPull_GB[6] != null && Ctx.mInstance.mLightServer_GB.Connected)
                 {
-                    mIsReqMsg = false;
+                    mIsReqMsg = true;
                     rpc.EmptyMsg dmsg = new rpc.EmptyMsg();
                     Ctx.mInstance.mProxyPull_GB[6].Call("ReqDailyTaskInfo", dmsg);
                 }

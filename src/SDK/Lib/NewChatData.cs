@@ -289,12 +289,12 @@ namespace SDK.Lib
                 }
                 else
                 {
-                    // An unknown partner is registered under sender.uid, and the message is stored
+                    // An unknown partner is registered under uid, and the message is stored
                     // only if that key exists afterwards.
-                    addOneChatUser(sender.uid, sender.header_imgid, sender.account, sender.sex);
-                    if (chatlist.ContainsKey(sender.uid))
+                    addOneChatUser(uid, sender.header_imgid, sender.account, sender.sex);
+                    if (chatlist.ContainsKey(uid))
                     {
-                        ChatHistoryManager chatUser1 = chatlist.value(sender.uid);
+                        ChatHistoryManager chatUser1 = chatlist.value(uid);
                         chatUser1.addMsg(sender.uid, msg, time, sender.account);
                         chatUser1.isReaded = false;
                     }

@@ -96,9 +96,9 @@ namespace SDK.Lib
         }
 
         /// <summary>
-        /// Gathers matching items into a local list and then drops it, so nothing is removed.
+        /// Gathers the items of this base id into a local list, then removes each by its uid.
         /// </summary>
-        public void removeObjectByBaseId(uint thisId)
+        public void removeObjectByBaseId(uint baseId)
         {
             ObjectItem item = null;
 
@@ -108,10 +108,14 @@ namespace SDK.Lib
             for (; i < j; i++)
             {
                 item = mObjectList.get(i);
-                if (item.isThisIdEqual(thisId))
+                if (item.getBaseId() == baseId)
                 {
                     itemList.Add(item);
                 }
+            }
+            for (i = 0, j = itemList.Count(); i < j; i++)
+            {
+                removeObjectByThisId(itemList[i].getThisId());
             }
         }
 
@@ -314,10 +318,6 @@ namespace SDK.Lib
             _object_client_._object_ item = Ctx.mInstance.mTableSys.getItem(TableId.eTABLE_OBJECT, baseId) as _object_client_._object_;
             if (item != null)
             {
-                // Overwritten below, since a priced item always matches one of the branches; an
-                // item with no price ends up returning 0 instead of 1.
-                retVal = (uint)UtilMath.max(UtilMath.max(item.money, item.ticket), item.plastic);
-
                 if (item.money != 0)
                 {
                     retVal = 1;

@@ -20,7 +20,7 @@ namespace GameBox.Service.NetworkManager {
 					foreach(string key in data.Keys) {
 						urlBuilder.Append(key);
 						urlBuilder.Append("=");
-						urlBuilder.Append(data[key].ToString());
+						urlBuilder.Append(Uri.EscapeDataString(data[key].ToString()));
 						urlBuilder.Append("&");
 					}
 					urlBuilder.Append(DateTime.Now.Millisecond);
@@ -35,7 +35,7 @@ namespace GameBox.Service.NetworkManager {
 					foreach(string key in data.Keys) {
 						urlBuilder.Append(key);
 						urlBuilder.Append("=");
-						urlBuilder.Append(data[key].ToString());
+						urlBuilder.Append(Uri.EscapeDataString(data[key].ToString()));
 						urlBuilder.Append("&");
 					}
 				}
