@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using SDK.Lib;
 using UnityEngine;
 using UnityEngine.Internal;
@@ -100,9 +101,9 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Chat_ResponseOpensPartnerList_HistoryBubbles_SendAndFilter()
+        public void Chat_ResponseOpensPartnerList_HistoryBubbles_SendAndFilter_SwitchAccountCloses()
         {
-            startAndLogin("");
+            startAndLogin(", \"rpc.Login/SwitchAcc\": {\"reply\": {\"result\": 0}}");
             Ctx.mInstance.mLuaSystem.mLuaState.DoString("msgs = {} function notifySomeMessage(m) msgs[#msgs + 1] = m end");
             plane.ChatUserInfoMsg bob = new plane.ChatUserInfoMsg { uid = 9, account = "bob", header_imgid = 3, sex = 1 };
             mServer.Push("plane.PushSocialInfo", "NotifyOnePrivateChat", new plane.PrivateChatMsg { sender = bob, rid = 7, msg = "hi", ts = 3600 });
@@ -140,6 +141,9 @@ namespace Program.Tests
             Assert.Equal("carl", row(form, list, 1).transform.Find("name").GetComponent<Text>().text);
             Assert.True(row(form, list, 1).transform.Find("hogndian").gameObject.activeSelf);   // 未读
             Assert.Empty(FrameLoop.exceptions);
+
+            Ctx.mInstance.mShareData.swtichAcc();                   // 切换账号：先清聊天数据，再关掉选着 bob 的窗口
+            Assert.True(runUntil(() => null == Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIChatPanel)));
         }
 
         const string MailCalls = ", " +
@@ -224,6 +228,31 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void UIEffect_StoppedThenPlayedAgainWithTheSameId_ShowsAgain()
+        {
+            start();
+            GameObject rawImage = new GameObject("EffectImage", typeof(RectTransform));
+            RawImage image = rawImage.AddComponent<RawImage>();
+            UIShurikenEffect effect = new UIShurikenEffect();
+            effect.setRawImageAndCamera(rawImage, Vector3.zero, Vector3.one, "UI");
+            effect.play(1);
+            Assert.True(runUntil(() => rawImage.transform.childCount == 1));
+            effect.stop();
+            FrameLoop.runFrame(0.02f);
+            effect.play(1);
+            Assert.True(runUntil(() => rawImage.transform.childCount == 1));
+
+            UIShurikenEffectUseCamera camEffect = new UIShurikenEffectUseCamera();
+            camEffect.setRawImageAndCamera(rawImage, Vector3.zero, Vector3.forward, Vector3.one, "UI", 5, true, 1);
+            camEffect.play(1);
+            camEffect.stop();
+            Assert.False(image.enabled);
+            camEffect.setRawImageAndCamera(rawImage, Vector3.zero, Vector3.forward, Vector3.one, "UI", 5, true, 1);   // stop 拆掉了相机
+            camEffect.play(1);
+            Assert.True(runUntil(() => image.enabled));
+        }
+
+        [Fact]
         public void LoadingScreen_ShowsProgressThenFadesOutAndHandsOverToLogin()
         {
             mWebFiles["Version_Mini.txt"] = "1.0.1.200";
@@ -297,6 +326,20 @@ namespace Program.Tests
             Assert.False(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(660, 380), null));    // 摇杆在屏幕中间，100 x 100
             Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(700, 360), null));
             Assert.True(mask.mGuideHighlightMask.IsRaycastLocationValid(new Vector2(100, 100), null));
+            Assert.True(new GameObject("Mask", typeof(RectTransform)).AddComponent<HighlightMask>().IsRaycastLocationValid(new Vector2(100, 100), null));   // 没有内框：整个遮罩接收点击
+
+            RectTransform stick = (RectTransform)find(Ctx.mInstance.mUiMgr.getForm(UIFormId.eUIJoyStick), "JoyStick").transform;
+            stick.pivot = Vector2.zero;                                     // 轴心在左下角，内框从轴心向右上画
+            stick.sizeDelta = new Vector2(120, 80);
+            mask.changeInnerWidgetByTrans(stick);
+            Vector2 at = mask.mGuiWin.mUiRoot.transform.InverseTransformPoint(stick.position);
+            Assert.Equal(at, maskPoint(mask.mGuideHighlightMask, "mInnerLeftBottomPoint"));
+            Assert.Equal(at + new Vector2(120, 80), maskPoint(mask.mGuideHighlightMask, "mInnerRightTopPoint"));
+        }
+
+        static Vector2 maskPoint(HighlightMask mask, string name)
+        {
+            return (Vector2)typeof(HighlightMask).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mask);
         }
 
         [Fact]

@@ -366,24 +366,25 @@ namespace Game.UI
         }
 
         /// <summary>
-        /// Every item is assumed to have both buttons set, which holds only once each row has been
-        /// rendered at least once.
+        /// Each item is released as onItemDispear releases a row, so items whose row was never
+        /// rendered, and have no buttons yet, are skipped.
         /// </summary>
         void clear()
         {
             int item_num = Ctx.mInstance.mChatUserManger.getUserNum();
             for (int i = 0; i < item_num; ++i)
             {
-                Ctx.mInstance.mChatUserManger.getItemByIndex(i).mItemBtn.removeClickEventHandle(null, onItemBtnClk, (uint)Ctx.mInstance.mChatUserManger.getItemByIndex(i).getUid());
-                Ctx.mInstance.mChatUserManger.getItemByIndex(i).mItemBtn.selfGo = null;
-
-                Ctx.mInstance.mChatUserManger.getItemByIndex(i).mAvatarBtn.removeClickEventHandle(null, onItemAvatarBtnClk, (uint)Ctx.mInstance.mChatUserManger.getItemByIndex(i).getUid());
-                Ctx.mInstance.mChatUserManger.getItemByIndex(i).mAvatarBtn.selfGo = null;
+                // onItemDispear takes the table's row index, one above the list position.
+                onItemDispear(i + 1);
             }
 
+            // The list is already empty when the chat data was dropped first (account switch).
             if (old_click_uid != 0)
             {
-                Ctx.mInstance.mChatUserManger.getItemByIndex(0).isClicked = false;
+                if (item_num > 0)
+                {
+                    Ctx.mInstance.mChatUserManger.getItemByIndex(0).isClicked = false;
+                }
                 old_click_uid = 0;
             }
 
@@ -404,14 +405,16 @@ namespace Game.UI
         }
 
         /// <summary>
-        /// The dispatch handlers added in onInit are removed here; they stay attached while the
-        /// window is only hidden.
+        /// The dispatch handlers added and the talk templates loaded in onInit are released here;
+        /// they stay while the window is only hidden.
         /// </summary>
         public override void onExit()
         {
             Ctx.mInstance.mChatUserManger.clearItemList();
             Ctx.mInstance.mGlobalDelegate.mAddChatUserDispatch.removeEventHandle(null, updateTalkUIData);
             Ctx.mInstance.mGlobalDelegate.mAddChatMsgDispatch.removeEventHandle(null, updateMsgUIData);
+            m_MyTalkPrefab.dispose();
+            m_OtherTalkPrefab.dispose();
             base.onExit();
         }
 

@@ -110,11 +110,11 @@ namespace SDK.Lib
 		}
 		/// <summary>
 		/// False inside the inner widget, so the window lets clicks through while the rest of the
-		/// mask takes them.
+		/// mask takes them; with no inner widget the whole mask takes them.
 		/// </summary>
 		public bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera)
 		{
-			return !RectTransformUtility.RectangleContainsScreenPoint(mInnerWidget, sp, eventCamera);
+			return null == mInnerWidget || !RectTransformUtility.RectangleContainsScreenPoint(mInnerWidget, sp, eventCamera);
 		}
 		public void reset()
 		{
@@ -141,10 +141,10 @@ namespace SDK.Lib
 
 				mInnerCenter = UtilApi.convUIPosFromOneToOtherLocal(mInnerWidget, mOuterWidget, Ctx.mInstance.mCamSys.getUGuiCamera());
 				mInnerSize = mInnerWidget.sizeDelta;
-				// Half the sizeDelta either side of the centre: centre (10, 20) and size (100, 50)
-				// give (-40, -5) to (60, 45).
-				var innerSideScope = new Vector4(mInnerCenter.x- mInnerSize.x * 0.50f, mInnerCenter.y - mInnerSize.y * 0.50f, 
-					mInnerCenter.x + mInnerSize.x*0.50f,  mInnerCenter.y + mInnerSize.y * 0.50f);
+				// The inner rect laid around its pivot's point: point (10, 20), rect 100 x 50 and
+				// pivot (0.5, 0.5) give (-40, -5) to (60, 45); pivot (0, 0) gives (10, 20) to (110, 70).
+				var innerSideScope = new Vector4(mInnerCenter.x - mInnerWidget.pivot.x * mInnerWidget.rect.width, mInnerCenter.y - mInnerWidget.pivot.y * mInnerWidget.rect.height, 
+					mInnerCenter.x + (1 - mInnerWidget.pivot.x) * mInnerWidget.rect.width,  mInnerCenter.y + (1 - mInnerWidget.pivot.y) * mInnerWidget.rect.height);
 
 				mOuterLeftBottomPoint.x = outerSideScope.x; mOuterLeftBottomPoint.y = outerSideScope.y;
 				mOuterRightTopPoint.x = outerSideScope.z; mOuterRightTopPoint.y = outerSideScope.w;

@@ -27,6 +27,7 @@ namespace SDK.Lib
         {
             mFormId = UIFormId.eUITest;
             mInfoBoxModeType = InfoBoxModeType.eMode_2;
+            mInputTips = string.Empty;
             mIdDesc = string.Empty;
             mBtnClkDisp = null;
         }

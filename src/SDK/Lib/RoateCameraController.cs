@@ -59,7 +59,9 @@ namespace SDK.Lib
 
 		public override void dispose ()
 		{
+			mCamEntity.mCameraCreatedDispatch.removeEventHandle (null, onCamCreated);
 			Ctx.mInstance.mGlobalDelegate.mMainChildChangedDispatch.removeEventHandle (null, onTargetOrientPosChanged);
+			base.dispose ();
 		}
 
 		public override void onCamCreated (IDispatchObject dispObj, uint uniqueId)

@@ -60,6 +60,7 @@ namespace SDK.Lib
         {
             onPutInPool();
             selfGo = null;
+            mTableId = 0;
         }
         public void load(int effectid)
         {

@@ -93,13 +93,14 @@ namespace SDK.Lib
         {
             releaseRes();
             selfGo = null;
+            mTableId = 0;
         }
 
         public void load( int effectid )
         {
             // Asking again for the id already loaded does nothing, so repeated play calls with one
-            // id keep the running effect. The id also stays set after stop, so replaying that same
-            // id loads nothing.
+            // id keep the running effect. stop clears the id, so replaying that same id loads it
+            // again.
             if (mTableId != effectid)
             {
                 mTableId = effectid;
