@@ -130,12 +130,16 @@ namespace Program.Tests
             AuxPrefabLoader prefab = new AuxPrefabLoader();
             AuxMaterialLoader mat = new AuxMaterialLoader();
             AuxMaterialLoader mat2 = new AuxMaterialLoader();
+            AuxUnityAtlasLoader atlas = new AuxUnityAtlasLoader();
             int calls = 0;
             prefab.asyncLoad("UI/Test/Panel.prefab", (d, id) => calls++);
             mat.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
             mat2.asyncLoad("Mat/Plane.mat", (d, id) => calls++);
+            atlas.asyncLoad("Atlas/Common.asset", (d, id) => calls++);
             Assert.False(prefab.hasLoadEnd() || mat.hasLoadEnd());
-            Assert.True(runUntil(() => calls == 3));
+            Assert.Null(atlas.getSprite("man"));                    // 图集还在加载
+            Assert.True(runUntil(() => calls == 4));
+            Assert.Equal("man", atlas.getSprite("man").name);
             Assert.True(prefab.hasSuccessIns() && prefab.getGameObject().activeInHierarchy);
             Assert.Same(mat.getMaterial(), mat2.getMaterial());
             mat.unload();
@@ -194,6 +198,25 @@ namespace Program.Tests
             Assert.Null(Ctx.mInstance.mMatMgr.getRes("Mat/None.mat"));
             Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("Mat/None.mat"));
             Assert.Null(Ctx.mInstance.mResLoadMgr.getResource("UI/None.prefab"));
+        }
+
+        [Fact]
+        public void FailedLoad_ReleasesItsReferenceOnce_UnloadKeepsTheNextLoadersResource()
+        {
+            startWithTestAssets();
+            AuxMaterialLoader mat = new AuxMaterialLoader();
+            mat.syncLoad("Mat/Late.mat");
+            AuxShaderLoader shader = new AuxShaderLoader();
+            shader.syncLoad("Shader/Late.shadervariants");
+            Assert.True(mat.hasFailed() && shader.hasFailed());
+            write("Mat/Late.mat", "");                                // 文件后来才有，另一个加载器加载成功
+            write("Shader/Late.shadervariants", "");
+            new AuxMaterialLoader().syncLoad("Mat/Late.mat");
+            new AuxShaderLoader().syncLoad("Shader/Late.shadervariants");
+            mat.unload();
+            shader.unload();
+            Assert.NotNull(Ctx.mInstance.mMatMgr.getRes("Mat/Late.mat"));
+            Assert.NotNull(Ctx.mInstance.mShaderMgr.getRes("Shader/Late.shadervariants"));
         }
 
         [Fact]

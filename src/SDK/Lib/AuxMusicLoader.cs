@@ -185,12 +185,13 @@ namespace SDK.Lib
 
         public override void unload()
         {
-            // The instance clip reference is dropped only when the loader owns it as its own
+            // The instance clip is destroyed and dropped only when the loader owns it as its own
             // instance.
             if(mIsDestroySelf)
             {
                 if(null != mInsAudioClip)
                 {
+                    UnityEngine.Object.Destroy(mInsAudioClip);
                     mInsAudioClip = null;
                 }
             }

@@ -45,7 +45,8 @@ namespace SDK.Lib{
 		protected override void onSelfChanged()
 		{	
 			mSpriteRenderer = mSelfGo.GetComponent<SpriteRenderer>();
-			// The texture is taken only when the renderer holds a sprite.
+			// The texture is taken only when the renderer holds a sprite; otherwise none is held.
+			mTexture = null;
 			if( null != mSpriteRenderer && null !=mSpriteRenderer.sprite)
 			{
 				mTexture = mSpriteRenderer.sprite.texture;

@@ -27,11 +27,12 @@ namespace SDK.Lib
         public Sprite getSprite(string spriteName)
         {
             // Caches the last requested name: a repeated name returns the cached sprite without
-            // asking the atlas again.
-            if(spriteName != nSpriteName)
+            // asking the atlas again, unless no sprite was found for it.
+            if(spriteName != nSpriteName || null == mSprite)
             {
-                // The name is recorded even when no atlas is loaded or the name is empty, so a
-                // later call with the same name keeps returning the old sprite.
+                // The name is recorded even when no atlas is loaded or the name is empty; with no
+                // sprite held, a later call with the same name asks the atlas again, so a call made
+                // while the atlas is still loading gets the sprite once it has loaded.
                 nSpriteName = spriteName;
 
                 if (mAtlasScriptRes != null 

@@ -30,7 +30,11 @@ namespace SDK.Lib
 
         public void dispose()
         {
-
+			if (null != mStartShaderLoader)
+			{
+				mStartShaderLoader.dispose();
+				mStartShaderLoader = null;
+			}
         }
 
         /// <summary>
