@@ -47,7 +47,7 @@ namespace Program.Tests
         {
             mServer = new GameServer(0, tempFile("{\"calls\": {\"rpc.Login/Login\": {\"reply\": {\"result\": \"NONE\", \"uid\": 7, \"finish_guide\": 1}}, " +
                 "\"plane.Plane/EnterRoom\": {\"pushes\": [{\"service\": \"plane.TeamPush\", \"method\": \"NotifyEnterRoomResponse\", \"message\": " +
-                "{\"id\": 7, \"players\": [{\"id\": 7, \"xy\": " + (300 << 16 | 0xFF38) + "}, {\"id\": 8, \"xy\": " + (1000 << 16) + "}]}}" + pushesWhileLoading + "]}}}"));
+                "{\"id\": 7, \"players\": [{\"id\": 7, \"name\": \"ace\", \"skinid\": 1, \"xy\": " + (300 << 16 | 0xFF38) + "}, {\"id\": 8, \"xy\": " + (1000 << 16) + "}]}}" + pushesWhileLoading + "]}}}"));
             mServer.Start();
             Ctx.mInstance.mSystemSetting.setString("ip", "127.0.0.1");
             Ctx.mInstance.mSystemSetting.setInt("port", mServer.Port);
@@ -158,8 +158,6 @@ namespace Program.Tests
         {
             enterRoom();
             PlayerMain hero = Ctx.mInstance.mPlayerMgr.getHero();
-            hero.setName("ace");
-            hero.mPlaneIndex = 1;       // the plane skin whose team name tags the member
 
             mServer.Push("plane.TeamPush", "NotifyTeamEnterRoom", new plane.TeamEnterRoomResponse { teamid = 5, members = { 7 } });
 

@@ -38,13 +38,15 @@ namespace Game.Game
             }
         }
 
-        // 房间里的一个玩家进场景：自己（mMyInfo）是主角，别人是 PlayerOtherChild。
+        // 房间里的一个玩家进场景：自己（mMyInfo）是主角，别人是 PlayerOtherChild；名字和飞机皮肤（skin 表的 id）取自 info。
         // 位置同 setRoomInfo 的读法：xy 低 16 位是 y，高 16 位是 x，都带符号，单位百分之一（同 TeamCmdHandle 的 xy1）
         public void addPlayer(plane.AOIPlayerInfo info)
         {
             plane.AOIPlayerInfo myInfo = Ctx.mInstance.mPlayerData.mHeroData.mMyInfo;
-            BeingEntity player = (null != myInfo && myInfo.id == info.id) ? (BeingEntity)new PlayerMain() : new PlayerOtherChild();
+            Player player = (null != myInfo && myInfo.id == info.id) ? (Player)new PlayerMain() : new PlayerOtherChild();
             player.setThisId(info.id);
+            player.setName(info.name);
+            player.mPlaneIndex = info.skinid;
             player.setPos(new Vector3((short)(info.xy >> 16) / 100.0f, (short)(info.xy & 0xFFFF) / 100.0f, 0));
             player.init();
         }
