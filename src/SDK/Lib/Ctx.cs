@@ -26,7 +26,7 @@ namespace SDK.Lib
         public TimerMsgHandle mTimerMsgHandle;
         public NetEventHandle mNetEventHandle;
         public SceneEventNotify mSceneEventNotify;
-        // ---- 其它部分的字段加在这里 ----
+        // ---- 表格、Lua、声音、资源 ----
         public TableSys mTableSys;
         public LuaSystem mLuaSystem;
         public SoundMgr mSoundMgr;
@@ -98,7 +98,7 @@ namespace SDK.Lib
             mNetEventHandle = new NetEventHandle();
             mSceneEventNotify = new SceneEventNotify();
             mLoginModule = new Game.Login.LoginModule();
-            // ---- 创建：其它部分加在这里 ----
+            // ---- 创建：表格、Lua、声音、资源 ----
             mTableSys = new TableSys();
             mLuaSystem = new LuaSystem();
             mSoundMgr = new SoundMgr();
@@ -157,7 +157,7 @@ namespace SDK.Lib
             // ---- 初始化：网络 ----
             mNetEventHandle.init();
             (mLoginModule as Game.Login.LoginModule).init();
-            // ---- 初始化：其它部分加在这里 ----
+            // ---- 初始化：表格 ----
             ExcelManager.LoadAll();
             // 界面
             mConfig.init();
