@@ -390,11 +390,11 @@ public class MProfiler {
 		// A zero root total gives a non-number here rather than an exception.
 		double avgCallsPerRoot = -1;
 		if (profileInfo.mParent != null) {
-			avgCallsPerRoot = (double)profileInfo.mTotalTime / mRootNode.mTotalTime * 100;
+			avgCallsPerRoot = profileInfo.mTotalTime / mRootNode.mTotalTime * 100;
 		}
 		double avgCallsPerRootForSelf = -1;
 		if (profileInfo.mParent != null) {
-			avgCallsPerRootForSelf = (double)profileInfo.mSelfTime/mRootNode.mTotalTime*100;
+			avgCallsPerRootForSelf = profileInfo.mSelfTime/mRootNode.mTotalTime*100;
 		}		
 			
 		string indentStr = indent.ToString();
