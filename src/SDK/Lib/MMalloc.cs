@@ -7,14 +7,11 @@ namespace SDK.Lib
 		{
 		}
 		/// <summary>
-		/// The new() constraint requires a public parameterless constructor; the default assignment
-		/// is overwritten.
+		/// The new() constraint requires a public parameterless constructor.
 		/// </summary>
 		public static T1 newObject<T1>() where T1 : new()
 		{
-			T1 object_ = default(T1);
-			object_ = new T1();
-			return object_;
+			return new T1();
 		}
 	}
 }
