@@ -15,8 +15,8 @@ namespace SDK.Lib
 
       public void init()
       {
-          Ctx.mInstance.mInputMgr.mOnDeviceOpDispatch.addEventHandle(null, QuitApp, (uint)0, null, null, 0);
-          Ctx.mInstance.mInputMgr.mOnDeviceHomeDispatch.addEventHandle(null, HomeHit, (uint)0, null, null, 0);
+          Ctx.mInstance.mInputMgr.mOnDeviceOpDispatch.addEventHandle(null, QuitApp, 0, null, null, 0);
+          Ctx.mInstance.mInputMgr.mOnDeviceHomeDispatch.addEventHandle(null, HomeHit, 0, null, null, 0);
           
       }
       
@@ -59,8 +59,8 @@ namespace SDK.Lib
       /// </summary>
       public void dispose()
       {
-          Ctx.mInstance.mInputMgr.mOnDeviceOpDispatch.removeEventHandle(null, QuitApp, (uint)0, null, null, (uint)0);
-          Ctx.mInstance.mInputMgr.mOnDeviceHomeDispatch.removeEventHandle(null, HomeHit, (uint)0, null, null, (uint)0);
+          Ctx.mInstance.mInputMgr.mOnDeviceOpDispatch.removeEventHandle(null, QuitApp, 0, null, null, 0);
+          Ctx.mInstance.mInputMgr.mOnDeviceHomeDispatch.removeEventHandle(null, HomeHit, 0, null, null, 0);
       }
     }
 }
