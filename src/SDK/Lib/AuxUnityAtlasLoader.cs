@@ -10,13 +10,13 @@ namespace SDK.Lib
     {
 		protected AtlasScriptRes		mAtlasScriptRes;
         protected Sprite                mSprite;
-        protected string                nSpriteName;
+        protected string                mSpriteName;
 
         public AuxUnityAtlasLoader() : base()
         {
             mAtlasScriptRes = null;
             mSprite = null;
-            nSpriteName = string.Empty;
+            mSpriteName = string.Empty;
         }
 
         public override void dispose()
@@ -28,12 +28,12 @@ namespace SDK.Lib
         {
             // Caches the last requested name: a repeated name returns the cached sprite without
             // asking the atlas again, unless no sprite was found for it.
-            if(spriteName != nSpriteName || null == mSprite)
+            if(spriteName != mSpriteName || null == mSprite)
             {
                 // The name is recorded even when no atlas is loaded or the name is empty; with no
                 // sprite held, a later call with the same name asks the atlas again, so a call made
                 // while the atlas is still loading gets the sprite once it has loaded.
-                nSpriteName = spriteName;
+                mSpriteName = spriteName;
 
                 if (mAtlasScriptRes != null 
                     && (string.IsNullOrEmpty(spriteName) != true)
@@ -256,7 +256,7 @@ namespace SDK.Lib
                 // a sprite from the released atlas.
                 mAtlasScriptRes = null;
                 mSprite = null;
-                nSpriteName = string.Empty;
+                mSpriteName = string.Empty;
             }
 
             // Runs after the atlas is released so base cleanup sees the loader without a resource.
