@@ -18,9 +18,7 @@ namespace SDK.Lib{
 			{
 				checkAndUpdate();
 			}
-			bool res = false;
-			res = (null != mSelfGo && null !=mSpriteRenderer && null !=mTexture);
-			return res;
+			return (null != mSelfGo && null !=mSpriteRenderer && null !=mTexture);
 		}
 		public int getWidth()
 		{	

@@ -161,12 +161,10 @@ namespace SDK.Lib
 
         public string getProgressDesc()
         {
-            string str = string.Empty;
             // Shows downloaded and total size in units of UtilMath.OneM, each with two fractional
             // digits.
-            str = string.Format("{0}M/{1}M", UtilMath.integerWithFract((float)mCurMemSize / (float)UtilMath.OneM, 2),
+            return string.Format("{0}M/{1}M", UtilMath.integerWithFract((float)mCurMemSize / (float)UtilMath.OneM, 2),
                 UtilMath.integerWithFract((float)mTotalMemSize / (float)UtilMath.OneM, 2));
-            return str;
         }
         
         // log download detail info

@@ -46,11 +46,7 @@ namespace SDK.Lib
 
         public UnityEngine.Shader getShader(string shaderUniqueId, string assetBundlePath)
         {
-            UnityEngine.Shader shader = null;
-
-            shader = mResItem.getShader(shaderUniqueId, assetBundlePath);
-
-            return shader;
+            return mResItem.getShader(shaderUniqueId, assetBundlePath);
         }
     }
 }
