@@ -34,7 +34,7 @@ namespace GameBox.Framework {
         }
     }
 
-    public abstract class C0 : IDisposable {
+    public abstract class DisposableObject : IDisposable {
         public virtual void Dispose() {
         }
     }

@@ -3,7 +3,7 @@ using GameBox.Service.ByteStorage;
 using GameBox.Service.NetworkManager;
 
 namespace GameBox.Service.NetworkManager {
-    internal abstract class NetworkChannel : C0, INetworkChannel {
+    internal abstract class NetworkChannel : DisposableObject, INetworkChannel {
         private Dispatcher dispatcher;
 
         public NetworkChannel() {
