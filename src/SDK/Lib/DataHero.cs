@@ -27,7 +27,7 @@ namespace SDK.Lib
 
         private FormationDataStruct[] formation;
 
-        private PlaneFormation obj;
+        private PlaneFormation mPlaneFormation;
 
         public float mSendedServerAngle;
         public uint mMoney;
@@ -47,7 +47,7 @@ namespace SDK.Lib
             mIsNeedDownSpeed = false;
             mPosList = new Vector3[3];
             isSendMoveCmd = false;
-            obj = new PlaneFormation();
+            mPlaneFormation = new PlaneFormation();
             mSendedServerAngle = 0;
             mIsGuideStop = false;
             _heroState = heroState.OnAir;
@@ -325,7 +325,7 @@ namespace SDK.Lib
         {
             Vector2 retVal = UtilMath.ZeroVec2;
             int num = Ctx.mInstance.mPlayerMgr.getHero().mPlayerSplitMerge.mPlayerChildMgr.getEntityCount();
-            retVal = obj.getPosRandom(0, 0, num);
+            retVal = mPlaneFormation.getPosRandom(0, 0, num);
             return retVal;
         }
 
@@ -364,7 +364,7 @@ namespace SDK.Lib
             //vec1,vec2分别表示宽方向，高方向延伸的最大距离
             float vec1 = 1;
             float vec2 = 1;
-            obj.initPos(ref formation, ref vec1, ref vec2, 0, 0, num);
+            mPlaneFormation.initPos(ref formation, ref vec1, ref vec2, 0, 0, num);
         }
 
         public void setCanMove(bool _canmove)
