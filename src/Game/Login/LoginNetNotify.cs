@@ -327,9 +327,9 @@ namespace Game.Login
             WWWForm form = new WWWForm();
 
             Dictionary<string, string> lDataList = post.getData();
-            foreach (KeyValuePair<string, string> ab in lDataList)
+            foreach (KeyValuePair<string, string> pair in lDataList)
             {
-                form.AddField(ab.Key, ab.Value);
+                form.AddField(pair.Key, pair.Value);
             }
 
             WWW www = new WWW(url, form);
