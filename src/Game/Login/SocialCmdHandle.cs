@@ -119,24 +119,24 @@ namespace Game.Login
 
         private void OnOnePageFollowingDataMsg(string methodName, IExtensible obj)
         {
-            OnePageFollowingDataMsg t= obj as OnePageFollowingDataMsg;
+            OnePageFollowingDataMsg res= obj as OnePageFollowingDataMsg;
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 // The item count is passed next to the list itself, so the scripting side gets the
                 // size without asking the list for it.
-                int count = t.datas.Count;
-                Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnOnePageFollowingDataMsg", new object[] { t.total_num,t.page_num,count,t.datas});
+                int count = res.datas.Count;
+                Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnOnePageFollowingDataMsg", new object[] { res.total_num,res.page_num,count,res.datas});
             }
 
         }
 
         private void OnOnePageFollowedDataMsg(string methodName, IExtensible obj)
         {
-            OnePageFollowedDataMsg t = obj as OnePageFollowedDataMsg;
+            OnePageFollowedDataMsg res = obj as OnePageFollowedDataMsg;
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
-                int count = t.datas.Count;
-                Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnOnePageFollowedDataMsg", new object[] { t.total_num, t.page_num, count, t.datas });
+                int count = res.datas.Count;
+                Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnOnePageFollowedDataMsg", new object[] { res.total_num, res.page_num, count, res.datas });
             }
         }
 
