@@ -260,14 +260,14 @@ namespace Game.Login
                 Ctx.mInstance.mShareData.setUsingEffectId(_mMsg.cur_effectid);
                 // 皮肤详细信息
                 int j = 0, len = _mMsg.allskins.Count;
-                SkinItem tmpMsg = null;
+                SkinItem skinItem = null;
                 for (; j < len; j++)
                 {
                     // Skins and bullets both fill a SkinItem variable, but their concrete types
                     // differ so that each section of the array keeps its own type.
-                    tmpMsg = new SkinPiFuItem();
-                    tmpMsg.setSvrItem(_mMsg.allskins[j]);
-                    _mParams[i] = tmpMsg;
+                    skinItem = new SkinPiFuItem();
+                    skinItem.setSvrItem(_mMsg.allskins[j]);
+                    _mParams[i] = skinItem;
                     ++i;
                 }
                 // 子弹皮肤详细信息
@@ -275,9 +275,9 @@ namespace Game.Login
                 len = _mMsg.bullets.Count;
                 for (; j < len; j++)
                 {
-                    tmpMsg = new SkinBulletItem();
-                    tmpMsg.setSvrItem(_mMsg.bullets[j]);
-                    _mParams[i] = tmpMsg;
+                    skinItem = new SkinBulletItem();
+                    skinItem.setSvrItem(_mMsg.bullets[j]);
+                    _mParams[i] = skinItem;
                     ++i;
                 }
                 // 通知给lua
@@ -293,9 +293,9 @@ namespace Game.Login
             plane.OneSkinMsg _mMsg = obj as plane.OneSkinMsg;
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
-                SkinItem tmpMsg = new SkinPiFuItem();
-                tmpMsg.setSvrItem(_mMsg);
-				Ctx.mInstance.mLuaSystem.onAddOneSkin(new object[] { tmpMsg });
+                SkinItem skinItem = new SkinPiFuItem();
+                skinItem.setSvrItem(_mMsg);
+				Ctx.mInstance.mLuaSystem.onAddOneSkin(new object[] { skinItem });
 				// 回应服务器
 				Ctx.mInstance.mProxyPush_GB[(int)BackLoadState.GO_INIT_ObjectCmd].Call(methodName, emptyMsg);
             }
@@ -340,12 +340,12 @@ namespace Game.Login
             {
                 object[] _mParams = new object[_mMsg.skins.Count];
                 int i = 0, len = _mMsg.skins.Count;
-                SkinItem tmpMsg = null;
+                SkinItem skinItem = null;
                 for(; i < len; i++)
                 {
-                    tmpMsg = new SkinPiFuItem();
-                    tmpMsg.setSvrItem(_mMsg.skins[i]);
-                    _mParams[i] = tmpMsg;
+                    skinItem = new SkinPiFuItem();
+                    skinItem.setSvrItem(_mMsg.skins[i]);
+                    _mParams[i] = skinItem;
                 }
                 Ctx.mInstance.mLuaSystem.onBatchAddSkins(_mParams);
                 // 回应服务器
@@ -417,9 +417,9 @@ namespace Game.Login
             plane.OneBulletMsg _mMsg = obj as plane.OneBulletMsg;
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
-                SkinItem tmpMsg = new SkinBulletItem();
-                tmpMsg.setSvrItem(_mMsg);
-                Ctx.mInstance.mLuaSystem.onAddOneBullet(new object[] { tmpMsg });
+                SkinItem skinItem = new SkinBulletItem();
+                skinItem.setSvrItem(_mMsg);
+                Ctx.mInstance.mLuaSystem.onAddOneBullet(new object[] { skinItem });
                 // 回应服务器
                 Ctx.mInstance.mProxyPush_GB[(int)BackLoadState.GO_INIT_ObjectCmd].Call(methodName, emptyMsg);
             }
