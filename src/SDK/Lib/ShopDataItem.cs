@@ -66,12 +66,12 @@ namespace SDK.Lib
 
         public uint getObjActiveskinid()
         {
-            uint type = 0;
+            uint activeSkinId = 0;
 
             _object_client_._object_ obj = ExcelManager.object_object[mSrvItem.baseid];
-            type = obj.activeskinid;
+            activeSkinId = obj.activeskinid;
 
-            return type;
+            return activeSkinId;
         }
 
         public void setShopId(uint value)
