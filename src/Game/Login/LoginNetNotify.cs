@@ -455,7 +455,7 @@ namespace Game.Login
             if (Ctx.mInstance.mCommonData.getLoginResult() == rpc.LoginResponse.LoginResult.NONE)
             {
                 JoinRoomMsg req = new JoinRoomMsg();
-                req.uid = (uint)uid;
+                req.uid = uid;
                 req.nickname = my_nickname;
                 Ctx.mInstance.mProxyPull_GB[1].Call("JoinRoom", req);
             }
