@@ -159,8 +159,7 @@ namespace Game.Login
 			plane.MessageBoxMsg _mMsg = obj as plane.MessageBoxMsg;
 			if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
 			{
-				string _mContnt = _mMsg.content;
-				Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifySomeMessage", new object[] { _mContnt });
+				Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifySomeMessage", new object[] { _mMsg.content });
 				// 回应服务器
 				Ctx.mInstance.mProxyPush_GB[(int)BackLoadState.GO_INIT_ObjectCmd].Call(methodName, emptyMsg);
 			}
