@@ -257,10 +257,9 @@ namespace Game.Login
             PurgatoryRankDataMsg res = obj as PurgatoryRankDataMsg;
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
-                uint t = res.type;
                 // Type 0 goes to the history rank callback, and every other type goes to the
                 // second rank callback. Both get the same list and length value.
-                if (t == 0)
+                if (res.type == 0)
                 {
                     // The value sent is the last valid index, not the count. For example, 10
                     // entries send 9, and an empty list sends -1.
