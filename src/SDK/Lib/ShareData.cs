@@ -419,8 +419,7 @@ namespace SDK.Lib
         /// </summary>
         public float getHalfWidthOfScreen()
         {
-            float hw = Ctx.mInstance.mUiMgr.getCanvasSize(UICanvasId.eFirstCanvas).x / 2f;
-            return hw;
+            return Ctx.mInstance.mUiMgr.getCanvasSize(UICanvasId.eFirstCanvas).x / 2f;
         }
 
         /// <summary>
@@ -428,8 +427,7 @@ namespace SDK.Lib
         /// </summary>
         public float getHalfHeightOfScreen()
         {
-            float hh = Ctx.mInstance.mUiMgr.getCanvasSize(UICanvasId.eFirstCanvas).y / 2f;
-            return hh;
+            return Ctx.mInstance.mUiMgr.getCanvasSize(UICanvasId.eFirstCanvas).y / 2f;
         }
 
         public bool getIsChatDlgOpened()
@@ -455,8 +453,7 @@ namespace SDK.Lib
             _scene_client_._plane_ config = ExcelManager.scene_plane[index];
             if (Ctx.mInstance.mPlayerData.mAssertPathData.planeAssertMap.ContainsKey(index))
             {
-                PathInfo data = Ctx.mInstance.mPlayerData.mAssertPathData.planeAssertMap.value(index);
-                result = data;
+                result = Ctx.mInstance.mPlayerData.mAssertPathData.planeAssertMap.value(index);
             }
             else
             {
