@@ -29,13 +29,13 @@ namespace Game.Login
 		 */
 		public void init_GB()
 		{
-            Ctx.mInstance.mProxyPull_GB[3].Register("ReqChat", null);
-            Ctx.mInstance.mProxyPull_GB[3].Register("SendChat", null);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ReqChatUserInfo", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ReqChat", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("SendChat", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ReqChatUserInfo", null);
 
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyReqChatResponse", this.OnNotifyReqChatResponse);
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyOnePrivateChat", this.OnNotifyOnePrivateChat);
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyChatUserInfo", this.OnNotifyChatUserInfo);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyReqChatResponse", this.OnNotifyReqChatResponse);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyOnePrivateChat", this.OnNotifyOnePrivateChat);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyChatUserInfo", this.OnNotifyChatUserInfo);
 		}
 		private void OnNotifyReqChatResponse(string methodName, IExtensible obj)
 		{
@@ -48,7 +48,7 @@ namespace Game.Login
 			Ctx.mInstance.mChatUserManger.NotifyReqChatResponse(msg);
 			// The acknowledgement goes out only after the chat manager has handled the message. It
 			// reuses the one shared empty message.
-			Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+			Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
 		}
 		private void OnNotifyOnePrivateChat(string methodName, IExtensible obj)
 		{
@@ -58,7 +58,7 @@ namespace Game.Login
 				return;
 			}
 			Ctx.mInstance.mChatUserManger.NotifyOnePrivateChat(msg);
-			Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+			Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
 		}
 		private void OnNotifyChatUserInfo(string methodName, IExtensible obj)
 		{

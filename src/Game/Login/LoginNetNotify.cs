@@ -88,12 +88,12 @@ namespace Game.Login
             Ctx.mInstance.mLightServer_GB.Channel.BufferSize = 256;
 
             // login.proto
-            Ctx.mInstance.mProxyPull_GB[0] = Ctx.mInstance.mLightServer_GB.CreateProxy<rpc.ILogin>("rpc.Login", GameBox.Service.GiantLightServer.ServiceType.PULL);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.SERVER] = Ctx.mInstance.mLightServer_GB.CreateProxy<rpc.ILogin>("rpc.Login", GameBox.Service.GiantLightServer.ServiceType.PULL);
             // Login and Login_Giant share one handler, so both replies must carry a LoginResponse.
-            Ctx.mInstance.mProxyPull_GB[0].Register("Login", OnLogin);
-            Ctx.mInstance.mProxyPull_GB[0].Register("Login_Giant", OnLogin);
-            Ctx.mInstance.mProxyPull_GB[0].Register("SwitchAcc", OnSwitchAcc);
-            Ctx.mInstance.mProxyPull_GB[0].Register("HeartBeat", OnHeartBeat);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.SERVER].Register("Login", OnLogin);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.SERVER].Register("Login_Giant", OnLogin);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.SERVER].Register("SwitchAcc", OnSwitchAcc);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.SERVER].Register("HeartBeat", OnHeartBeat);
 
             // The disconnect callback is wired before the plane proxy is created, so a drop after
             // this point reaches mNetEventHandle.
@@ -102,7 +102,7 @@ namespace Game.Login
             Ctx.mInstance.mServerHandler_GB = lServerHandler;
 
             // plane.proto
-            Ctx.mInstance.mProxyPull_GB[1] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPlane>("plane.Plane", GameBox.Service.GiantLightServer.ServiceType.PULL);
+            Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPlane>("plane.Plane", GameBox.Service.GiantLightServer.ServiceType.PULL);
             Ctx.mInstance.mGameModule.mGameNetNotify.init_GB();
 
             // 初始化NetHandle
@@ -423,7 +423,7 @@ namespace Game.Login
                         EnterRoomMsg req = new EnterRoomMsg();
                         req.nickname = "123456";
                         req.mode = gametype;
-                        Ctx.mInstance.mProxyPull_GB[1].Call("EnterRoom", req);
+                        Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE].Call("EnterRoom", req);
                     }
                     else
                     {
@@ -457,7 +457,7 @@ namespace Game.Login
                 JoinRoomMsg req = new JoinRoomMsg();
                 req.uid = uid;
                 req.nickname = my_nickname;
-                Ctx.mInstance.mProxyPull_GB[1].Call("JoinRoom", req);
+                Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE].Call("JoinRoom", req);
             }
         }
 

@@ -39,41 +39,41 @@ namespace Game.Login
         /// push proxy, because Register is called on whatever proxy the slot holds at that moment.
         /// </summary>
         public void init_GB() {
-            Ctx.mInstance.mProxyPull_GB[3] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IReqSocialInfo>("plane.ReqSocialInfo", GameBox.Service.GiantLightServer.ServiceType.PULL);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ReqMainPageInfo", OnMainPageInfoMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IReqSocialInfo>("plane.ReqSocialInfo", GameBox.Service.GiantLightServer.ServiceType.PULL);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ReqMainPageInfo", OnMainPageInfoMsg);
             // Methods registered with null get no reply handling in this class.
-            Ctx.mInstance.mProxyPull_GB[3].Register("ChangeHeaderImg", null);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ChangePersonalInfo", null);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ChangeAccount", OnSocialOpResultMsg);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ChangeSign", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ChangeHeaderImg", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ChangePersonalInfo", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ChangeAccount", OnSocialOpResultMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ChangeSign", null);
 
-            Ctx.mInstance.mProxyPull_GB[3].Register("ViewFollowingList", OnOnePageFollowingDataMsg);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ViewFollowedList", OnOnePageFollowedDataMsg);
-            Ctx.mInstance.mProxyPull_GB[3].Register("Follow", null);
-            Ctx.mInstance.mProxyPull_GB[3].Register("UnFollow", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ViewFollowingList", OnOnePageFollowingDataMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ViewFollowedList", OnOnePageFollowedDataMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("Follow", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("UnFollow", null);
 
-            Ctx.mInstance.mProxyPull_GB[3].Register("ViewGamePageInfo", OnGamePageInfoMsg);
-            Ctx.mInstance.mProxyPull_GB[3].Register("ViewSkinPageInfo", OnSkinPageInfoMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ViewGamePageInfo", OnGamePageInfoMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("ViewSkinPageInfo", OnSkinPageInfoMsg);
 
-            Ctx.mInstance.mProxyPull_GB[3].Register("FindFriend", OnFindFriend);
-            Ctx.mInstance.mProxyPull_GB[3].Register("FindFriendInFollowing", OnFindFriendInFollowing);
-            Ctx.mInstance.mProxyPull_GB[3].Register("FindFriendInFollowed", OnFindFriendInFollowed);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("FindFriend", OnFindFriend);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("FindFriendInFollowing", OnFindFriendInFollowing);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("FindFriendInFollowed", OnFindFriendInFollowed);
 
-            Ctx.mInstance.mProxyPull_GB[3].Register("GetShareData", OnShareDataMsg);
-            Ctx.mInstance.mProxyPull_GB[3].Register("CheckAlreadyFollowed", OnNotifyFocusState);
-            Ctx.mInstance.mProxyPull_GB[3].Register("GetPurgatoryRank", OnGetPurgatoryRank);
-            Ctx.mInstance.mProxyPull_GB[3].Register("GetSeasonReward", OnGetSeasonReward);
-            Ctx.mInstance.mProxyPull_GB[3].Register("GetLevelRank", OnGetLevelRank);
-            Ctx.mInstance.mProxyPull_GB[3].Register("FinishGuide", null);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("GetShareData", OnShareDataMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("CheckAlreadyFollowed", OnNotifyFocusState);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("GetPurgatoryRank", OnGetPurgatoryRank);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("GetSeasonReward", OnGetSeasonReward);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("GetLevelRank", OnGetLevelRank);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Register("FinishGuide", null);
 
             // Push methods are notices started by the server. Each handler below answers through
             // this proxy with the same method name.
-            Ctx.mInstance.mProxyPush_GB[3] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPushSocialInfo>("plane.PushSocialInfo", GameBox.Service.GiantLightServer.ServiceType.PUSH);
-            Ctx.mInstance.mProxyPush_GB[3].Register("FollowSuccess", OnFollowSuccess);
-            Ctx.mInstance.mProxyPush_GB[3].Register("UnfollowSuccess", OnUnfollowSuccess);
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyShortLink", OnNotifyShortLink);
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyPurgatoryUnlock",OnNotifyPurgatoryUnlock);
-            Ctx.mInstance.mProxyPush_GB[3].Register("NotifyTeamUnlock",OnNotifyTeamUnlock);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.IPushSocialInfo>("plane.PushSocialInfo", GameBox.Service.GiantLightServer.ServiceType.PUSH);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("FollowSuccess", OnFollowSuccess);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("UnfollowSuccess", OnUnfollowSuccess);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyShortLink", OnNotifyShortLink);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyPurgatoryUnlock",OnNotifyPurgatoryUnlock);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Register("NotifyTeamUnlock",OnNotifyTeamUnlock);
         }
 
 
@@ -313,7 +313,7 @@ namespace Game.Login
                 }
                 // The acknowledgement is sent whether or not the follow succeeded, but only after
                 // the scripting layer has been told.
-                Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
             }
         }
 
@@ -331,7 +331,7 @@ namespace Game.Login
                     Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifySomeMessage", new object[] { "取消失败：" + res.result.error_str });
                 }
                 // The acknowledgement is sent for both outcomes, as with follow.
-                Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
             }
         }
 
@@ -343,7 +343,7 @@ namespace Game.Login
                 // The link is stored in the shared data and not passed to the scripting layer. It
                 // is stored before the acknowledgement is sent.
                 Ctx.mInstance.mShareData.setShortLink(res.link);
-                Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
             }
         }
 
@@ -354,7 +354,7 @@ namespace Game.Login
                 // The unlock flag is set before the acknowledgement is sent. This handler only
                 // ever sets it to true.
                 Ctx.mInstance.mShareData.setIsUnlocked(true);
-                Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
             }
         }
 
@@ -363,7 +363,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 // The team unlock notice carries no data, so this handler only acknowledges it.
-                Ctx.mInstance.mProxyPush_GB[3].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Social].Call(methodName, emptyMsg);
             }
         }
     }

@@ -41,44 +41,44 @@ namespace Game.Login
         {
             #region PullService
             //初始化 拉取协议 LIGHTSERVER
-            Ctx.mInstance.mProxyPull_GB[4] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.ITeam>("plane.Team", ServiceType.PULL);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.ITeam>("plane.Team", ServiceType.PULL);
             // Only EnterTeam gets a response handler. The other pull methods are registered with
             // no callback.
-            Ctx.mInstance.mProxyPull_GB[4].Register("EnterTeam", OnEnterTeam);
-            Ctx.mInstance.mProxyPull_GB[4].Register("LeaveTeam");
-            Ctx.mInstance.mProxyPull_GB[4].Register("InviteJoinTeam");
-            Ctx.mInstance.mProxyPull_GB[4].Register("TeamEnterRoom");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("EnterTeam", OnEnterTeam);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("LeaveTeam");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("InviteJoinTeam");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("TeamEnterRoom");
 
-            Ctx.mInstance.mProxyPull_GB[4].Register("ChangeNickname");
-            Ctx.mInstance.mProxyPull_GB[4].Register("ViewFriendList");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("ChangeNickname");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("ViewFriendList");
 
-            Ctx.mInstance.mProxyPull_GB[4].Register("HeartBeatResponse");
-            Ctx.mInstance.mProxyPull_GB[4].Register("Ping");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("HeartBeatResponse");
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Team].Register("Ping");
 
             #endregion
 
             #region PushService
             //初始化 推送协议 LightServer
-            Ctx.mInstance.mProxyPush_GB[4] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.ITeamPush>("plane.TeamPush", ServiceType.PUSH);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team] = Ctx.mInstance.mLightServer_GB.CreateProxy<plane.ITeamPush>("plane.TeamPush", ServiceType.PUSH);
             // Every push handler below sends an empty message back under the same method name as
             // its acknowledgement. Handlers that return early skip it.
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyEnterRoomResponse", OnEnterRoom);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyAddTeamMember", OnNotifyAddTeamMember);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyRemoveTeamMember", NotifyRemoveTeamMember);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyAbadonTeam", OnNotifyAbadonTeam);
-            Ctx.mInstance.mProxyPush_GB[4].Register("AskAgreeJoin", OnAskAgreeJoin);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyOnePageFriendData", OnNotifyOnePageFriendData);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyAddMemberInRoom", NotifyAddMemberInRoom);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyMemberNicknameChanged", OnNotifyMemberNicknameChanged);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyTeamEnterRoom", OnNotifyTeamEnterRoom);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyTeamRankData", OnNotifyTeamTop10Rank);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyPlayerInGame", OnNotifyPlayerInGame);
-            Ctx.mInstance.mProxyPush_GB[4].Register("NotifyPlayerNoGame", OnNotifyPlayerNoGame);
-            Ctx.mInstance.mProxyPush_GB[4].Register("InitOid2Uid", OnInitOid2Uid);
-            Ctx.mInstance.mProxyPush_GB[4].Register("UpdateOid2Uid", OnUpdateOid2Uid);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyEnterRoomResponse", OnEnterRoom);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyAddTeamMember", OnNotifyAddTeamMember);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyRemoveTeamMember", NotifyRemoveTeamMember);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyAbadonTeam", OnNotifyAbadonTeam);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("AskAgreeJoin", OnAskAgreeJoin);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyOnePageFriendData", OnNotifyOnePageFriendData);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyAddMemberInRoom", NotifyAddMemberInRoom);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyMemberNicknameChanged", OnNotifyMemberNicknameChanged);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyTeamEnterRoom", OnNotifyTeamEnterRoom);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyTeamRankData", OnNotifyTeamTop10Rank);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyPlayerInGame", OnNotifyPlayerInGame);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("NotifyPlayerNoGame", OnNotifyPlayerNoGame);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("InitOid2Uid", OnInitOid2Uid);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("UpdateOid2Uid", OnUpdateOid2Uid);
 
-            Ctx.mInstance.mProxyPush_GB[4].Register("HeartBeat", OnHeartBeat);
-            Ctx.mInstance.mProxyPush_GB[4].Register("Pong", OnPong);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("HeartBeat", OnHeartBeat);
+            Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Register("Pong", OnPong);
 
             #endregion
         }
@@ -145,7 +145,7 @@ namespace Game.Login
                 }
                 // Acknowledges the push only when handling is not stopped. If handling is stopped,
                 // the server gets no reply for this message.
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -156,7 +156,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnNotifyAddTeamMember", addTeamMemberMsg.pos, addTeamMemberMsg.member);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -167,7 +167,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnNotifyLeaveTeam", removeTeamMemberMsg.pos, removeTeamMemberMsg.uid);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -179,7 +179,7 @@ namespace Game.Login
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnNotifyAbadonTeam", null);
                 // The scripted side gets null because the disband message has no fields.
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -190,7 +190,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnAskAgreeJoin", inviteMsg.teamid, inviteMsg.inviter_acc);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -202,7 +202,7 @@ namespace Game.Login
             {
                 int listCount = onePageFriendDataMsg.datas.Count;
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnViewFriendList", onePageFriendDataMsg.total_num, onePageFriendDataMsg.page_num, listCount, onePageFriendDataMsg.datas);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -235,7 +235,7 @@ namespace Game.Login
                         Ctx.mInstance.mShareData.top2_id = addMemberInRoomMsg.uids[1];
                     }
                 }
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -246,7 +246,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("OnNotifyMemberNicknameChanged", notifyMemberNicknameChangedMsg.pos, notifyMemberNicknameChangedMsg.nickname);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Game.Login
                     setMemeberData(teamEnterRoomResponse.members[0], 20002);
 
                 }
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
 
             }
         }
@@ -376,7 +376,7 @@ namespace Game.Login
                     }
                     Ctx.mInstance.mLuaSystem.receiveToLua_KBE("notifyTop10RankInfoList", rank_list, myRank, listSize, myTeamName, myscore);
                 }
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 
@@ -387,7 +387,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("NotifyPlayerInGame", null);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
         private void OnNotifyPlayerNoGame(string methodName, IExtensible obj)
@@ -396,7 +396,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mLuaSystem.receiveToLua_KBE("NotifyPlayerNoGame", null);
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
         //初始化 Oid2Uid 结构
@@ -413,7 +413,7 @@ namespace Game.Login
                     // A duplicate oid overwrites an earlier entry and leaves another slot at 0.
                     Ctx.mInstance.mCommonData.playerIdArray[oneOid2Uid.oid] = oneOid2Uid.uid;
                 }
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
         // 更新 Oid2Uid 结构
@@ -425,7 +425,7 @@ namespace Game.Login
                 // Writes into the array built by OnInitOid2Uid or OnEnterRoom. The oid must be
                 // below that array's length, so this depends on one of those having run first.
                 Ctx.mInstance.mCommonData.playerIdArray[updateOid2UidMsg.oid] = updateOid2UidMsg.uid;
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
         //心跳
@@ -435,7 +435,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mCommonData.retHeartBeat();
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
         //ping
@@ -445,7 +445,7 @@ namespace Game.Login
             if (!Ctx.mInstance.mNetCmdNotify.isStopNetHandle)
             {
                 Ctx.mInstance.mCommonData.GetPingResponse();
-                Ctx.mInstance.mProxyPush_GB[4].Call(methodName, emptyMsg);
+                Ctx.mInstance.mProxyPush_GB[(int)eGbItem.Team].Call(methodName, emptyMsg);
             }
         }
 

@@ -186,7 +186,7 @@ namespace SDK.Lib
 
 				    // This call carries is_stop false, so it starts movement even though the
 				    // method is named StopMove.
-				    Ctx.mInstance.mProxyPull_GB[1].Call("StopMove", moveInfo);
+				    Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE].Call("StopMove", moveInfo);
                     Ctx.mInstance.mPlayerData.mHeroData.setIsSendMoveCmd(true);
 			    }
 
@@ -244,11 +244,11 @@ namespace SDK.Lib
         {
             if (!MacroDef.DEBUG_NOTNET)
             {
-                if (Ctx.mInstance.mProxyPull_GB[1] != null)
+                if (Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE] != null)
                 {
                     plane.MoveInfo moveInfo = new plane.MoveInfo();
                     moveInfo.is_stop = true;
-                    Ctx.mInstance.mProxyPull_GB[1].Call("StopMove", moveInfo);
+                    Ctx.mInstance.mProxyPull_GB[(int)GBProxyType.CONSOLE].Call("StopMove", moveInfo);
                 }
             }
             else

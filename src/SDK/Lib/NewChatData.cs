@@ -58,8 +58,8 @@ namespace SDK.Lib
         {
             UidMsg msg = new UidMsg();
             msg.uid = uid;
-            // Chat calls go through mProxyPull_GB[3], as does MailData.SendCode.
-            Ctx.mInstance.mProxyPull_GB[3].Call("ReqChat", msg);
+            // Chat calls go through mProxyPull_GB[(int)eGbItem.Social], as does MailData.SendCode.
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Call("ReqChat", msg);
         }
         //向一个用户发送私聊信息
         public void SendChat(uint uid, string text)
@@ -67,7 +67,7 @@ namespace SDK.Lib
             SendChatMsg msg = new SendChatMsg();
             msg.uid = uid;
             msg.msg = text;
-            Ctx.mInstance.mProxyPull_GB[3].Call("SendChat", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Call("SendChat", msg);
         }
         public void reqUserInfo(uint uid)
         {

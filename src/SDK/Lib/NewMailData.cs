@@ -223,7 +223,7 @@ namespace SDK.Lib
             SendChatMsg msg = new SendChatMsg();
             msg.uid = uid;
             msg.msg = text;
-            Ctx.mInstance.mProxyPull_GB[3].Call("SendChat", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Call("SendChat", msg);
         }
 
     }

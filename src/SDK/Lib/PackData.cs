@@ -201,7 +201,7 @@ namespace SDK.Lib
         public void requestBagObjects()
         {
             rpc.EmptyMsg msg = new rpc.EmptyMsg();
-            Ctx.mInstance.mProxyPull_GB[2].Call("RequestBagObjects", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("RequestBagObjects", msg);
         }
 
         public void test()
@@ -237,7 +237,7 @@ namespace SDK.Lib
 
             plane.UseObjectMsg msg = new plane.UseObjectMsg();
             msg.uid = ruid;
-            Ctx.mInstance.mProxyPull_GB[2].Call("UseObject", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("UseObject", msg);
         }
 
         //使用皮肤
@@ -245,21 +245,21 @@ namespace SDK.Lib
         {
             plane.OneSkinIndexMsg msg = new plane.OneSkinIndexMsg();
             msg.index = baseId;
-            Ctx.mInstance.mProxyPull_GB[2].Call("ReqUseSkin", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("ReqUseSkin", msg);
         }
 
         public void reqUseBullet(uint baseId)
         {
             plane.OneSkinIndexMsg msg = new plane.OneSkinIndexMsg();
             msg.index = baseId;
-            Ctx.mInstance.mProxyPull_GB[2].Call("ReqUseBullet", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("ReqUseBullet", msg);
         }
 
         public void reqActiveSkin(uint baseId)
         {
             plane.OneSkinIndexMsg msg = new plane.OneSkinIndexMsg();
             msg.index = baseId;
-            Ctx.mInstance.mProxyPull_GB[2].Call("ActiveSkin", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("ActiveSkin", msg);
         }
 
         public string getObjectNameByBaseId(uint baseId)
@@ -363,7 +363,7 @@ namespace SDK.Lib
             plane.UseGiftbagMsg msg = new plane.UseGiftbagMsg();
             msg.uid = ruid;
             msg.num = num;
-            Ctx.mInstance.mProxyPull_GB[2].Call("ReqUseGiftbag", msg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Shop].Call("ReqUseGiftbag", msg);
         }
     };
 }
