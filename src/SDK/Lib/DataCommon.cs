@@ -108,18 +108,18 @@ namespace SDK.Lib
         {
             // Later non-zero fields override earlier ones, so plastic beats ticket and ticket
             // beats money. Money 10 with ticket 5 gives 2, and all zero gives 1.
-            uint uRet = 1;
+            uint uRet = (uint)MoneyType.eMoney;
             if (mBaseItem.money != 0)
             {
-                uRet = 1;
+                uRet = (uint)MoneyType.eMoney;
             }
             if (mBaseItem.ticket != 0)
             {
-                uRet = 2;
+                uRet = (uint)MoneyType.eTicket;
             }
             if (mBaseItem.plastic != 0)
             {
-                uRet = 3;
+                uRet = (uint)MoneyType.ePlastic;
             }
             return uRet;
         }

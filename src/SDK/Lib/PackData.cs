@@ -313,22 +313,22 @@ namespace SDK.Lib
 
         public uint getObjectMontyTypeByBaseId(uint baseId)
         {
-            uint retVal = 1; //1：金币，2：兵团令，3塑料钞票
+            uint retVal = (uint)MoneyType.eMoney; //1：金币，2：兵团令，3塑料钞票
 
             _object_client_._object_ item = Ctx.mInstance.mTableSys.getItem(TableId.eTABLE_OBJECT, baseId) as _object_client_._object_;
             if (item != null)
             {
                 if (item.money != 0)
                 {
-                    retVal = 1;
+                    retVal = (uint)MoneyType.eMoney;
                 }
                 if (item.ticket != 0)
                 {
-                    retVal = 2;
+                    retVal = (uint)MoneyType.eTicket;
                 }
                 if (item.plastic != 0)
                 {
-                    retVal = 3;
+                    retVal = (uint)MoneyType.ePlastic;
                 }
             }
 

@@ -178,18 +178,18 @@ namespace SDK.Lib
         /// </summary>
         public uint getMoneyType()
         {
-            uint retVal = 1;
+            uint retVal = (uint)MoneyType.eMoney;
             if (mSrvItem.money != 0)
             {
-                retVal = 1;
+                retVal = (uint)MoneyType.eMoney;
             }
             if (mSrvItem.ticket != 0)
             {
-                retVal = 2;
+                retVal = (uint)MoneyType.eTicket;
             }
             if (mSrvItem.plastic != 0)
             {
-                retVal = 3;
+                retVal = (uint)MoneyType.ePlastic;
             }
             return retVal;
         }
