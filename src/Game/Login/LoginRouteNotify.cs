@@ -9,7 +9,7 @@ namespace Game.Login
             LoginRouteHandle _routeHandle = new LoginRouteHandle();
             // A single LoginRouteHandle is registered under id 0 and receives every routed message
             // of this module.
-            addRouteHandle(0, _routeHandle, new MEventDispatchAction<IDispatchObject>(_routeHandle.handleMsg), 0);
+            addRouteHandle((int)MsgRouteType.eMRT_BASIC, _routeHandle, new MEventDispatchAction<IDispatchObject>(_routeHandle.handleMsg), 0);
         }
     }
 }
