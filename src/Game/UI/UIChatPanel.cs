@@ -266,13 +266,13 @@ namespace Game.UI
 
             if (Ctx.mInstance.mChatUserManger.getItemByIndex(index).mItemBtn != null)
             {
-                Ctx.mInstance.mChatUserManger.getItemByIndex(index).mItemBtn.removeClickEventHandle(null, onItemBtnClk, (uint)Ctx.mInstance.mChatUserManger.getItemByIndex(index).getUid());
+                Ctx.mInstance.mChatUserManger.getItemByIndex(index).mItemBtn.removeClickEventHandle(null, onItemBtnClk, Ctx.mInstance.mChatUserManger.getItemByIndex(index).getUid());
                 Ctx.mInstance.mChatUserManger.getItemByIndex(index).mItemBtn.selfGo = null;
             }
 
             if (Ctx.mInstance.mChatUserManger.getItemByIndex(index).mAvatarBtn != null)
             {
-                Ctx.mInstance.mChatUserManger.getItemByIndex(index).mAvatarBtn.removeClickEventHandle(null, onItemAvatarBtnClk, (uint)Ctx.mInstance.mChatUserManger.getItemByIndex(index).getUid());
+                Ctx.mInstance.mChatUserManger.getItemByIndex(index).mAvatarBtn.removeClickEventHandle(null, onItemAvatarBtnClk, Ctx.mInstance.mChatUserManger.getItemByIndex(index).getUid());
                 Ctx.mInstance.mChatUserManger.getItemByIndex(index).mAvatarBtn.selfGo = null;
             }
         }
