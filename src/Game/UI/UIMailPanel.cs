@@ -240,7 +240,7 @@ namespace Game.UI
                 
             }
 			//声音
-			Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/click.wav", 0.6f, 2, false, false);
+			Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/click.wav", 0.6f, (uint)ESoundType.SoundEffect, false, false);
         }
 
         // 隐藏
