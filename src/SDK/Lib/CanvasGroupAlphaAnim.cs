@@ -47,13 +47,13 @@ namespace SDK.Lib
 
             if (mIsNeedResetAlpha)
             {
-                int a = 0;
+                int index = 0;
                 int count = mCanvasGroupList.Count();
                 CanvasGroup cg = null;
 
-                for (a = 0; a < count; a++)
+                for (index = 0; index < count; index++)
                 {
-                    cg = mCanvasGroupList.get(a);
+                    cg = mCanvasGroupList.get(index);
                     UtilApi.setCanvasGroupAlpha(cg, mResetAlpha);
                 }
             }
@@ -105,13 +105,13 @@ namespace SDK.Lib
         {
             base.onNextAnim();
 
-            int a = 0;
+            int index = 0;
             int count = mCanvasGroupList.Count();
             CanvasGroup cg = null;
 
-            for (a = 0; a < count; a++)
+            for (index = 0; index < count; index++)
             {
-                cg = mCanvasGroupList.get(a);
+                cg = mCanvasGroupList.get(index);
                 UtilApi.setCanvasGroupAlpha(cg, mCurValue);
             }
 
