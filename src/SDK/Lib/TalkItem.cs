@@ -27,9 +27,9 @@ namespace SDK.Lib
 			isMyself = _ismyself;
 			if (isMyself) {
 				if (Ctx.mInstance.mChatUserManger.getLeftMyTalkItemNum () > 0) {
-					TalkItem employeeitem = Ctx.mInstance.mChatUserManger.getMyTalkItem ();
-					employeeitem.isInPool = false;
-					m_go = employeeitem.m_go;
+					TalkItem pooledItem = Ctx.mInstance.mChatUserManger.getMyTalkItem ();
+					pooledItem.isInPool = false;
+					m_go = pooledItem.m_go;
 				} else {
 					m_go = UtilApi.Instantiate (_Prefab) as GameObject;
 					m_go.name = "TalkItem me";
@@ -39,9 +39,9 @@ namespace SDK.Lib
 				m_go.transform.localScale = new Vector3 (1f, 1f, 1f);
 			} else {
 				if (Ctx.mInstance.mChatUserManger.getLeftOtherTalkItemNum () > 0) {
-					TalkItem employeeitem = Ctx.mInstance.mChatUserManger.getOtherTalkItem ();
-					employeeitem.isInPool = false;
-					m_go = employeeitem.m_go;
+					TalkItem pooledItem = Ctx.mInstance.mChatUserManger.getOtherTalkItem ();
+					pooledItem.isInPool = false;
+					m_go = pooledItem.m_go;
 				} else {
 					m_go = UtilApi.Instantiate (_Prefab) as GameObject;
 					m_go.name = "TalkItem other";
