@@ -194,12 +194,12 @@ namespace Game.UI
             var Message_Image = UtilApi.TransFindChildByPObjAndPath(scroll_rect_item.gameObject, "Image");
             var Message_Text = UtilApi.TransFindChildByPObjAndPath(Message_Image, "Text");
             Text Message_Text_Text = Message_Text.GetComponent<Text>();
-            string jsontext = string.Empty;
+            string msgText = string.Empty;
             if (Msg_num > 0)
             {
-                jsontext = Ctx.mInstance.mChatUserManger.getItemByIndex(index).getMsgList()[Msg_num - 1].msg;
+                msgText = Ctx.mInstance.mChatUserManger.getItemByIndex(index).getMsgList()[Msg_num - 1].msg;
             }
-            Message_Text_Text.text = jsontext;
+            Message_Text_Text.text = msgText;
 
             // The unread mark is shown while the user's isReaded flag is false.
             var Not_been_read_red_dot = UtilApi.TransFindChildByPObjAndPath(scroll_rect_item.gameObject, "hogndian");
