@@ -462,16 +462,16 @@ namespace Game.UI
         if (index == 2)
         {
             float y = ratio * 311.0f;
-            float hitc = 311 * 0.5f;
-            y = y - hitc;
+            float halfEdgeLength = 311 * 0.5f;
+            y = y - halfEdgeLength;
             key_Rect.localPosition = new Vector3(576, y, 0.0f);
             key_Rect.localRotation = Quaternion.Euler(0, 0, 90);
         }
         else
         {
             float y = ratio * 311.0f;
-            float hitc = 311 * 0.5f;
-            y = y - hitc;
+            float halfEdgeLength = 311 * 0.5f;
+            y = y - halfEdgeLength;
             y = -y;
             key_Rect.localPosition = new Vector3(-576, y, 0.0f);
             key_Rect.localRotation = Quaternion.Euler(0, 0, 270);
