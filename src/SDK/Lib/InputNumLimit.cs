@@ -14,8 +14,7 @@ namespace SDK.Lib{
 			if (str.Length > len) { 
 				// Runs every frame, so a string of len characters plus the ellipsis is len + 1
 				// long and gets cut again to len characters plus a new ellipsis.
-				string temp = str.Substring(0,len) + "…"; 
-				gameObject.GetComponent<InputField>().text = temp; 
+				gameObject.GetComponent<InputField>().text = str.Substring(0,len) + "…"; 
 			}
 			else
 			{ 
