@@ -21,8 +21,8 @@ namespace SDK.Lib
             mShopTopType = value;
             if (ShopTopType.ePiFu == mShopTopType)
             {
-                mPanelArray = new ShopPanel[8];
-                for (int i = 0; i < 8; i++)
+                mPanelArray = new ShopPanel[UtilLogic.ShopSubPageNum];
+                for (int i = 0; i < UtilLogic.ShopSubPageNum; i++)
                 {
                     // Panel types run from 1 to 8 while the array slots run from 0 to 7.
                     mPanelArray[i] = new ShopPanel(i + 1);
