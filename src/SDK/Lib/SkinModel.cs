@@ -21,7 +21,7 @@ namespace SDK.Lib
 
         public SkinSubModel[] getSkinSubModelArr() { return mSkinSubModelArr; }
 
-        public void getSkinSubModelArr(SkinSubModel[] value) { mSkinSubModelArr = value; }
+        public void setSkinSubModelArr(SkinSubModel[] value) { mSkinSubModelArr = value; }
 
         public void setSkelAnim(GameObject go_)
         {
