@@ -25,14 +25,14 @@ namespace SDK.Lib
             base.dispose();
         }
 
-        public void addBoomPlane(BoomPlane abandonplane)
+        public void addBoomPlane(BoomPlane boomPlane)
         {
-            addEntity(abandonplane);
+            addEntity(boomPlane);
         }
 
-        public void removeBoomPlane(BoomPlane abandonplane)
+        public void removeBoomPlane(BoomPlane boomPlane)
         {
-            removeEntity(abandonplane);
+            removeEntity(boomPlane);
         }
 
         /// <summary>
