@@ -191,7 +191,7 @@ namespace SDK.Lib
             Ctx.mInstance.mLuaSystem.disableGuide();
 
             Ctx.mInstance.mSoundMgr.stop(0, "Sound/Music/Battle.mp3");
-            Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/Login.mp3", 1.0f, 1, true, true);
+            Ctx.mInstance.mSoundMgr.play(0, "Sound/Music/Login.mp3", 1.0f, (uint)ESoundType.SoundBackGround, true, true);
         }
 
         /// <summary>
