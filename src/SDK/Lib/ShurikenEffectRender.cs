@@ -102,7 +102,7 @@ namespace SDK.Lib
         {
             base.onSelfChanged();
             // The sorting value is the layer depth plus 200, so a depth of 5 gives 205.
-            UtilApi.setRenderSortingLayerByActor(mSelfGo, mLayerDepth + 200, true);
+            UtilApi.setRenderSortingLayerByActor(mSelfGo, mLayerDepth + (int)SceneLayerId.eEffectBase, true);
             UtilApi.setLayer(mSelfGo, mLayerName, true);
         }
 
