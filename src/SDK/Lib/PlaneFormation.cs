@@ -37,10 +37,9 @@ namespace SDK.Lib
         private int getCurNum(int index)
         {
             int curCount = 0;
-            int currindex = index;
             // Worked example, if CircleNum_N were 6 and CircleNum_B 0: ring 1 holds 6 points and
             // ring 2 holds 12.
-            curCount = currindex * ExcelManager.param_SnowBallBasic.CircleNum_N + ExcelManager.param_SnowBallBasic.CircleNum_B;
+            curCount = index * ExcelManager.param_SnowBallBasic.CircleNum_N + ExcelManager.param_SnowBallBasic.CircleNum_B;
             return curCount;
         }
 
