@@ -9,7 +9,7 @@ namespace SDK.Lib
     public class ScoreEffectRender : BeingEntityRender
     {
         private float scorescale = 0.4f;
-        private float offser_y = 1;
+        private float offset_y = 1;
         public ScoreEffectRender(SceneEntityBase entity_) : base(entity_)
         {
 
@@ -102,17 +102,17 @@ namespace SDK.Lib
         void Score()
         {
             scorescale += 0.5f;
-            offser_y += 0.3f;
+            offset_y += 0.3f;
             if (scorescale > 5)
             {
                 // The start values are written back before deleting, so a reused object starts
                 // small again.
                 scorescale = 0.4f;
-                offser_y = 1;
+                offset_y = 1;
                 if (this.mEntityRenderCom != null && null != this.mEntityRenderCom.mScoreGo)
                 {
                     this.mEntityRenderCom.mScoreGo.transform.localScale = new UnityEngine.Vector3(scorescale, scorescale, scorescale);
-                    this.mEntityRenderCom.mScoreGo.transform.localPosition = new UnityEngine.Vector3(0, offser_y, 0);
+                    this.mEntityRenderCom.mScoreGo.transform.localPosition = new UnityEngine.Vector3(0, offset_y, 0);
                 }
                 mEntity.deleteObject();//处理完后删除
             }
@@ -121,7 +121,7 @@ namespace SDK.Lib
                 if (this.mEntityRenderCom != null && null != this.mEntityRenderCom.mScoreGo)
                 {
                     this.mEntityRenderCom.mScoreGo.transform.localScale = new UnityEngine.Vector3(scorescale, scorescale, scorescale);
-                    this.mEntityRenderCom.mScoreGo.transform.localPosition = new UnityEngine.Vector3(0, offser_y, 0);
+                    this.mEntityRenderCom.mScoreGo.transform.localPosition = new UnityEngine.Vector3(0, offset_y, 0);
                 }
             }
         }
