@@ -247,7 +247,7 @@ namespace SDK.Lib
 
             // send
             rpc.EmptyMsg emptyMsg = new rpc.EmptyMsg();
-            Ctx.mInstance.mProxyPull_GB[3].Call("FinishGuide", emptyMsg);
+            Ctx.mInstance.mProxyPull_GB[(int)eGbItem.Social].Call("FinishGuide", emptyMsg);
 
             setIsEnableGuide(false);
         }
