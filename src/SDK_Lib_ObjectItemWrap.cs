@@ -220,7 +220,7 @@ public class SDK_Lib_ObjectItemWrap
 			// The ID is read through tolua_checkuint64 for the same reason, so the comparison sees
 			// all 64 bits. A plain number argument would already have been rounded before it
 			// reached C#.
-			System.UInt64 arg0 = (System.UInt64)LuaInterface.LuaDLL.tolua_checkuint64(L, 2);
+			System.UInt64 arg0 = LuaInterface.LuaDLL.tolua_checkuint64(L, 2);
 			bool o = obj.isThisIdEqual(arg0);
 			// The result arrives in Lua as a real boolean, not 0 or 1.
 			LuaInterface.LuaDLL.lua_pushboolean(L, o);
