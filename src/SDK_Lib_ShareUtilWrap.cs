@@ -31,11 +31,11 @@ public class SDK_Lib_ShareUtilWrap
     {
         try
         {
-            int gp = LuaInterface.LuaDLL.lua_gettop(L);
+            int gen_param_count = LuaInterface.LuaDLL.lua_gettop(L);
 
             // Only a zero-argument New() is accepted; any argument count other than zero raises a
             // Lua error instead of being ignored.
-            if (gp == 0)
+            if (gen_param_count == 0)
             {
                 global::SDK.Lib.ShareUtil gen_ret = new SDK.Lib.ShareUtil();
                 LuaInterface.ToLua.PushObject(L, gen_ret);

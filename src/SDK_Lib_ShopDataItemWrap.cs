@@ -51,9 +51,9 @@ public class SDK_Lib_ShopDataItemWrap
         {
             // Counts every value on the stack. Calling ShopDataItem.New(x) gives a count of 1 and
             // so reaches the error below.
-            int gp = LuaInterface.LuaDLL.lua_gettop(L);
+            int gen_param_count = LuaInterface.LuaDLL.lua_gettop(L);
 
-            if (gp == 0)
+            if (gen_param_count == 0)
             {
                 global::SDK.Lib.ShopDataItem gen_ret = new SDK.Lib.ShopDataItem();
                 LuaInterface.ToLua.PushObject(L, gen_ret);
