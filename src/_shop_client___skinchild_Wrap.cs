@@ -66,8 +66,8 @@ public class _shop_client___skinchild_Wrap
 			// cast yields null, so the property access throws and the catch reports a nil index.
 			obj = ToLua.ToObject(L, 1);
 			_shop_client_._skinchild_ _skinchild_ = (_shop_client_._skinchild_)obj;
-			uint iD = _skinchild_.ID;
-			LuaDLL.lua_pushnumber(L, iD);
+			uint id = _skinchild_.ID;
+			LuaDLL.lua_pushnumber(L, id);
 			return 1;
 		}
 		catch (Exception e)
@@ -179,8 +179,8 @@ public class _shop_client___skinchild_Wrap
 			_shop_client_._skinchild_ _skinchild_ = (_shop_client_._skinchild_)obj;
 			// The Lua number is cast straight to uint with no range check, so fractions are
 			// truncated and negative or oversized values do not raise an error here.
-			uint iD = (uint)LuaDLL.luaL_checknumber(L, 2);
-			_skinchild_.ID = iD;
+			uint id = (uint)LuaDLL.luaL_checknumber(L, 2);
+			_skinchild_.ID = id;
 			return 0;
 		}
 		catch (Exception e)

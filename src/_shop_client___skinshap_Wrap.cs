@@ -60,8 +60,8 @@ public class _shop_client___skinshap_Wrap
 			// reports the nil-index message.
 			obj = ToLua.ToObject(L, 1);
 			_shop_client_._skinshap_ _skinshap_ = (_shop_client_._skinshap_)obj;
-			uint iD = _skinshap_.ID;
-			LuaDLL.lua_pushnumber(L, iD);
+			uint id = _skinshap_.ID;
+			LuaDLL.lua_pushnumber(L, id);
 			return 1;
 		}
 		catch (Exception e)
@@ -170,8 +170,8 @@ public class _shop_client___skinshap_Wrap
 			_shop_client_._skinshap_ _skinshap_ = (_shop_client_._skinshap_)obj;
 			// The cast does not check the range: fractional values are truncated and out-of-range
 			// values are not rejected here.
-			uint iD = (uint)LuaDLL.luaL_checknumber(L, 2);
-			_skinshap_.ID = iD;
+			uint id = (uint)LuaDLL.luaL_checknumber(L, 2);
+			_skinshap_.ID = id;
 			return 0;
 		}
 		catch (Exception e)
