@@ -27,7 +27,7 @@ namespace SDK.Lib
 			mIsLoop = true;
 			mTrans = null;
 			volume = 1.0f;
-			soundtype = 1u;
+			soundtype = (uint)ESoundType.SoundBackGround;
 			mUniqueId = 0;
 		}
 
